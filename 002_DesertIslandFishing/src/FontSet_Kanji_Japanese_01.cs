@@ -1,0 +1,20 @@
+using SEngine;
+using SEngine.Localization;
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Graphics;
+using Microsoft.Xna.Framework.Storage;
+
+namespace DesertIslandFishing
+{
+    partial class FontSet_Kanji_Japanese_01 : FontBase
+    {
+        public FontSet_Kanji_Japanese_01()
+        {
+			// Ties this glyph range to the Japanese language setting.
+			languageType = Language.JapaneseT1;
+            // Code points 0x4E00 to 0x9FFE, the CJK Unified Ideographs block used for kanji.
+            startIndex = 19968;
+            endIndex = 40958;
+        }
+    }
+}

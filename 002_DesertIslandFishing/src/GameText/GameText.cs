@@ -1,0 +1,7 @@
+namespace DesertIslandFishing.GameText
+{
+    class GameText
+    {
+        internal static string Text_SwipeToCast = "SWIPE TO CAST!";
+    }
+}

@@ -1,0 +1,17 @@
+using PixelCharacter;
+using Microsoft.Xna.Framework;
+using DesertIslandFishing.Post_Data;
+using DesertIslandFishing.FishingGameMode.TalkingAndConversation;
+
+namespace DesertIslandFishing.HeroSelection.HeroInfo.ChatPanel
+{
+    /// <summary>
+    /// This class has no state or behaviour yet.
+    /// </summary>
+    class ChatManager
+    {
+        public ChatManager()
+        {
+        }
+    }
+}

@@ -1,0 +1,37 @@
+using Microsoft.Xna.Framework;
+using SEngine;
+using SEngine.Graphics;
+
+namespace DesertIslandFishing.HeroSelection.revisedHeroSelect
+{
+	/// <summary>
+	/// Full-width coloured strip behind the portraits, stretched from a single white pixel.
+	/// </summary>
+	class PortraitBackGround : GameObject
+	{
+		Vector2 VScale;
+		public PortraitBackGround()
+		{
+			DrawRect = Game1.WHitePixelRect;
+			SetDrawOriginToPoint(DrawOriginPosition.RightNear);
+
+		}
+
+		public void UpdatePortraitBackGround()
+		{
+
+		}
+		public void DrawPortraitBackGround(Vector2 Offset)
+		{
+			Draw (AssetContainer.pointspritebatch, AssetContainer.SpriteSheet, Offset,VScale);
+		}
+
+		public void setPositionsOnRotate(float YBase,float YSacle)
+		{
+			// The 1000 wide scale with a right-near origin at X 512 spans well past both screen
+			// edges.
+			VScale = new Vector2 (1000,YSacle);
+			vLocation = new Vector2 (512, YBase);
+		}
+	}
+}

@@ -1,0 +1,101 @@
+using BrasaVel;
+using SEngine;
+using DesertIslandFishing.Aquarium.BoundingEnvironment;
+using DesertIslandFishing.Aquarium.Environment.Backgrounds.Island_BackGrounds;
+using DesertIslandFishing.Aquarium.Environment.FishTanks;
+using DesertIslandFishing.Post_Data;
+using DesertIslandFishing.Aquarium.Environment.ExtraItems;
+using DesertIslandFishing.Aquarium.Environment.FishTanks.FishClasses;
+using DesertIslandFishing.Aquarium.BackgroundObjects.Backgrounds;
+using DesertIslandFishing.Aquarium.BackgroundObjects.Fish;
+using DesertIslandFishing.Island_StyleObjects.Backgrounds;
+using DesertIslandFishing.IslandFish;
+using SEngine.MathExtensions;
+using DesertIslandFishing.Island_StyleObjects.GroundLife;
+using DesertIslandFishing.WorldRenderer.Island;
+using DesertIslandFishing.Utils;
+using SEngine.Particles;
+using SEngine.Maths;
+using DesertIslandFishing.WorldRenderer.IslandSpawnGround;
+
+namespace DesertIslandFishing.PlayerDir.CustomizationStatus
+{
+    class IslandCustomization
+    {
+
+        Cust_Island[] IslandsCustomized;
+
+
+        public IslandCustomization()
+        {
+            Create();
+        }
+
+
+        void Create()
+        {
+            IslandsCustomized = new Cust_Island[9];
+            for (int i = 0; i < IslandsCustomized.Length; i++)
+            {
+                IslandsCustomized[i] = new Cust_Island();
+            }
+        }
+
+        public int GetMaxCustomizationSlots(IslandName island, Player player)
+        {
+            int maxvalue = 25;
+
+            if(Game1.VersionNumber == 0)
+            {
+                maxvalue = 1;
+            }
+
+            if(player.herocontainer.SelectedHeroHasPet())
+            {
+                return maxvalue * 3 / 5;
+            }
+
+            return maxvalue / 5;
+        }
+
+        public Cust_Island GetThisIsland(int index)
+        {
+            return IslandsCustomized[index];
+        }
+
+        public string GetIslandDateAsStringForCloud(IslandName island)
+        {
+            return IslandsCustomized[(int)island].GetIslandDateAsStringForCloud();
+        }
+
+        public void SaveIslandCustomization(Writer writer)
+        {
+            writer.WriteInt("v", IslandsCustomized.Length);
+
+            for (int i = 0; i < IslandsCustomized.Length; i++)
+            {
+                IslandsCustomized[i].SaveCust_Island(writer);
+          
+            }
+
+   
+        }
+
+
+
+
+        public void LoadIslandCustomization(Reader reader)
+        {
+            int Numb = 0;
+            reader.ReadInt("v", ref Numb);
+
+            Create();
+
+            for (int i = 0;i < Numb;i++)
+            {
+                IslandsCustomized[i].LoadCust_Island(reader);
+            }
+
+        }
+    }
+}

@@ -1,0 +1,18 @@
+namespace TorlaVo.Components.Animation.PieceBased
+{
+    /// <summary>
+    /// One skeleton row: a piece name and its parent name.
+    /// </summary>
+    class PieceBasedSkelletonPiece
+    {
+        public string PieceName;
+        public string Root;
+
+        public PieceBasedSkelletonPiece()
+        {
+
+        }
+
+
+    }
+}

@@ -1,0 +1,15 @@
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Graphics;
+using SEngine;
+using SEngine.Textures;
+
+namespace TorlaVo.Components.Controllers
+{
+    /// <summary>
+    /// Empty placeholder with no members.
+    /// </summary>
+    class Goliath_PlayerMech
+    {
+
+    }
+}

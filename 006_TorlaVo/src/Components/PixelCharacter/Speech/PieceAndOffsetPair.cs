@@ -1,0 +1,19 @@
+using Microsoft.Xna.Framework;
+
+namespace TorlaVo.Components.PixelCharacter.Speech
+{
+    /// <summary>
+    /// A piece that can speak, paired with its mouth point in scale-1 pixel space.
+    /// </summary>
+    class PieceAndOffsetPair
+    {
+        public SelvanexPiece piece;
+        public Vector2 SpeechLocation;
+        public PieceAndOffsetPair(SelvanexPiece _piece, Vector2 _Location)
+        {
+            piece = _piece;
+            SpeechLocation = _Location;
+
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace BrasaVel.Events
+{
+    class EventsHolder
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace BrasaVel.Facebook
+{
+    public enum PendingAction
+    {
+        NONE,
+        POST_STATUS_UPDATE,
+        LOGIN,
+    }
+}

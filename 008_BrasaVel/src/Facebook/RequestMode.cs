@@ -1,0 +1,9 @@
+namespace BrasaVel.Facebook
+{
+    public enum RequestMode
+    {
+        FRIENDS,
+        USERINFO,
+        NONE,
+    }
+}

@@ -1,0 +1,10 @@
+namespace BrasaVel.PlayServices
+{
+    public enum ShowAchievementsStatusKind
+    {
+        NONE,
+        SHOWING_ACHIEVEMENTS,
+        SHOWING_ACHIEVEMENTS_DONE,
+        COUNT,
+    }
+}

@@ -1,0 +1,8 @@
+using BrasaVel.Server;
+namespace BrasaVel
+{
+    enum RemoveUserError
+    {
+		UserIsInPartyOrClan,
+    }
+}

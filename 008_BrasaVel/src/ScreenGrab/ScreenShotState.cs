@@ -1,0 +1,9 @@
+namespace BrasaVel.ScreenGrab
+{
+    public enum ScreenShotState
+    {
+        None,
+        TakingShot,
+        ShotTaken,
+    }
+}

@@ -1,0 +1,8 @@
+namespace BrasaVel.ServerQuery.DeletionRequests
+{
+    public enum TypeOfDeletion
+    {
+        CloudSave,
+        SubAccount,
+    }
+}

@@ -1,0 +1,12 @@
+namespace BrasaVel.Share
+{
+    public enum ShareState : int
+    {
+        WaitingToDoSCreenShotGrab,
+        WaitingForScreenShotToCompleteBeforeShare,
+        /// <summary>
+        /// None is last, not the default value.
+        /// </summary>
+        None,
+    }
+}

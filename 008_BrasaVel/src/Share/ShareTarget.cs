@@ -1,0 +1,11 @@
+namespace BrasaVel.Share
+{
+    public enum ShareTarget : int
+    {
+        bestForPlatform,
+        GeneralShare,
+        FaceBook,
+        Twitter,
+        None,
+    }
+}

@@ -1,0 +1,11 @@
+namespace BrasaVel
+{
+	public enum SocialSignInStateAndeErrors
+	{
+		SigningIn =0,
+		SignInSuccess,
+		SigninInFailed,
+		UserCancelled,
+		None
+	}
+}

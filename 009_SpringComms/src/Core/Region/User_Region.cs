@@ -1,0 +1,13 @@
+using Spring.Comms.Request;
+using Java.Util;
+          
+namespace Spring.Comms.Core.Region
+{
+    /// <summary>
+    /// Single region; the default value is SINGAPORE.
+    /// </summary>
+    public enum User_Region
+    {
+        SINGAPORE
+    }
+}

@@ -1,0 +1,13 @@
+namespace TRC_Helper.MessageRenderer.Alert
+{
+    /// <summary>
+    /// Alert layouts. None means no alert.
+    /// </summary>
+    public enum AlertType
+    {
+        None,
+        AccountConflict_PermaLock,
+        TextBlock_BodyHeading
+
+    }
+}

@@ -1,0 +1,11 @@
+namespace TRC_Helper.Notifications
+{
+    /// <summary>
+    /// Kinds of notification shown to the player.
+    /// </summary>
+    public enum NotificationType
+    {
+        Generic,
+        FriendNotOnSpringServer
+    }
+}

@@ -1,0 +1,35 @@
+// Stands in for Android.Content.PM (Xamarin.Android): the manifest values MainActivity's [Activity] names.
+using System;
+
+namespace Android.Content.PM
+{
+    [Flags]
+    public enum ConfigChanges
+    {
+        Mcc = 1,
+        Mnc = 2,
+        Locale = 4,
+        Touchscreen = 8,
+        Keyboard = 16,
+        KeyboardHidden = 32,
+        Navigation = 64,
+        Orientation = 128,
+        ScreenLayout = 256,
+        UiMode = 512,
+        ScreenSize = 1024,
+        SmallestScreenSize = 2048,
+        Density = 4096,
+        LayoutDirection = 8192,
+        FontScale = 1073741824,
+    }
+
+    public enum LaunchMode
+    {
+        SingleTask = 2,
+    }
+
+    public enum ScreenOrientation
+    {
+        Portrait = 1,
+    }
+}

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using Microsoft.Xna.Framework;
-using PixelCharacter.Controls;
 using PixelCharacter.Costumes;
 using PixelCharacter.Speech;
 using SEngine.Rendering;

@@ -1,5 +1,4 @@
 using Microsoft.Xna.Framework;
-using PixelCharacter.Controls;
 using SEngine.Rendering;
 
 namespace PixelCharacter

@@ -87,7 +87,7 @@ namespace PixelCharacter
 
         public void UpdateCharacter_TextBoxManager(TextBoxWithAnchor personalTextBox, float DeltaTime, Character pixelcharacter)
         {
-            if (speechdirection_base == SpeechDirection.Left)
+            if (speechdirection_base == SpeechDirection.LeftOfCharacter)
             {
                 personalTextBox.textbox.paragraph.textframe.SpeechBubblePointsLeft = true;
             }

@@ -4,6 +4,7 @@ using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
+using TorlaVo.Components.PixelCharacter;
 namespace PixelCharacter
 {
     using S = SEngine;
@@ -23,8 +24,8 @@ namespace PixelCharacter
 
             public SEngine.Text.TextBox textbox;
             public Vector2 Position;
-            SpeechBubbleParams currentSBP;
-            static SpeechBubbleParams defaultSBP = null;
+            SpeechBubbleParamaters currentSBP;
+            static SpeechBubbleParamaters defaultSBP = null;
             int defaultBottomLeftWidth;
             int defaultBottomRightWidth;
 
@@ -69,7 +70,7 @@ namespace PixelCharacter
                 }
             }
 
-            public static void SetDefaultSpeechBubbleParams(SpeechBubbleParams sbp)
+            public static void SetDefaultSpeechBubbleParams(SpeechBubbleParamaters sbp)
             {
                 defaultSBP = sbp;
             }
@@ -120,7 +121,7 @@ namespace PixelCharacter
 
             public void MakeNewTextBox(SpriteFont GameFont, string StringToDraw, bool isSpeechBubble, string StringLength = "XXXXXXXXXXXXXXX", float textScale = 4.0f, bool flashingCursor = true, float LineHeightModifier = 1.0f, SEngine.SpringFont springFont = null)
             {
-                // SpeechBubbleParams is a reference type, so currentSBP and defaultSBP become the
+                // SpeechBubbleParamaters is a reference type, so currentSBP and defaultSBP become the
                 // same object. Widths changed by ResizeTextbox are then seen by every bubble
                 // sharing it until ResetTextBoxDimensions puts them back.
                 if (defaultSBP != null)
@@ -188,8 +189,8 @@ namespace PixelCharacter
 
             public void SetDirection(SpeechDirection direction)
             {
-                // Any direction other than LEFT points right.
-                if (direction == SpeechDirection.LEFT)
+                // Any direction other than LeftOfCharacter points right.
+                if (direction == SpeechDirection.LeftOfCharacter)
                 {
                     textbox.paragraph.textframe.SpeechBubblePointsLeft = true;
                 }
@@ -215,7 +216,7 @@ namespace PixelCharacter
                 // pixels of nudge.
                 textboxWidth -= (textbox.paragraph.textframe.CornerSize.X * 2) * scale;
                 int valueToNudgeAnchor;
-                if (direction == SpeechDirection.LEFT)
+                if (direction == SpeechDirection.LeftOfCharacter)
                 {
                     valueToNudgeAnchor = (int)(((textboxWidth / 2) / scale));
                     ResizeTextbox(valueToNudgeAnchor, scale, direction);
@@ -234,7 +235,7 @@ namespace PixelCharacter
             /// </summary>
             public void ResizeTextbox(int valueToNudgeAnchor, float frameScale, SpeechDirection direction)
             {
-                if (direction == SpeechDirection.LEFT)
+                if (direction == SpeechDirection.LeftOfCharacter)
                 {
                     // X moves left by the same amount so the right edge of the source rectangle
                     // stays fixed and the piece grows leftwards in the sheet.
@@ -254,7 +255,7 @@ namespace PixelCharacter
                 UseSpeechAnchorAsVLocation(Vector2.Zero);
             }
 
-            void SetSpeechBubbleParametersOnly(SpeechBubbleParams sbp, float frameScale)
+            void SetSpeechBubbleParametersOnly(SpeechBubbleParamaters sbp, float frameScale)
             {
                 textbox.paragraph.textframe.setNewRectangles(sbp.topLeft,
                     sbp.topRight,
@@ -271,7 +272,7 @@ namespace PixelCharacter
                     sbp.cornerSize);
             }
 
-            public void SetSpeechBubbleParameters(SpeechBubbleParams sbp, SpeechDirection direction, bool isSpeechBubble, float frameScale)
+            public void SetSpeechBubbleParameters(SpeechBubbleParamaters sbp, SpeechDirection direction, bool isSpeechBubble, float frameScale)
             {
                 if (sbp != null)
                 {

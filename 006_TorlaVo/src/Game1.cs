@@ -3,7 +3,6 @@ using System;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
-using SEngine.ScreenUI;
 using TorlaVo.Components;
 
 namespace TorlaVo

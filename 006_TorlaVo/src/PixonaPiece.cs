@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
-using SEngine.Rendering.drawing;
 using SEngine;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
-using SEngine.ScreenUI;
 using TorlaVo.Components;
 using TorlaVo.Components.Animation;
 

@@ -97,6 +97,10 @@ namespace SEngine
             this.fTargetAlpha = Alpha;
             this.fAlpha = Alpha;
         }
+        public void SetAlpha(bool AlphaTargetOnly, float Alpha)
+        {
+            this.SetAlpha(AlphaTargetOnly, this.fAlphaTransitionTime, Alpha, Alpha);
+        }
         public virtual void SetAlpha(bool AlphaTargetOnly, float blendTime, float CurrentAlpha, float AlphaTarget)
         {
             this.fTargetAlpha = AlphaTarget;
@@ -182,6 +186,10 @@ namespace SEngine
             this.fRed = this.fTargetRed;
             this.fGreen = this.fTargetGreen;
             this.fBlue = this.fTargetBlue;
+        }
+        public void SetAllColours(float Grey)
+        {
+            this.SetAllColours(Grey, Grey, Grey);
         }
         public void SetAllColours(float Red, float Green, float Blue)
         {

@@ -26,12 +26,12 @@ namespace BrasaVel
 
         public void InitializeGoogePlay(List<string> AchievemntIDs, List<string> LeaderBoards)
         {
-            achievementmanager.Initilaize(SocialType.GooglePlayGames, AchievemntIDs, LeaderBoards);
+            achievementmanager.Initilaize(SocialType.GooglePlayServices, AchievemntIDs, LeaderBoards);
         }
 
         public void InitializeGameCenter(List<string> AchievemntIDs, List<string> LeaderBoards)
         {
-            achievementmanager.Initilaize(SocialType.GameCenter, AchievemntIDs, LeaderBoards);
+            achievementmanager.Initilaize(SocialType.IOS_GameCentre, AchievemntIDs, LeaderBoards);
         }
 
         /// <summary>

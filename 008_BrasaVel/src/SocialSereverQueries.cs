@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace BrasaVel
+namespace BrasaVel.ServerQuery
 {
     partial class SocialSereverQueries
     {
@@ -16,7 +16,7 @@ namespace BrasaVel
 
             // Every id sent to the server gets the SelvanexGlobal prefix here. Callers pass the
             // bare id, and passing an already prefixed one would prefix it twice.
-            q.p = Spring.Comms.SocialTypes.PrependReturn(Spring.Comms.SocialType.SelvanexGlobal, pixId);
+            q.p = Spring.Comms.SocialTypes.PrependReturn(Spring.Comms.SocialType.Selvanex, pixId);
 
             // The reply is routed to GotPartyListListFromServer. A friend list therefore lands in
             // serverreturnedparties as a party holder.
@@ -55,7 +55,7 @@ namespace BrasaVel
             ServerQuery.UpdateName request = new ServerQuery.UpdateName();
             request.n = newName;
             // The prefix goes on the id only. The name is sent as typed.
-            request.i = Spring.Comms.SocialTypes.PrependReturn(Spring.Comms.SocialType.SelvanexGlobal, SelvanexUID);
+            request.i = Spring.Comms.SocialTypes.PrependReturn(Spring.Comms.SocialType.Selvanex, SelvanexUID);
             new ServerQuery.DoUpdateNameRequest(ServerResponseToUpdateName, request);
         }
 
@@ -81,7 +81,7 @@ namespace BrasaVel
         public void GetDisplayName(Friends.ConnectedPlayer friend)
         {
             bool hasit;
-            SocialPair P = friend.socialdata.GetThisSocialPair(Spring.Comms.SocialType.SelvanexGlobal, out hasit);
+            SocialPair P = friend.socialdata.GetThisSocialPair(Spring.Comms.SocialType.Selvanex, out hasit);
             if (hasit)
             {
 
@@ -99,7 +99,7 @@ namespace BrasaVel
 
             ServerQuery.GetName q = new ServerQuery.GetName();
 
-            q.p = Spring.Comms.SocialTypes.PrependReturn(Spring.Comms.SocialType.SelvanexGlobal, pixid);
+            q.p = Spring.Comms.SocialTypes.PrependReturn(Spring.Comms.SocialType.Selvanex, pixid);
 
             new ServerQuery.DoGetNameRequest(ServerResponseToGetPlayerName, q);
         }
@@ -121,7 +121,7 @@ namespace BrasaVel
 
             ServerQuery.GetName q = new ServerQuery.GetName();
 
-            q.p = Spring.Comms.SocialTypes.PrependReturn(Spring.Comms.SocialType.SelvanexGlobal, SelvanexUID);
+            q.p = Spring.Comms.SocialTypes.PrependReturn(Spring.Comms.SocialType.Selvanex, SelvanexUID);
 
             new ServerQuery.DoGetNameRequest(ServerResponseToGetName, q);
         }
@@ -158,14 +158,14 @@ namespace BrasaVel
                 if (error == Server.ServerRequestErrorType.NoError_EverythingIsGreat)
                 {
 
-                    NamesRetrieved.Add(new SocialPair(Spring.Comms.SocialType.SelvanexGlobal, SelvanexUID, Name, ""));
+                    NamesRetrieved.Add(new SocialPair(Spring.Comms.SocialType.Selvanex, SelvanexUID, Name, ""));
                 }
                 else if (error == Server.ServerRequestErrorType.PixID_Ghosted)
                 {
                 }
                 else
                 {
-                    NamesRetrieved.Add(new SocialPair(Spring.Comms.SocialType.SelvanexGlobal, SelvanexUID, "null", ""));
+                    NamesRetrieved.Add(new SocialPair(Spring.Comms.SocialType.Selvanex, SelvanexUID, "null", ""));
                 }
             }
         }
@@ -189,7 +189,7 @@ namespace BrasaVel
 
             new ServerQuery.DoGetInbox(new ServerQuery.GetInbox()
             {
-                i = Spring.Comms.SocialTypes.PrependReturn(Spring.Comms.SocialType.SelvanexGlobal, pixID),
+                i = Spring.Comms.SocialTypes.PrependReturn(Spring.Comms.SocialType.Selvanex, pixID),
                 r = DeleteTheseMessages
             },
             callback);
@@ -246,7 +246,7 @@ namespace BrasaVel
             new ServerQuery.DoPushToInboxRequest(new ServerQuery.PushToInbox()
             {
                 p = pixpackage,
-                r = Spring.Comms.SocialTypes.PrependReturn(Spring.Comms.SocialType.SelvanexGlobal, UIDtoSendTo)
+                r = Spring.Comms.SocialTypes.PrependReturn(Spring.Comms.SocialType.Selvanex, UIDtoSendTo)
 
             },
             new DEL_ServerRespondedToSendMessageToOtehrUser(ServerRespondedTpoSendMessageToOtehrUser));
@@ -486,7 +486,7 @@ namespace BrasaVel
             if (!string.IsNullOrEmpty(PixUID))
             {
 
-                q.selvanexID = Spring.Comms.SocialTypes.PrependReturn(Spring.Comms.SocialType.SelvanexGlobal, PixUID);
+                q.selvanexID = Spring.Comms.SocialTypes.PrependReturn(Spring.Comms.SocialType.Selvanex, PixUID);
             }
             else
             {
@@ -526,7 +526,7 @@ namespace BrasaVel
             Lastsocialtyperequested = socialtyperequested;
             new ServerQuery.DoGetExisitngAccount(new ServerQuery.GetAccount()
             {
-                p = Spring.Comms.SocialTypes.PrependReturn(Spring.Comms.SocialType.SelvanexGlobal, SelvanexUID),
+                p = Spring.Comms.SocialTypes.PrependReturn(Spring.Comms.SocialType.Selvanex, SelvanexUID),
                 s = socialtyperequested
             }, ServerResponseGetExisiting);
         }
@@ -552,8 +552,8 @@ namespace BrasaVel
         {
             new ServerQuery.DoGhostAccountRequest(new ServerQuery.GhostAccount()
             {
-                o = Spring.Comms.SocialTypes.PrependReturn(Spring.Comms.SocialType.SelvanexGlobal, LocalPixID),
-                n = Spring.Comms.SocialTypes.PrependReturn(Spring.Comms.SocialType.SelvanexGlobal, ServerReturnedPixIDWeWillSwitchTo),
+                o = Spring.Comms.SocialTypes.PrependReturn(Spring.Comms.SocialType.Selvanex, LocalPixID),
+                n = Spring.Comms.SocialTypes.PrependReturn(Spring.Comms.SocialType.Selvanex, ServerReturnedPixIDWeWillSwitchTo),
                 f =  CurrentFriendCode
             },
             ServerResponseToGhostAccount);

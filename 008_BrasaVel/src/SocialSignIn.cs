@@ -72,14 +72,14 @@ namespace BrasaVel
                     signinstate = SocialSignInStateAndeErrors.SignInSuccess;
 
                     // Game Center and Google Play have no token, so "0" is passed.
-                    User.AddSocialType(SocialType.GameCenter, SocialManagerMain.iOS_gamecentermanager.GetPlayerName(), SocialManagerMain.iOS_gamecentermanager.GetPlayerID(), "0", false);
+                    User.AddSocialType(SocialType.IOS_GameCentre, SocialManagerMain.iOS_gamecentermanager.GetPlayerName(), SocialManagerMain.iOS_gamecentermanager.GetPlayerID(), "0", false);
                     if (SetTheseSocialsToUpdate == null)
                     {
                         SetTheseSocialsToUpdate = new List<SocialType>();
                     }
-                    if (!SetTheseSocialsToUpdate.Contains(SocialType.GameCenter))
+                    if (!SetTheseSocialsToUpdate.Contains(SocialType.IOS_GameCentre))
                     {
-                        SetTheseSocialsToUpdate.Add(SocialType.GameCenter);
+                        SetTheseSocialsToUpdate.Add(SocialType.IOS_GameCentre);
                     }
                     HasSubAccountToRegisterOnServer = true;
                     TrySelvanex();
@@ -89,7 +89,7 @@ namespace BrasaVel
                 {
                     if (SocialManagerMain.iOS_gamecentermanager.GameCenterSignInState == SocialSignInStateAndeErrors.UserCancelled)
                     {
-                        User.CanceledSIgnIn(SocialType.GameCenter);
+                        User.CanceledSIgnIn(SocialType.IOS_GameCentre);
                     }
 
                     SigningInToGameCenter_TempVariable = false;
@@ -114,12 +114,12 @@ namespace BrasaVel
                             SigningInToGooglePlayCenter_TempVariable = false;
                             signinstate = SocialSignInStateAndeErrors.SignInSuccess;
 
-                            User.AddSocialType(SocialType.GooglePlayGames, SocialManagerMain.playservicesmanager.GetPlayerName(), SocialManagerMain.playservicesmanager.GetPlayerUID(), "0", false);
+                            User.AddSocialType(SocialType.GooglePlayServices, SocialManagerMain.playservicesmanager.GetPlayerName(), SocialManagerMain.playservicesmanager.GetPlayerUID(), "0", false);
                             if (SetTheseSocialsToUpdate == null)
                             {
                                 SetTheseSocialsToUpdate = new List<SocialType>();
                             }
-                            SetTheseSocialsToUpdate.Add(SocialType.GooglePlayGames);
+                            SetTheseSocialsToUpdate.Add(SocialType.GooglePlayServices);
                             HasSubAccountToRegisterOnServer = true;
                             TrySelvanex();
                         }
@@ -130,7 +130,7 @@ namespace BrasaVel
                         // just end the attempt.
                         if (BrasaVel.PlayServices.PlayServicesManager.lastKnownSignInStatus == BrasaVel.PlayServices.SignInStatusKind.SIGN_IN_FAILED)
                         {
-                            User.CanceledSIgnIn(SocialType.GooglePlayGames);
+                            User.CanceledSIgnIn(SocialType.GooglePlayServices);
                         }
                         SigningInToGooglePlayCenter_TempVariable = false;
                         signinstate = SocialSignInStateAndeErrors.SigninInFailed;

@@ -23,6 +23,10 @@ namespace Spring.Comms
         Leader = 1,
 
         Count = 2,
-        None = 3
+        None = 3,
+        /// <summary>
+        /// Sits after None so the values above keep their numbers on the wire.
+        /// </summary>
+        Recruit = 4
     }
 }

@@ -14,7 +14,7 @@ namespace Spring.Comms
 			string outMessage = "";
 
 			switch (socialtype) {
-			case SocialType.Pixona:
+			case SocialType.Selvanex:
 				outMessage = "PIX|";
 				break;
 			case SocialType.Facebook:
@@ -65,7 +65,7 @@ namespace Spring.Comms
 			SocialType outSocialType = SocialType.None;
 			
 			if (inUID.Contains ("PIX|")) {
-				outSocialType = SocialType.Pixona;
+				outSocialType = SocialType.Selvanex;
 			} else if (inUID.Contains ("FAC|")) {
 				outSocialType = SocialType.Facebook;
 			} else if (inUID.Contains ("LVK|")) {

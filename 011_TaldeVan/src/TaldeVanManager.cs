@@ -3,7 +3,6 @@ using Android.Content;
 using Android.OS;
 using Android.Runtime;
 using Android.Views;
-using Android.Widget;
 using TaldeVan.Purchase;
 using Spring.Comms;
 using TaldeVan.IAP_User;

@@ -1,7 +1,6 @@
 using Microsoft.Xna.Framework;
 using SEngine;
 using SEngine.Objects;
-using SEngine.Animation;
 using SEngine.Input;
 using PixelCharacter.Costumes;
 

@@ -3,7 +3,6 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using SEngine;
 using SEngine.Objects;
-using SEngine.Animation;
 using SEngine.Input;
 using PixelCharacter.Costumes;
 

@@ -2,7 +2,6 @@ using System.Linq;
 using Microsoft.Xna.Framework;
 using SEngine;
 using SEngine.Objects;
-using SEngine.Animation;
 using SEngine.Input;
 
 namespace PixelCharacter.CustomisationScreen

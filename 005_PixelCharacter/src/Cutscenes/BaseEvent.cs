@@ -4,7 +4,6 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using System.Collections.Generic;
 using SEngine.Input;
-using SEngine.Personalisation;
 
 namespace PixelCharacter.Cutscenes
 {

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using SEngine.Rendering;
-using SEngine.Animation;
 using Microsoft.Xna.Framework;
 using SEngine.Input;
 

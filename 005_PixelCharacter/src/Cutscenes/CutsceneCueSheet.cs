@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using SEngine;
 using SEngine.Rendering;
-using SEngine.Animation;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework;
 using SEngine.Input;

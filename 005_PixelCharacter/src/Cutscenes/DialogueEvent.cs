@@ -3,6 +3,7 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine.Input;
 using PixelCharacter.Speech;
+using TorlaVo.Components.PixelCharacter;
 using SEngine;
 
 
@@ -31,7 +32,7 @@ namespace PixelCharacter.Cutscenes
 		/// </summary>
 		public DialogueEvent( SpriteFont GameFont
 		                    , Vector2 vLocationOfSource
-		                    , SpeechBubbleParams speechBubbleRects
+		                    , SpeechBubbleParamaters speechBubbleRects
 		                    , string dialogue
 		                    , bool _canInterrupt
 		                    , float textBoxScale
@@ -58,7 +59,7 @@ namespace PixelCharacter.Cutscenes
         /// </summary>
         public DialogueEvent(SpriteFont spriteFont
                             , Character characterToFollow
-                            , SpeechBubbleParams speechBubbleRects
+                            , SpeechBubbleParamaters speechBubbleRects
                             , string dialogue
                             , bool _canInterrupt
                             , float textBoxScale
@@ -75,7 +76,7 @@ namespace PixelCharacter.Cutscenes
 
 		public DialogueEvent(SpringFont springFont
 		                     , Character characterToFollow
-		                     , SpeechBubbleParams speechBubbleRects
+		                     , SpeechBubbleParamaters speechBubbleRects
 		                     , string dialogue
                              , bool _canInterrupt
                              , float textBoxScale
@@ -93,7 +94,7 @@ namespace PixelCharacter.Cutscenes
 		private DialogueEvent(SpriteFont spriteFont
                             , SpringFont springFont
                             , Character characterToFollow
-                            , SpeechBubbleParams speechBubbleRects
+                            , SpeechBubbleParamaters speechBubbleRects
                             , string dialogue
                             , bool _canInterrupt
                             , float textBoxScale

@@ -5,7 +5,6 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Input;
 using SEngine.Particles;
-using SEngine.Animation;
 using SEngine.Input;
 using SEngine;
 
@@ -98,13 +97,14 @@ namespace PixelCharacter.Cutscenes
 
         public override void EndEvent()
         {
-            base.EndEvent();
-
             // Snapping to the target covers any early end, so the character always finishes
-            // standing exactly on the target location.
+            // standing exactly on the target location. It comes before the base call, whose
+            // handler may start the next event and give the character a new target.
             character.SetCharacterToStanding();
             character.vLocation = targetLocation;
             character.TargetLocation = targetLocation;
+
+            base.EndEvent();
         }
 
         public override void UpdateEvent(float DeltaTime, TouchInput touchInput)

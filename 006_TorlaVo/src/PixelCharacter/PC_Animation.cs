@@ -69,15 +69,15 @@ namespace TorlaVo.PixelCharacter
             // Each frame is counted as its width plus one spacing pixel. Example: with a width of
             // 512, 20 frames of width 24 need 20*25 = 500, which is not above 511, so they stay on
             // one row.
-            if(FrameCount * (StartingRectangle.Width + 1) > SelvanexFlags.DefaultTextureWidth-1)//The +1 and the -1 are to make sure that you can fit the last? I think only works when numbers it seems. whatever
+            if(FrameCount * (StartingRectangle.Width + 1) > PixonaFlags.DefaultTextureWidth-1)//The +1 and the -1 are to make sure that you can fit the last? I think only works when numbers it seems. whatever
             {
                 //logically ignored, being TWO rows will ALWAYS have your starting rectange on that second row, so this is for valid logical statements
-                NumberOfFramesOnFirstRow = (SelvanexFlags.DefaultTextureWidth / (StartingRectangle.Width + 1)) - 1;
+                NumberOfFramesOnFirstRow = (PixonaFlags.DefaultTextureWidth / (StartingRectangle.Width + 1)) - 1;
                 // The first-row count is the frames that fit, minus one, and is raised back by one
                 // when that extra frame still fits within width+1. Example: with width 512 and
                 // frame width 24, 512/25 = 20, minus 1 is 19, and 20*25 = 500 <= 513, so the first
                 // row holds 20 frames.
-                if((NumberOfFramesOnFirstRow + 1) * (StartingRectangle.Width + 1) <= SelvanexFlags.DefaultTextureWidth + 1)
+                if((NumberOfFramesOnFirstRow + 1) * (StartingRectangle.Width + 1) <= PixonaFlags.DefaultTextureWidth + 1)
                 {
                     NumberOfFramesOnFirstRow++;
                 }
@@ -284,17 +284,17 @@ namespace TorlaVo.PixelCharacter
 
         //Cx, RNd, skelentry and piecentry, textures and base scale going in, and builds everything around it.
         //Will do all components seth ere -- component needs to be passed ina sahappy funtimez
-        public static SelvanexPiece ConstructThisPiece(TorlaVo.Components.PixelCharacter.Component_PixelCharacter pix_charactercomponent, Random Rnd, PC_PieceEntry pieceentry, 
+        public static PixonaPiece ConstructThisPiece(TorlaVo.Components.PixelCharacter.Component_PixelCharacter pix_charactercomponent, Random Rnd, PC_PieceEntry pieceentry, 
             List<Texture2D> Textures, float BaseScale, int NumberOfFlagsForThisGame, bool WillWorldOffsetDraw, ref List<string> CharacterSets, 
             TorlaVo.PixelCharacter.Sockets.SocketDataSetMultiHolder Sockets = null, TorlaVo.PixelCharacter.Sockets.SocketDataSetMultiHolder MountPoints = null, bool IsRoot = false,
-            SelvanexPiece DirectParent = null, List<TorlaVo.PixelCharacter.Sockets.List_SocketDataSet> extrasocketdata = null,
+            PixonaPiece DirectParent = null, List<TorlaVo.PixelCharacter.Sockets.List_SocketDataSet> extrasocketdata = null,
             float DefaultFramRate = (1f/12f))
         {
             // Texture references have to be resolved before GetDefaultTextureForBaseRect, or the
             // piece would be created with no texture.
             pieceentry.SetDefaultTextureReferences(Textures);
 
-            SelvanexPiece pixonapiece = new SelvanexPiece(BaseScale, pieceentry.GetDefaultTextureForBaseRect(), NumberOfFlagsForThisGame, WillWorldOffsetDraw);
+            PixonaPiece pixonapiece = new PixonaPiece(BaseScale, pieceentry.GetDefaultTextureForBaseRect(), NumberOfFlagsForThisGame, WillWorldOffsetDraw);
             pixonapiece.DrawRect = pieceentry.BaseRect;
             pixonapiece.TintSet = pieceentry.TintSet;
             
@@ -420,7 +420,7 @@ namespace TorlaVo.PixelCharacter
         /// first frame of the base rect with a frame rate of 0. The draw texture is then left as it
         /// was.
         /// </summary>
-        public bool SetThisAnimation(string AnimationName, SelvanexPiece pixonapiece, ref TorlaVo.Components.Animation.Component_AnimationController simpleanimationcontroller, float FrameRate, bool PlayOnlyOnce = false)
+        public bool SetThisAnimation(string AnimationName, PixonaPiece pixonapiece, ref TorlaVo.Components.Animation.Component_AnimationController simpleanimationcontroller, float FrameRate, bool PlayOnlyOnce = false)
         {
             bool AnimationWasSet = false;
 

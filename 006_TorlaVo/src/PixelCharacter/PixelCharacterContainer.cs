@@ -8,10 +8,10 @@ namespace TorlaVo.PixelCharacter
     public class PixelCharacterContainer
     {
 
-        SelvanexPiece thispixelcharacter_StartingFromRoot;
+        PixonaPiece thispixelcharacter_StartingFromRoot;
         Component_PixelCharacter ref_Component_PixelCharacter_ExposedFromParent;
 
-        public PixelCharacterContainer(SelvanexPiece _thispixelcharacter_StartingFromRoot, Component_PixelCharacter pixelcharacterComponent)
+        public PixelCharacterContainer(PixonaPiece _thispixelcharacter_StartingFromRoot, Component_PixelCharacter pixelcharacterComponent)
         {
             thispixelcharacter_StartingFromRoot = _thispixelcharacter_StartingFromRoot;
             ref_Component_PixelCharacter_ExposedFromParent = pixelcharacterComponent;

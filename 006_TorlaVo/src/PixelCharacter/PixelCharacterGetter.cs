@@ -1,12 +1,9 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using TorlaVo.Components.Animation.PieceBased;
-using TorlaVo.Components.Animation.PieceBased.PathWork;
 using TorlaVo.Components.PixelCharacter;
 using TorlaVo.PixelCharacter.Pieces;
-using TorlaVo.PixelCharacter.PlayerEquipment;
 using TorlaVo.PixelCharacter.Sockets;
-using TorlaVo.PixelCharacter.Weapon;
 using SEngine;
 using System;
 using System.Collections.Generic;
@@ -21,7 +18,7 @@ namespace TorlaVo.PixelCharacter
         /// <summary>
         /// A single-sprite character. A walk animation is added only when WalkFrames &gt; 0.
         /// </summary>
-        public static Component_PixelCharacter CreateSimpleCharacter(out SelvanexPiece pixonapiece, 
+        public static Component_PixelCharacter CreateSimpleCharacter(out PixonaPiece pixonapiece, 
                                                                      Rectangle DrawRect, 
                                                                      float BaseScale, 
                                                                      Texture2D DrawTexture, 
@@ -32,7 +29,7 @@ namespace TorlaVo.PixelCharacter
         {
             Component_PixelCharacter ReturnPixelCharacter = new Component_PixelCharacter();
 
-            pixonapiece = new SelvanexPiece(BaseScale, DrawTexture, FlagCount, WillWorldOffsetDraw); 
+            pixonapiece = new PixonaPiece(BaseScale, DrawTexture, FlagCount, WillWorldOffsetDraw); 
             pixonapiece.DrawRect = DrawRect;
             
             PieceAnimationData d = new PieceAnimationData(DrawRect);
@@ -42,7 +39,7 @@ namespace TorlaVo.PixelCharacter
                 d.AddWalkAnimation(DrawRect, WalkFrames);
             }
 
-            TorlaVo.Components.PixelCharacter.Component_PixelCharacterAnimator Anim = new Component_PixelCharacterAnimator(d, DrawRect);
+            TorlaVo.Components.PixelCharacter.Component_PixelCharacterAnimator Anim = new Component_PixelCharacterAnimator(d, DrawRect, new PC_PieceEntry(DrawRect, 0), new SocketDataSetMultiHolder());
             pixonapiece.AddComponent(Anim);
 
 
@@ -54,7 +51,7 @@ namespace TorlaVo.PixelCharacter
 
             
             // Sets the origin to the bottom middle, so the position is at the character's feet.
-            pixonapiece.SetDrawOriginToPoint(DrawOriginPosition.BottomMiddle);
+            pixonapiece.SetDrawOriginToPoint(DrawOriginPosition.BottomCentre);
             pixonapiece.AddComponent(ReturnPixelCharacter);
 
             return ReturnPixelCharacter;
@@ -64,7 +61,7 @@ namespace TorlaVo.PixelCharacter
         /// A random character built from the data set. The returned speed multiplier is not used
         /// here.
         /// </summary>
-        public static Component_PixelCharacter CreateCharacterFromPieceData(PxelCharacterDataSet pixelharacterdataset, Random Rnd, out SelvanexPiece pixelcharacterasSelvanexPiece, float MainScale, List<Texture2D> texturesByIndex,  int GameSpecificFlagCount = 0, bool WillWorldOffsetDraw = true, string ForceThisRootBone = "", string ForceToThisPiece = "", SocketDataSetMultiHolder Sockets = null, SocketDataSetMultiHolder MountPoints = null, float WalkSpeed = 150, List<List_SocketDataSet> extrasocketdata = null)
+        public static Component_PixelCharacter CreateCharacterFromPieceData(PxelCharacterDataSet pixelharacterdataset, Random Rnd, out PixonaPiece pixelcharacterasSelvanexPiece, float MainScale, List<Texture2D> texturesByIndex,  int GameSpecificFlagCount = 0, bool WillWorldOffsetDraw = true, string ForceThisRootBone = "", string ForceToThisPiece = "", SocketDataSetMultiHolder Sockets = null, SocketDataSetMultiHolder MountPoints = null, float WalkSpeed = 150, List<List_SocketDataSet> extrasocketdata = null)
         {
             float AnimationSpeedMultipler = 1.0f;
             Component_PixelCharacter ReturnPixelCharacter = pixelharacterdataset.GetRandomCharacter(out pixelcharacterasSelvanexPiece, out AnimationSpeedMultipler, Rnd, MainScale, texturesByIndex, GameSpecificFlagCount , WillWorldOffsetDraw , ForceThisRootBone , ForceToThisPiece , Sockets , MountPoints , extrasocketdata );
@@ -72,7 +69,7 @@ namespace TorlaVo.PixelCharacter
             ReturnPixelCharacter.SetUpForSImplaeNavigation_WillAddComponenetToPiece(ref pixelcharacterasSelvanexPiece, WalkSpeed);
             ReturnPixelCharacter.AddAnimationController(ref pixelcharacterasSelvanexPiece);
 
-            pixelcharacterasSelvanexPiece.SetDrawOriginToPoint(DrawOriginPosition.BottomMiddle);
+            pixelcharacterasSelvanexPiece.SetDrawOriginToPoint(DrawOriginPosition.BottomCentre);
             pixelcharacterasSelvanexPiece.AddComponent(ReturnPixelCharacter);
             return ReturnPixelCharacter;
         }
@@ -81,7 +78,7 @@ namespace TorlaVo.PixelCharacter
         /// Unlike the other builders, this one neither sets the draw origin nor adds the component
         /// to the piece here.
         /// </summary>
-        public static Component_PixelCharacter CreateCharacterFromSelvanexProfile(PixelCharacterProfile pixelcharacterprofile,  Random Rnd,  PxelCharacterDataSet pixelharacterdataset, out SelvanexPiece pixelcharacterasSelvanexPiece, float MainScale, List<Texture2D> texturesByIndex, int GameSpecificFlagCount = 0, bool WillWorldOffsetDraw = true, SocketDataSetMultiHolder Sockets = null, SocketDataSetMultiHolder MountPoints = null, float WalkSpeed = 150, List<List_SocketDataSet> extrasocketdata = null, float DefaultFramRate = 0.083333f)
+        public static Component_PixelCharacter CreateCharacterFromSelvanexProfile(PixelCharacterProfile pixelcharacterprofile,  Random Rnd,  PxelCharacterDataSet pixelharacterdataset, out PixonaPiece pixelcharacterasSelvanexPiece, float MainScale, List<Texture2D> texturesByIndex, int GameSpecificFlagCount = 0, bool WillWorldOffsetDraw = true, SocketDataSetMultiHolder Sockets = null, SocketDataSetMultiHolder MountPoints = null, float WalkSpeed = 150, List<List_SocketDataSet> extrasocketdata = null, float DefaultFramRate = 0.083333f)
         {
             Component_PixelCharacter ReturnPixelCharacter = pixelharacterdataset.CreatePixelCharacterFromSaveProfile(pixelcharacterprofile, Rnd, out pixelcharacterasSelvanexPiece, MainScale, texturesByIndex, GameSpecificFlagCount, WillWorldOffsetDraw, Sockets, MountPoints, null, DefaultFramRate );
 

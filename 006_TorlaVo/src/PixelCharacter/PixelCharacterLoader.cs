@@ -4,7 +4,6 @@ using TorlaVo.PixelCharacter.Skeleton;
 using TorlaVo.PixelCharacter.Pieces;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework;
-using TorlaVo.Components.Animation.PieceBased.PathWork;
 using SEngine;
 
 

@@ -34,7 +34,7 @@ namespace TorlaVo.PixelCharacter
         /// A forced piece decides the root bone. Without a forced piece or bone, the root bone is
         /// picked at random.
         /// </summary>
-        public Component_PixelCharacter GetRandomCharacter(out SelvanexPiece pixelcharacterasSelvanexPiece, out float FrameRate, System.Random Rnd, float MainScale, List<Texture2D> texturesByIndex, int GameSpecificFlagCount=0, bool WillWorldOffsetDraw=true, string ForceThisRootBone="", string ForceToThisPiece = "",
+        public Component_PixelCharacter GetRandomCharacter(out PixonaPiece pixelcharacterasSelvanexPiece, out float FrameRate, System.Random Rnd, float MainScale, List<Texture2D> texturesByIndex, int GameSpecificFlagCount=0, bool WillWorldOffsetDraw=true, string ForceThisRootBone="", string ForceToThisPiece = "",
             SocketDataSetMultiHolder Sockets = null, SocketDataSetMultiHolder MountPoints=null, List<List_SocketDataSet> extrasocketdata = null)
         {
             FrameRate = 1f / 12f;
@@ -78,7 +78,7 @@ namespace TorlaVo.PixelCharacter
 
             Component_PixelCharacter animteacom = new Component_PixelCharacter();
 
-            SelvanexPiece root = PC_PieceEntry.ConstructThisPiece(animteacom, Rnd, PieceEntry, texturesByIndex, MainScale, GameSpecificFlagCount, WillWorldOffsetDraw, ref CharacterSets, Sockets, MountPoints, true, null, extrasocketdata, FrameRate);
+            PixonaPiece root = PC_PieceEntry.ConstructThisPiece(animteacom, Rnd, PieceEntry, texturesByIndex, MainScale, GameSpecificFlagCount, WillWorldOffsetDraw, ref CharacterSets, Sockets, MountPoints, true, null, extrasocketdata, FrameRate);
             animteacom.SetPieceReference(root);
             // This concatenates the skeleton entry object itself, not a bone name.
             animteacom.SetRefName(skeletnetrypart + "_" + ForceToThisPiece);
@@ -96,7 +96,7 @@ namespace TorlaVo.PixelCharacter
             // added after the root is complete instead.
             if(MountPoints == null)
             {
-                root.SetDrawOriginToPoint(SEngine.DrawOriginPosition.Middle);
+                root.SetDrawOriginToPoint(SEngine.DrawOriginPosition.Centre);
             }
 
             root.AddComponent(animteacom);
@@ -112,7 +112,7 @@ namespace TorlaVo.PixelCharacter
             return animteacom;
         }
 
-        private void AddPiecesToThisPiece_Recurssive(SelvanexPiece pixonapiece, System.Random Rnd, Component_PixelCharacter pixelcharacter_component, PieceEntryForProfileSave pieceentryprofile, PC_SkeletonEntry skeletonentry, 
+        private void AddPiecesToThisPiece_Recurssive(PixonaPiece pixonapiece, System.Random Rnd, Component_PixelCharacter pixelcharacter_component, PieceEntryForProfileSave pieceentryprofile, PC_SkeletonEntry skeletonentry, 
             List<Texture2D> texturesByIndex, float MainScale, int GameSpecificFlagCount, bool WillWorldOffsetDraw, ref List<string> CharacterSets, SocketDataSetMultiHolder Sockets = null, SocketDataSetMultiHolder MountinPoints = null, List<List_SocketDataSet> extrasocketdata = null,
             float DefaultFramRate = 1f/12f)
         {
@@ -128,20 +128,20 @@ namespace TorlaVo.PixelCharacter
                 // Null pieces create no child, and nothing under them is built or saved.
                 if (!PieceEntry.PieceIsNull)
                 {
-                    SelvanexPiece childpiece = PC_PieceEntry.ConstructThisPiece(pixelcharacter_component, Rnd, PieceEntry, texturesByIndex, MainScale, GameSpecificFlagCount, WillWorldOffsetDraw, ref CharacterSets, Sockets, MountinPoints,
+                    PixonaPiece childpiece = PC_PieceEntry.ConstructThisPiece(pixelcharacter_component, Rnd, PieceEntry, texturesByIndex, MainScale, GameSpecificFlagCount, WillWorldOffsetDraw, ref CharacterSets, Sockets, MountinPoints,
                         false, pixonapiece, extrasocketdata, DefaultFramRate);
                     PieceEntryForProfileSave newchildpieceentry = new PieceEntryForProfileSave(PieceEntry);
                     // Children are built before this piece is attached, so the whole subtree is
                     // complete when it is added.
                     AddPiecesToThisPiece_Recurssive(childpiece, Rnd, pixelcharacter_component, newchildpieceentry, piecenames_andchildren[q], texturesByIndex, MainScale, GameSpecificFlagCount, WillWorldOffsetDraw, ref CharacterSets, Sockets, MountinPoints, extrasocketdata, DefaultFramRate);
-                    pixonapiece.AddChildSelvanexPiece(childpiece);
+                    pixonapiece.AddChildPixonaPiece(childpiece);
                     pieceentryprofile.AddChildPiece(newchildpieceentry);
                 }
             }
         }
         
         //For the profiled version, we use the character sets to ensure that we dont already equip something of our own kind
-        public Component_PixelCharacter CreatePixelCharacterFromSaveProfile(PixelCharacterProfile profileToLoadFrom, Random Rnd, out SelvanexPiece pixelcharacterasSelvanexPiece, float MainScale, List<Texture2D> texturesByIndex, int GameSpecificFlagCount = 0,
+        public Component_PixelCharacter CreatePixelCharacterFromSaveProfile(PixelCharacterProfile profileToLoadFrom, Random Rnd, out PixonaPiece pixelcharacterasSelvanexPiece, float MainScale, List<Texture2D> texturesByIndex, int GameSpecificFlagCount = 0,
             bool WillWorldOffsetDraw = true, SocketDataSetMultiHolder Sockets = null, SocketDataSetMultiHolder MountPoints = null, List<List_SocketDataSet> extrasocketdata = null, float DefaultFramRate = 1f/12f)
         {
             
@@ -150,7 +150,7 @@ namespace TorlaVo.PixelCharacter
             Component_PixelCharacter animteacom = new Component_PixelCharacter();
             animteacom.SetRefName(profileToLoadFrom.pieceEntryForProfileSave.BoneName + "_" + profileToLoadFrom.pieceEntryForProfileSave.PieceName);
             List<string> CharacterSets = new List<string>();
-            SelvanexPiece root = PC_PieceEntry.ConstructThisPiece(animteacom, Rnd, PieceEntry, texturesByIndex, MainScale, GameSpecificFlagCount, WillWorldOffsetDraw, ref CharacterSets, Sockets, MountPoints, true, null, extrasocketdata, DefaultFramRate);
+            PixonaPiece root = PC_PieceEntry.ConstructThisPiece(animteacom, Rnd, PieceEntry, texturesByIndex, MainScale, GameSpecificFlagCount, WillWorldOffsetDraw, ref CharacterSets, Sockets, MountPoints, true, null, extrasocketdata, DefaultFramRate);
             animteacom.SetPieceReference(root);
 
             PC_SkeletonEntry skeletnetrypart = skeleton.GetRootBoneByName(profileToLoadFrom.pieceEntryForProfileSave.BoneName);
@@ -175,7 +175,7 @@ namespace TorlaVo.PixelCharacter
             return animteacom;
         }
 
-        private void LoadPiecesToThisPiece_Recurssive(SelvanexPiece pixonapiece, System.Random Rnd, Component_PixelCharacter pixelcharacter_component, PieceEntryForProfileSave pieceentryprofile, List<Texture2D> texturesByIndex, float MainScale, 
+        private void LoadPiecesToThisPiece_Recurssive(PixonaPiece pixonapiece, System.Random Rnd, Component_PixelCharacter pixelcharacter_component, PieceEntryForProfileSave pieceentryprofile, List<Texture2D> texturesByIndex, float MainScale, 
             int GameSpecificFlagCount, bool WillWorldOffsetDraw, ref List<string> CharacterSets, SocketDataSetMultiHolder Sockets = null, SocketDataSetMultiHolder MountinPoints = null, List<List_SocketDataSet> extrasocketdata = null,
             float DefaultFramRate = 1f/12f)
         {
@@ -185,10 +185,10 @@ namespace TorlaVo.PixelCharacter
                     // Each saved child must still exist under the same bone and name in piecedata.
                     PC_PieceEntry PieceEntry = piecedata.GetPieceEntryByNameAndBone(pieceentryprofile.ChildPieces[q].BoneName, pieceentryprofile.ChildPieces[q].PieceName);
 
-                    SelvanexPiece childpiece = PC_PieceEntry.ConstructThisPiece(pixelcharacter_component, Rnd, PieceEntry, texturesByIndex, MainScale, GameSpecificFlagCount, WillWorldOffsetDraw, ref CharacterSets, Sockets, MountinPoints,
+                    PixonaPiece childpiece = PC_PieceEntry.ConstructThisPiece(pixelcharacter_component, Rnd, PieceEntry, texturesByIndex, MainScale, GameSpecificFlagCount, WillWorldOffsetDraw, ref CharacterSets, Sockets, MountinPoints,
                         false, pixonapiece, extrasocketdata, DefaultFramRate);
                     LoadPiecesToThisPiece_Recurssive(childpiece, Rnd, pixelcharacter_component, pieceentryprofile.ChildPieces[q], texturesByIndex, MainScale, GameSpecificFlagCount, WillWorldOffsetDraw, ref CharacterSets, Sockets, MountinPoints, extrasocketdata, DefaultFramRate);
-                    pixonapiece.AddChildSelvanexPiece(childpiece);
+                    pixonapiece.AddChildPixonaPiece(childpiece);
             }
         }
 

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input.Touch;
-using SEngine.Flow;
-using SEngine.DeviceInfo;
 
 namespace SEngine.Text
 {

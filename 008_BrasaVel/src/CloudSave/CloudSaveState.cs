@@ -19,8 +19,20 @@ namespace BrasaVel.CloudSave
         Error_StringNullOrEmpty,
         Error_TimeOut,
         Error_iCloudNotSetup,
-        
-        
+
+
+        // What CloudSaveManager.cloudesavestate shows the cloud-save screens.
+        NOTHINGHAPPENEDYET,
+        WAITING,
+        SUCCESS,
+        FAILED,
+        BLOCKED,
+        TIMEDOUT,
+        COMPARECLOUD,
+        NULLDATA,
+        INVALIDDATA,
+        NOTFOUND,
+
         None
     }
 }

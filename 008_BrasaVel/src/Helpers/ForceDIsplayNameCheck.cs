@@ -5,7 +5,6 @@ using BrasaVel.PlayServices;
 using Spring.Comms;
 using BrasaVel.Facebook;
 
-using BrasaVel.Android;
 
 namespace BrasaVel.Helpers
 {
@@ -20,7 +19,7 @@ namespace BrasaVel.Helpers
         {
         // Only the out flag is used; the returned pair is discarded.
         bool Trash1;
-            User.socialpaircontainer.GetThisSocialPair(SocialType.SpringPix, out Trash1);
+            User.socialpaircontainer.GetThisSocialPair(SocialType.Selvanex, out Trash1);
             
             if(Trash1 == true)
             {

@@ -3,7 +3,6 @@ using BrasaVel.PlayServices;
 using Spring.Comms;
 using BrasaVel.Facebook;
 
-using BrasaVel.Android;
 
 namespace BrasaVel.Helpers
 {

@@ -23,6 +23,7 @@ namespace BrasaVel.Server
         PixID_Conflict,
         PixID_NotFound,
         FriendCode_NotFound,
+        FailedToParseServerJSON,
         
         PixID_Ghosted,
         

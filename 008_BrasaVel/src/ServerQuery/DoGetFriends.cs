@@ -21,7 +21,7 @@ namespace BrasaVel.ServerQuery
     }
 
     /// <summary>
-    /// Fetches the friend list and reports it as a GameParty list, with null lists on every failure
+    /// Fetches the friend list and reports it as the FriendsList party, with null lists on every failure
     /// path.
     /// </summary>
     class DoGetFriends
@@ -38,7 +38,7 @@ namespace BrasaVel.ServerQuery
         {
             if (SpringCommManager.Singleton.DoRequest<GetFriendsResponse>(inRequest, CallToDelegate, true) == false)
             {
-                delegateCallback(null, null, PartyType.GameParty, BrasaVel.Server.ServerRequestErrorType.NoInternet);
+                delegateCallback(null, null, PartyType.FriendsList, BrasaVel.Server.ServerRequestErrorType.NoInternet);
             }
         }
 
@@ -58,24 +58,24 @@ namespace BrasaVel.ServerQuery
 
                 // The names list is passed through without being copied and is not checked against
                 // the id count.
-                delegateCallback(strippedIDs, friends.n, PartyType.GameParty, BrasaVel.Server.ServerRequestErrorType.NoError_EverythingIsGreat);
+                delegateCallback(strippedIDs, friends.n, PartyType.FriendsList, BrasaVel.Server.ServerRequestErrorType.NoError_EverythingIsGreat);
                 return;
             }
 
             ErrorDataPacket errDat = inResponse as ErrorDataPacket;
             if (errDat == null || errDat.MsgHeadStacks[0] == CommsError.NO_CONNECTION)
             {
-                delegateCallback(null, null, PartyType.GameParty, BrasaVel.Server.ServerRequestErrorType.NoInternet);
+                delegateCallback(null, null, PartyType.FriendsList, BrasaVel.Server.ServerRequestErrorType.NoInternet);
                 return;
             }
             else if (errDat.MsgHeadStacks[0] == CommsError.TIMEOUT)
             {
-                delegateCallback(null, null, PartyType.GameParty, BrasaVel.Server.ServerRequestErrorType.ServerTimeOut);
+                delegateCallback(null, null, PartyType.FriendsList, BrasaVel.Server.ServerRequestErrorType.ServerTimeOut);
                 return;
             }
             else
             {
-                delegateCallback(null, null, PartyType.GameParty, BrasaVel.Server.ServerRequestErrorType.Unassigned_None);
+                delegateCallback(null, null, PartyType.FriendsList, BrasaVel.Server.ServerRequestErrorType.Unassigned_None);
                 return;
             }
         }

@@ -15,11 +15,11 @@ namespace BrasaVel.ServerQuery
         {
             bool hasOwnFriendCode = false;
             // The result of this lookup is never read here.
-            UserToGetCodeFor.GetThisSocialPair(SocialType.OwnFriendCodeParty, out hasOwnFriendCode);
+            UserToGetCodeFor.GetThisSocialPair(SocialType.FriendCode, out hasOwnFriendCode);
 
             // PIX UID NOT AVAILABLE, RETURN FAILURE
             bool foundPixUID = false;
-            SocialPair sImp = UserToGetCodeFor.GetThisSocialPair(SocialType.PIX, out foundPixUID);
+            SocialPair sImp = UserToGetCodeFor.GetThisSocialPair(SocialType.Selvanex, out foundPixUID);
             // Without a PIX account no request is sent, IsWaiting stays as it was, and the
             // callback never runs.
             if (!foundPixUID)
@@ -31,7 +31,7 @@ namespace BrasaVel.ServerQuery
 
             GetOwnFriendCode toGet = new GetOwnFriendCode();
             // The server expects the PIX UID with its type prefix added.
-            toGet.i = SocialTypes.PrependReturn(SocialType.PIX, sImp.UID);
+            toGet.i = SocialTypes.PrependReturn(SocialType.Selvanex, sImp.UID);
 
             new DoGetOwnFriendCodeRequest(ServerResponseToGetFriendCode, toGet);
         }
@@ -54,7 +54,7 @@ namespace BrasaVel.ServerQuery
                 if (response.error == Server.ServerRequestErrorType.NoError_EverythingIsGreat)
                 {
                     bool hasOwnFriendCode = false;
-                    SocialPair sImp =  user.GetThisSocialPair(SocialType.OwnFriendCodeParty, out hasOwnFriendCode);
+                    SocialPair sImp =  user.GetThisSocialPair(SocialType.FriendCode, out hasOwnFriendCode);
                     if (hasOwnFriendCode)
                     {
                         // A save is flagged only when the stored code changes.
@@ -71,7 +71,7 @@ namespace BrasaVel.ServerQuery
 
                         // A new friend-code pair is added with empty strings on both sides of the
                         // code.
-                        user.AddSocialType(SocialType.OwnFriendCodeParty, "", response.friendCode, "");
+                        user.AddSocialType(SocialType.FriendCode, "", response.friendCode, "");
                     }
                     
                     // Conflict state is updated only while a conflict refresh is running, and

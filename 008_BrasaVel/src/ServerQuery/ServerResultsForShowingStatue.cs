@@ -3,7 +3,6 @@ using Android.App;
 using Android.OS;
 using Android.Runtime;
 using Android.Views;
-using Android.Widget;
 using Spring.Comms;
 
 namespace BrasaVel.ServerQuery

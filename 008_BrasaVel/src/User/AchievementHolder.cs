@@ -47,7 +47,7 @@ namespace BrasaVel.User
                 reader.ReadInt("a", ref tmpint);
                 if (VersionNumberForLoad < 2)
                 {
-                    socialtype = BrasaVel.User.SocialPair.GetSocialManager_SocialType_DeprecateToSocialType((SocialManager_SocialType_Deprecate)tmpint);
+                    socialtype = BrasaVel.SocialPair.GetSocialManager_SocialType_DeprecateToSocialType((SocialManager_SocialType_Deprecate)tmpint);
                 }
                 else
                 {

@@ -190,16 +190,16 @@ namespace BrasaVel.User
             }
 
             /// <summary>
-            /// Highscore replaces the stored score only with a larger one. Running adds to it. With
-            /// goal type Max, a stored value already at TGTScore blocks any change, and
-            /// ChackMaxTargetScore trims overshoot. Example: Running, Max, TGTScore 100, stored 90,
+            /// Personalbest replaces the stored score only with a larger one. Additive adds to it. With
+            /// goal type Target, a stored value already at TGTScore blocks any change, and
+            /// ChackMaxTargetScore trims overshoot. Example: Additive, Target, TGTScore 100, stored 90,
             /// NewScore 30 gives 120, capped to 100, while CollectiveScore still grows by 30.
             /// </summary>
             public void HandleScore(int NewScore)
             {
-                if (eventbase.scoretype == Ev_ScoreType.Highscore)
+                if (eventbase.scoretype == Ev_ScoreType.Personalbest)
                 {
-                    if (pScore.SmartGetValue(false) < NewScore && (eventbase.goaltype != Ev_GoalType.Max || pScore.GetUnvallidatedValue() < eventbase.TGTScore))
+                    if (pScore.SmartGetValue(false) < NewScore && (eventbase.goaltype != Ev_GoalType.Target || pScore.GetUnvallidatedValue() < eventbase.TGTScore))
                     {
                         pScore.ForceSetNewValue(SocialManagerMain.rnd, NewScore);
 
@@ -209,9 +209,9 @@ namespace BrasaVel.User
                         CollectiveScore = NewScore;
                     }
                 }
-                else if (eventbase.scoretype == Ev_ScoreType.Running)
+                else if (eventbase.scoretype == Ev_ScoreType.Additive)
                 {
-                    if (eventbase.goaltype != Ev_GoalType.Max || pScore.GetUnvallidatedValue() < eventbase.TGTScore)
+                    if (eventbase.goaltype != Ev_GoalType.Target || pScore.GetUnvallidatedValue() < eventbase.TGTScore)
                     {
                         pScore.SmartAddValue_MinimumThreshold(false, NewScore, 0, 0);
                         ChackMaxTargetScore();
@@ -222,13 +222,13 @@ namespace BrasaVel.User
             }
 
             /// <summary>
-            /// For Running events the submitted amount is subtracted, so points earned while a
+            /// For Additive events the submitted amount is subtracted, so points earned while a
             /// submission was in flight stay pending. Example: 50 submitted and 70 stored now
-            /// leaves 20 to send. Highscore values are left as they are.
+            /// leaves 20 to send. Personalbest values are left as they are.
             /// </summary>
             public void SubmittedScoreToServer(int ValueSubmitted)
             {
-                if (eventbase.scoretype == Ev_ScoreType.Running)
+                if (eventbase.scoretype == Ev_ScoreType.Additive)
                 {
                     pScore.AddOrRemoveValue(-ValueSubmitted);
 
@@ -237,13 +237,13 @@ namespace BrasaVel.User
             }
 
             /// <summary>
-            /// Clamps only downward and only for goal type Max.
+            /// Clamps only downward and only for goal type Target.
             /// </summary>
             void ChackMaxTargetScore()
             {
                 int score = pScore.SmartGetValue(false);
 
-                if (eventbase.goaltype == Ev_GoalType.Max && score > eventbase.TGTScore)
+                if (eventbase.goaltype == Ev_GoalType.Target && score > eventbase.TGTScore)
                 {
                     pScore.ForceSetNewValue(SocialManagerMain.rnd, eventbase.TGTScore);
                 }
@@ -435,7 +435,7 @@ namespace BrasaVel.User
 
                         string clanIDtoSubmit = "";
                         bool ClanIsValid = true;
-                        if (events[i].eventbase.eventclan != PartyType.Universe)
+                        if (events[i].eventbase.eventclan != PartyType.None)
                         {
                             bool GotParty;
                             BrasaVel.Friends.PartyList thisparty = user.Partylists.GetThisParty(events[i].eventbase.eventclan, out GotParty);

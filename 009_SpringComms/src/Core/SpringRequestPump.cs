@@ -3,8 +3,6 @@ using System.Collections.Generic;
 
 using Newtonsoft.Json;
 
-using Spring.Comms.Core.Generics;
-using Spring.Comms.Core.Request;
 
 using Spring.Comms.Response;
 using Spring.Comms.Core;

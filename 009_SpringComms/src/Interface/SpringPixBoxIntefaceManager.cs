@@ -1,6 +1,5 @@
 using Spring.Comms;
 using Spring.Comms.Core;
-using Spring.Comms.Core.Request;
 using Spring.Comms.Request;
 using System.Collections.Generic;
 

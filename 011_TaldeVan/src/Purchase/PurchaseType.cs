@@ -6,6 +6,7 @@ namespace TaldeVan.Purchase
 	public enum PurchaseType
 	{
 		Consumable,
-		Subscription
+		Subscription,
+		NonConsumable
 	}
 }

@@ -1,5 +1,4 @@
 using Microsoft.Xna.Framework;
-using SEngine.Animation;
 using System.Linq;
 
 namespace TRC_Helper.ControllerUI

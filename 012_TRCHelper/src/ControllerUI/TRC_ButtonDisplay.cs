@@ -1,8 +1,5 @@
 using System.Collections.Generic;
 using SEngine;
-using SEngine.Animation;
-using SEngine.Component.Maths;
-using SEngine.Component.Physics;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 

@@ -7,6 +7,7 @@ namespace TRC_Helper.MessageRenderer
     {
         Resume,
         Quit,
+        Button_0,
         Count,
         None
     }

@@ -6,6 +6,8 @@ namespace TRC_Helper.Notifications
     public enum NotificationType
     {
         Generic,
-        FriendNotOnSpringServer
+        FriendNotOnSpringServer,
+        f_ERROR,
+        f_USER_NOT_FOUND
     }
 }

@@ -17,6 +17,9 @@ namespace TRC_Helper.TextDB
 
         OK,
 
+        SignInFailed,
+        UserNotFound,
+
         Count
     };
 }

@@ -80,7 +80,7 @@ namespace TorlaVo.Components.Animation
         /// resolution; e.g. 0.10 and 0.15 yield one of 0.10 to 0.14, as Random.Next excludes the
         /// upper bound.
         /// </summary>
-        public void SetUpAnimation(Rectangle RootAnimationRectangle, int FramesInAnimation, float FrameRateMin_deltaTime, float FrameRateMax_DeltaTime, SelvanexPiece pixonapiece, bool StartOnRandomFrame = false, bool _FramesAreOnMultipleRows = false, int _NumerOfFramesOnFirstRow = 0, bool SetToAnimating = true, bool PlayOnlyOnce = false)
+        public void SetUpAnimation(Rectangle RootAnimationRectangle, int FramesInAnimation, float FrameRateMin_deltaTime, float FrameRateMax_DeltaTime, PixonaPiece pixonapiece, bool StartOnRandomFrame = false, bool _FramesAreOnMultipleRows = false, int _NumerOfFramesOnFirstRow = 0, bool SetToAnimating = true, bool PlayOnlyOnce = false)
         {
             // When not starting animation, the existing Frame must already fit the new frame
             // count, otherwise this throws; nothing else is reset in that case beyond the root
@@ -138,7 +138,7 @@ namespace TorlaVo.Components.Animation
         /// <summary>
         /// Clamps the current frame into the new range and redraws, restarting the frame timer.
         /// </summary>
-        public void SetMaxFrames(int Frames, SelvanexPiece pixonapiece)
+        public void SetMaxFrames(int Frames, PixonaPiece pixonapiece)
         {
             MaxFrames = Frames;
             if (Frame >= MaxFrames)
@@ -148,7 +148,7 @@ namespace TorlaVo.Components.Animation
             ForceToFrame(Frame, pixonapiece);
         }
 
-        public void ForceToFrame(int _Frame, SelvanexPiece pixonapiece)
+        public void ForceToFrame(int _Frame, PixonaPiece pixonapiece)
         {
             Frame = _Frame;
             CurrentAnimationFrameTime = 0f;
@@ -174,7 +174,7 @@ namespace TorlaVo.Components.Animation
         /// Leaves IsAnimating false, so UpdateComponent does nothing until SetUpAnimation with
         /// SetToAnimating runs again.
         /// </summary>
-        public void ForceSTopAndResetToFrameZero(SelvanexPiece pixonapiece)
+        public void ForceSTopAndResetToFrameZero(PixonaPiece pixonapiece)
         {
             IsAnimating = false;
             Frame = 0;
@@ -200,7 +200,7 @@ namespace TorlaVo.Components.Animation
         /// Follows another controller's frame instead of running its own timer; frames past this
         /// controller's MaxFrames are ignored and the current frame is kept.
         /// </summary>
-        public void UpdateSlaveComponent(SelvanexPiece piece, Component_AnimationController animationcontroller)
+        public void UpdateSlaveComponent(PixonaPiece piece, Component_AnimationController animationcontroller)
         {
             IsAnimating = false;
             if (Frame != animationcontroller.Frame)
@@ -213,7 +213,7 @@ namespace TorlaVo.Components.Animation
             }
         }
 
-        public override void UpdateComponent(SelvanexPiece piece, SEngine.Player.Player player, ref Vector2 ThisPiece_vLocation, float scaleMultiplier, float DeltaTime, Vector2 AdditionalOffset)
+        public override void UpdateComponent(PixonaPiece piece, SEngine.Player.Player player, ref Vector2 ThisPiece_vLocation, float scaleMultiplier, float DeltaTime, Vector2 AdditionalOffset)
         {
             if (MaxFrames > 0)
             {
@@ -320,7 +320,7 @@ namespace TorlaVo.Components.Animation
         /// <summary>
         /// Returns the first animation controller on the piece, or null if it has none.
         /// </summary>
-        public static Component_AnimationController GetThisComponent(SelvanexPiece pixonapiece)
+        public static Component_AnimationController GetThisComponent(PixonaPiece pixonapiece)
         {
             for (int i = 0; i < pixonapiece.components.Count; i++)
             {
@@ -336,7 +336,7 @@ namespace TorlaVo.Components.Animation
         /// Walks the whole child tree; pausing keeps Frame and elapsed time so unpausing resumes
         /// where it stopped.
         /// </summary>
-        public static void PauseAllAnimatingComponents(SelvanexPiece pixonapiece)
+        public static void PauseAllAnimatingComponents(PixonaPiece pixonapiece)
         {
             Component_AnimationController animationcontroller = GetThisComponent(pixonapiece);
             if (animationcontroller != null)
@@ -349,7 +349,7 @@ namespace TorlaVo.Components.Animation
             }
         }
 
-        public static void UnpauseAllAnimatingComponents(SelvanexPiece pixonapiece)
+        public static void UnpauseAllAnimatingComponents(PixonaPiece pixonapiece)
         {
             Component_AnimationController animationcontroller = GetThisComponent(pixonapiece);
             if (animationcontroller != null)

@@ -14,7 +14,7 @@ namespace TorlaVo.Components.Animation
         MovementType movementtype;
         bool IsMoving;
 
-        public override void UpdateComponent(SelvanexPiece piece, SEngine.Player.Player player, ref Vector2 ThisPiece_vLocation, float scaleMultiplier, float DeltaTime, Vector2 AdditionalOffset)
+        public override void UpdateComponent(PixonaPiece piece, SEngine.Player.Player player, ref Vector2 ThisPiece_vLocation, float scaleMultiplier, float DeltaTime, Vector2 AdditionalOffset)
         {
             // Exact equality decides arrival; the clamping below guarantees the target value is
             // reached exactly rather than approximately.

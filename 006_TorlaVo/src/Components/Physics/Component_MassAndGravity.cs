@@ -2,7 +2,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using SEngine.Player;
-using SEngine.Textures;
 
 namespace TorlaVo.Components.Physics
 {

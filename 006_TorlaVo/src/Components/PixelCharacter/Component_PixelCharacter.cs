@@ -3,7 +3,6 @@ using Microsoft.Xna.Framework.Graphics;
 using TorlaVo.Components.Animation;
 using TorlaVo.Components.PixelCharacter.Speech;
 using TorlaVo.PixelCharacter;
-using TorlaVo.PixelCharacter.Inventory;
 using TorlaVo.PixelCharacter.Skeleton;
 using TorlaVo.PixelCharacter.Sockets;
 using SEngine.Player;
@@ -35,7 +34,7 @@ namespace TorlaVo.Components.PixelCharacter
         private string Ref_Name;//ie player, minitaur. just to mark the character
 
 
-        private SelvanexPiece Ref_Parentparentpiece;
+        private PixonaPiece Ref_Parentparentpiece;
 
         int ChildPieces;
         List<MasterAnimationFramePair> ChildPieceAnimationStatus;
@@ -52,7 +51,7 @@ namespace TorlaVo.Components.PixelCharacter
         /// Flags are set before SetPieceReference so the play-once and idle state starts cleared;
         /// SetNew then creates empty animation and speech lists.
         /// </summary>
-        public Component_PixelCharacter(SelvanexPiece _Ref_Parentparentpiece)
+        public Component_PixelCharacter(PixonaPiece _Ref_Parentparentpiece)
         {
             WaitingForPlayOnlyOnce = false;
             HasIdleAnimation = false;
@@ -169,7 +168,7 @@ namespace TorlaVo.Components.PixelCharacter
 
         }
 
-        public SelvanexPiece GetParentRef_SelvanexPiece()
+        public PixonaPiece GetParentRef_SelvanexPiece()
         {
             return Ref_Parentparentpiece;
         }
@@ -266,7 +265,7 @@ namespace TorlaVo.Components.PixelCharacter
         /// Root draw-origin offsets are disabled before the piece is stored, so every location here
         /// is taken without those offsets.
         /// </summary>
-        public void SetPieceReference(SelvanexPiece _Ref_Parentparentpiece)
+        public void SetPieceReference(PixonaPiece _Ref_Parentparentpiece)
         {
             _Ref_Parentparentpiece.DisableAllAddOffsetForRootDrawOrigin(true);
             Ref_Parentparentpiece = _Ref_Parentparentpiece;
@@ -278,7 +277,7 @@ namespace TorlaVo.Components.PixelCharacter
         /// TalkOrigin is in scale-1 pixel space; only the first pair added is used when placing
         /// speech.
         /// </summary>
-        public void AddSpeechLocation(SelvanexPiece talkpiece, Vector2 TalkOrigin)//in scale 1 pixen space
+        public void AddSpeechLocation(PixonaPiece talkpiece, Vector2 TalkOrigin)//in scale 1 pixen space
         {
             if (piecesWithSpeech == null)
             {
@@ -349,7 +348,7 @@ namespace TorlaVo.Components.PixelCharacter
         /// Rebuilds the animator list from the whole tree, notes whether any animator has IDLE,
         /// then starts DEFAULT.
         /// </summary>
-        public void AddAnimationController(ref SelvanexPiece pixonapiece_WithAllChildren)
+        public void AddAnimationController(ref PixonaPiece pixonapiece_WithAllChildren)
         {
             animationContainer = new List<AnimationRenderer_AndPieceHolder>();
 
@@ -396,7 +395,7 @@ namespace TorlaVo.Components.PixelCharacter
         /// <summary>
         /// Depth-first walk, so the parent animator is listed before its children.
         /// </summary>
-        void TryToAddAnimationRenderer_AndPieceHolder_Recursive(SelvanexPiece pixpiece)
+        void TryToAddAnimationRenderer_AndPieceHolder_Recursive(PixonaPiece pixpiece)
         {
             AnimationRenderer_AndPieceHolder NewAnimationRenderer = new AnimationRenderer_AndPieceHolder(pixpiece, Component_PixelCharacterAnimator.GetThisComponent_PixelCharacterAnimator(pixpiece)); ;
 
@@ -458,7 +457,7 @@ namespace TorlaVo.Components.PixelCharacter
         /// Index 0 goes to the root animator and children are numbered depth-first from 1, all
         /// sharing ChildPieceAnimationStatus. The root piece must have an animator.
         /// </summary>
-        public void SetUpForSImplaeNavigation_WillAddComponenetToPiece(ref SelvanexPiece parentpiece, float _WalkSpeed = 100, float FrameRate = 0.16666f, bool LetWalkSpeedImpactAnimationrate = false, float _MovementSpeedAnimationDifferential = 1)
+        public void SetUpForSImplaeNavigation_WillAddComponenetToPiece(ref PixonaPiece parentpiece, float _WalkSpeed = 100, float FrameRate = 0.16666f, bool LetWalkSpeedImpactAnimationrate = false, float _MovementSpeedAnimationDifferential = 1)
         {
             WalkSpeed_KindOfDepricated_needToRemove = _WalkSpeed;
             UsingMovementController = true;
@@ -491,7 +490,7 @@ namespace TorlaVo.Components.PixelCharacter
         /// ChildPieces is increased only for pieces with an animator, so the indexes stay dense
         /// even when some pieces have none.
         /// </summary>
-        void SetChildPieceIndexes(List<SelvanexPiece> Pixonapieces)
+        void SetChildPieceIndexes(List<PixonaPiece> Pixonapieces)
         {
             for (int i = 0; i < Pixonapieces.Count; i++)
             {
@@ -623,7 +622,7 @@ namespace TorlaVo.Components.PixelCharacter
         /// <summary>
         /// An endless walk heads left when the piece is right of the target.
         /// </summary>
-        public void SetTargetLocation(SelvanexPiece Parentpixonapiece, float TargetX, bool IsEndlessWalk)
+        public void SetTargetLocation(PixonaPiece Parentpixonapiece, float TargetX, bool IsEndlessWalk)
         {
             if (UsingMovementController == true)
             {
@@ -654,7 +653,7 @@ namespace TorlaVo.Components.PixelCharacter
         /// Any state other than MovingToPointOrInfinite counts as idle, and IDLE is used only when
         /// an animator has it.
         /// </summary>
-        public void SetMovementState(SelvanexPiece Parentpixonapiece, PixelCharacterMovementState _movementstate)
+        public void SetMovementState(PixonaPiece Parentpixonapiece, PixelCharacterMovementState _movementstate)
         {
 
             if (UsingMovementController == true)
@@ -693,7 +692,7 @@ namespace TorlaVo.Components.PixelCharacter
         /// Flight is updated first, so it runs even without a movement controller. On the frame a
         /// walk reaches its target, the character goes back to IDLE or DEFAULT.
         /// </summary>
-        public override void UpdateComponent(SelvanexPiece piece, Player player, ref Vector2 ThisPiece_vLocation, float scaleMultiplier, float DeltaTime, Vector2 AdditionalOffset)
+        public override void UpdateComponent(PixonaPiece piece, Player player, ref Vector2 ThisPiece_vLocation, float scaleMultiplier, float DeltaTime, Vector2 AdditionalOffset)
         {
             if (Flies == true)
             {
@@ -750,7 +749,7 @@ namespace TorlaVo.Components.PixelCharacter
             }
         }
 
-        public override void PreDrawComponent(SelvanexPiece piece, Vector2 MasterMonsterPositionInScreenSpace, float ScaleMultiplier, SpriteBatch spritebatch, ref int Depth)
+        public override void PreDrawComponent(PixonaPiece piece, Vector2 MasterMonsterPositionInScreenSpace, float ScaleMultiplier, SpriteBatch spritebatch, ref int Depth)
         {
         }
 

@@ -340,7 +340,7 @@ namespace TorlaVo.Components.PixelCharacter
         /// frame count; if a frame count of 8 is followed by 12, the flag is set and MostFrames
         /// becomes 12.
         /// </summary>
-        public bool SetNewAnimationState(string StateName, SelvanexPiece piece, ref int MasterIndex, bool PlayOnlyOnce, ref int MostFrames, ref bool ParentHasLessFramesThanChild)
+        public bool SetNewAnimationState(string StateName, PixonaPiece piece, ref int MasterIndex, bool PlayOnlyOnce, ref int MostFrames, ref bool ParentHasLessFramesThanChild)
         {
 
 
@@ -593,7 +593,7 @@ namespace TorlaVo.Components.PixelCharacter
 
 
 
-        public override void UpdateComponent(SelvanexPiece piece, SEngine.Player.Player player, ref Vector2 ThisPiece_vLocation, float scaleMultiplier, float DeltaTime, Vector2 AdditionalOffset)
+        public override void UpdateComponent(PixonaPiece piece, SEngine.Player.Player player, ref Vector2 ThisPiece_vLocation, float scaleMultiplier, float DeltaTime, Vector2 AdditionalOffset)
         {
 
             VLocationOfPieceOnLastUpdate = piece.vLocation;
@@ -669,7 +669,7 @@ namespace TorlaVo.Components.PixelCharacter
             #endregion
         }
 
-        void SetSocketAndMountPoint(SelvanexPiece piece)
+        void SetSocketAndMountPoint(PixonaPiece piece)
         {
 
             LastFrame = simpleanimationcontroller.GetFrame();
@@ -698,7 +698,7 @@ namespace TorlaVo.Components.PixelCharacter
         }
 
 
-        public static Component_PixelCharacterAnimator GetThisComponent_PixelCharacterAnimator(SelvanexPiece pixonapiece)
+        public static Component_PixelCharacterAnimator GetThisComponent_PixelCharacterAnimator(PixonaPiece pixonapiece)
         {
             for (int i = 0; i < pixonapiece.components.Count; i++)
             {
@@ -717,7 +717,7 @@ namespace TorlaVo.Components.PixelCharacter
         /// <summary>
         /// This walks the whole child tree recursively, and pieces without an animator are skipped.
         /// </summary>
-        public static void PauseAllAnimatingPixelCharacterPieces(SelvanexPiece pixonapiece)
+        public static void PauseAllAnimatingPixelCharacterPieces(PixonaPiece pixonapiece)
         {
             Component_PixelCharacterAnimator temp = GetThisComponent_PixelCharacterAnimator(pixonapiece);
             if (temp != null)
@@ -732,7 +732,7 @@ namespace TorlaVo.Components.PixelCharacter
             }
 
         }
-        public static void UnpauseAllAnimatingPixelCharacterPieces(SelvanexPiece pixonapiece)
+        public static void UnpauseAllAnimatingPixelCharacterPieces(PixonaPiece pixonapiece)
         {
 
             Component_PixelCharacterAnimator temp = GetThisComponent_PixelCharacterAnimator(pixonapiece);

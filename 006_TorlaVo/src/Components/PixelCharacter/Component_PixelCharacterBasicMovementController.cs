@@ -23,7 +23,7 @@ namespace TorlaVo.Components.PixelCharacter
 
         public bool JustCompletedWalkingToTarget = false;
 
-        public Component_PixelCharacterBasicMovementController(float FrameRate, SelvanexPiece pixonapiece_WithAllChildren, float _WalkSpeed, bool LetWalkSpeedImpactAnimationrate = true, float _MovementSpeedAnimationDifferential = 1)
+        public Component_PixelCharacterBasicMovementController(float FrameRate, PixonaPiece pixonapiece_WithAllChildren, float _WalkSpeed, bool LetWalkSpeedImpactAnimationrate = true, float _MovementSpeedAnimationDifferential = 1)
         {
 
             DefaultWalkSpeed = _WalkSpeed;
@@ -47,7 +47,7 @@ namespace TorlaVo.Components.PixelCharacter
             }
         }
         //MAIN WALK STATE MANAGER FUNCTION
-        public void SetInfiniteWalkState(SelvanexPiece Parentpixonapiece, bool XFlip_MovingLeft)
+        public void SetInfiniteWalkState(PixonaPiece Parentpixonapiece, bool XFlip_MovingLeft)
         {
 
             UsingTargetX = false;
@@ -58,7 +58,7 @@ namespace TorlaVo.Components.PixelCharacter
 
 
 
-        public void SetWalkToLocation_SetsSTateToWalking(SelvanexPiece Parentpixonapiece, float WalkHere, float ModifyWalkSpeed = -1)
+        public void SetWalkToLocation_SetsSTateToWalking(PixonaPiece Parentpixonapiece, float WalkHere, float ModifyWalkSpeed = -1)
         {
 
             UsingTargetX = true;
@@ -93,7 +93,7 @@ namespace TorlaVo.Components.PixelCharacter
 
 
 
-        public override void UpdateComponent(SelvanexPiece piece, Player player, ref Microsoft.Xna.Framework.Vector2 ThisPiece_vLocation, float scaleMultiplier, float DeltaTime, Microsoft.Xna.Framework.Vector2 AdditionalOffset)
+        public override void UpdateComponent(PixonaPiece piece, Player player, ref Microsoft.Xna.Framework.Vector2 ThisPiece_vLocation, float scaleMultiplier, float DeltaTime, Microsoft.Xna.Framework.Vector2 AdditionalOffset)
         {
 
 

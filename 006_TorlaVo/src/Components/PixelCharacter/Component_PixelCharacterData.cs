@@ -1,4 +1,3 @@
-using TorlaVo.CreatureGame.Structures;
 using TorlaVo.PixelCharacter;
 using SEngine;
 using SEngine.Player;

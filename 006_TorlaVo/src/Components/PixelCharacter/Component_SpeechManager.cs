@@ -1,6 +1,5 @@
 using TorlaVo.Components.PixelCharacter.Speech;
 using TorlaVo.PixelCharacter;
-using TorlaVo.StorySystem;
 using SEngine;
 using SEngine.Player;
 
@@ -120,14 +119,14 @@ namespace TorlaVo.Components.PixelCharacter
 
 
 
-        public override void UpdateComponent(SelvanexPiece piece, Player player, ref Microsoft.Xna.Framework.Vector2 ThisPiece_vLocation, float scaleMultiplier, float DeltaTime, Microsoft.Xna.Framework.Vector2 AdditionalOffset)
+        public override void UpdateComponent(PixonaPiece piece, Player player, ref Microsoft.Xna.Framework.Vector2 ThisPiece_vLocation, float scaleMultiplier, float DeltaTime, Microsoft.Xna.Framework.Vector2 AdditionalOffset)
         {
             if (IsSpeaking)
             {
                 textboxmanager.UpdateCharacter_TextBoxManager(pix_textbox, DeltaTime, REF_componentpixelcharacter);
             }
         }
-        public override void PreDrawComponent(SelvanexPiece piece, Microsoft.Xna.Framework.Vector2 AdditionalOffset, float ScaleMultiplier, Microsoft.Xna.Framework.Graphics.SpriteBatch spritebatch, ref int Depth)
+        public override void PreDrawComponent(PixonaPiece piece, Microsoft.Xna.Framework.Vector2 AdditionalOffset, float ScaleMultiplier, Microsoft.Xna.Framework.Graphics.SpriteBatch spritebatch, ref int Depth)
         {
             if (IsSpeaking)
             {
@@ -146,7 +145,7 @@ namespace TorlaVo.Components.PixelCharacter
             }
         }
 
-        public override void PostDrawComponent(SelvanexPiece piece, Microsoft.Xna.Framework.Vector2 MasterMonsterPositionInScreenSpace, float ScaleMultiplier, Microsoft.Xna.Framework.Graphics.SpriteBatch spritebatch, ref int Depth)
+        public override void PostDrawComponent(PixonaPiece piece, Microsoft.Xna.Framework.Vector2 MasterMonsterPositionInScreenSpace, float ScaleMultiplier, Microsoft.Xna.Framework.Graphics.SpriteBatch spritebatch, ref int Depth)
         {
 
            

@@ -88,8 +88,8 @@ namespace TorlaVo.Components.PixelCharacter
         /// </summary>
         public void UpdateCharacter_TextBoxManager(Pix_TextBoxWithAnchor personalTextBox, float DeltaTime, Component_PixelCharacter pixelcharacter)
         {
-            // Any direction other than Left makes the bubble point right.
-            if (speechdirection_base == Pix_SpeechDirection.Left)
+            // Any direction other than On_LEFTAbove makes the bubble point right.
+            if (speechdirection_base == Pix_SpeechDirection.On_LEFTAbove)
                 personalTextBox.textbox.paragraph.textframe.SpeechBubblePointsLeft = true;
             else
                 personalTextBox.textbox.paragraph.textframe.SpeechBubblePointsLeft = false;

@@ -1,8 +1,6 @@
 using Microsoft.Xna.Framework;
 using SEngine;
 using TorlaVo.PixelCharacter.Sockets;
-using static SEngine.RenderMath;
-using static TorlaVo.MathHelperP;
 using TorlaVo.PixelCharacter;
 
 namespace TorlaVo.Components.PixelCharacter
@@ -36,7 +34,7 @@ namespace TorlaVo.Components.PixelCharacter
             return socketdata.GetFirstFrameToHavePositiveSocketValue(AnimationName);
         }
 
-        public void SetSocket(int MountPointAnimationIndex, int LastFrame, SelvanexPiece piece, bool PieceIsRoot)
+        public void SetSocket(int MountPointAnimationIndex, int LastFrame, PixonaPiece piece, bool PieceIsRoot)
         {
 
             

@@ -83,7 +83,7 @@ namespace BrasaVel.ServerQuery.DeletionRequests
         /// </summary>
         internal static void DoDeleteRequestCallBack(ServerRequestErrorType error)
         {
-            if (error == ServerRequestErrorType.NoError)
+            if (error == ServerRequestErrorType.NoError_EverythingIsGreat)
             { 
                 TotalOustandingRequests--;
             }

@@ -12,8 +12,61 @@ namespace BrasaVel.ServerQuery.Events
     {
 
 
+        GetEventsManager.Del_DidGetEventsResponse outdelegate;
+        GetEventsResponse eventsresponse = new GetEventsResponse();
+        int MetaStillToCome;
+
+        /// <summary>
+        /// Asks for the ids of the events newer than LastGotVersionNumber, then the meta of each;
+        /// outdelegate runs once, when every meta has come back (or the id request failed).
+        /// </summary>
         public DoGetEventsRequest(GetEventsManager.Del_DidGetEventsResponse outdelegate, int LastGotVersionNumber)
         {
+            this.outdelegate = outdelegate;
+            eventsresponse.ThisEventGetVersion = LastGotVersionNumber;
+
+            Get_GameEventGetAllEventsIDsFromVersion request = new Get_GameEventGetAllEventsIDsFromVersion();
+            request.P = EventPlatforms.Android;
+            request.PVER = LastGotVersionNumber;
+            if (!SpringCommManager.Singleton.DoRequest<GameEvents_GetGameEventIDsFromCurrentVersion_Response>(request, GotEventIDs, true))
+            {
+                outdelegate(eventsresponse, ServerRequestErrorType.NoInternet);
+            }
+        }
+
+        void GotEventIDs(object inResponse)
+        {
+            GameEvents_GetGameEventIDsFromCurrentVersion_Response response = inResponse as GameEvents_GetGameEventIDsFromCurrentVersion_Response;
+            if (response == null)
+            {
+                ErrorDataPacket error = inResponse as ErrorDataPacket;
+                outdelegate(eventsresponse, error != null && error.MsgHeadStacks[0] == Spring.Comms.Errors.CommsError.TIMEOUT ? ServerRequestErrorType.ServerTimeOut : ServerRequestErrorType.NoInternet);
+                return;
+            }
+            if (response.IDS == null || response.IDS.Length == 0)
+            {
+                eventsresponse.ThisEventGetVersion = response.LATESTVER;
+                outdelegate(eventsresponse, ServerRequestErrorType.NoError_EverythingIsGreat);
+                return;
+            }
+            MetaStillToCome = response.IDS.Length;
+            int latestversion = response.LATESTVER;
+            for (int i = 0; i < response.IDS.Length; i++)
+            {
+                DoGetGameEventMetaDesc(response.IDS[i], delegate(EventBase eventbase)
+                {
+                    if (eventbase != null)
+                    {
+                        eventsresponse.NewEventsReturned.Add(eventbase);
+                    }
+                    MetaStillToCome--;
+                    if (MetaStillToCome == 0)
+                    {
+                        eventsresponse.ThisEventGetVersion = latestversion;
+                        outdelegate(eventsresponse, ServerRequestErrorType.NoError_EverythingIsGreat);
+                    }
+                });
+            }
         }
 
         /// <summary>

@@ -6,7 +6,6 @@ using Newtonsoft.Json;
 using BrasaVel.PixBox.Messages;
 using Spring.Comms;
 using BrasaVel.Friends;
-using BrasaVel.SocialClient;
 using TRC_Helper;
 using TRC_Helper.Notifications;
 using BrasaVel.Server;
@@ -36,7 +35,7 @@ namespace BrasaVel.ServerQuery.Friend
             {
                 for (int c = SocialReturnedFromServer.Count - 1; c > -1; c--)
                 {
-                    if (SocialReturnedFromServer[c].error != Server.ServerRequestErrorType.NoError)
+                    if (SocialReturnedFromServer[c].error != Server.ServerRequestErrorType.NoError_EverythingIsGreat)
                     {
                         userdata.connectionswaitingtoBeAdded.GetThisUserAndRemoveThemFromPendingList(SocialReturnedFromServer[c]);
 
@@ -68,7 +67,7 @@ namespace BrasaVel.ServerQuery.Friend
                     bool valid;
                     if (returnedConnection != null)
                     {           
-                        SocialPair mainsocial = userdata.GetThisSocialPair(Spring.Comms.SocialType.SelvanexID, out valid);
+                        SocialPair mainsocial = userdata.GetThisSocialPair(Spring.Comms.SocialType.Selvanex, out valid);
 
                         if (mainsocial.UID == SocialReturnedFromServer[c].PixUID)
                         {
@@ -88,7 +87,7 @@ namespace BrasaVel.ServerQuery.Friend
                         }
 
                         String displayNameUPDATE = returnedConnection.LocalSocialPair.GetDisplayName();
-                        socialpairstoadd.Add(new SocialPair(SocialType.SelvanexID, SocialReturnedFromServer[c].PixUID, displayNameUPDATE, ""));
+                        socialpairstoadd.Add(new SocialPair(SocialType.Selvanex, SocialReturnedFromServer[c].PixUID, displayNameUPDATE, ""));
 
                         userdata.AddFriend(socialpairstoadd, returnedConnection.partiestoaddthisplayerto);
 
@@ -97,7 +96,7 @@ namespace BrasaVel.ServerQuery.Friend
                             SendableMessageFromClient tempsend = new PixBox.Messages.SendableMessageFromClient();
 
                             bool BranchDataValid;
-                            ConnectedPlayer connectedplayer = userdata.connectedPlayers.GetConnectedPlayerByID(SocialType.SelvanexID, SocialReturnedFromServer[c].PixUID, out BranchDataValid);
+                            ConnectedPlayer connectedplayer = userdata.connectedPlayers.GetConnectedPlayerByID(SocialType.Selvanex, SocialReturnedFromServer[c].PixUID, out BranchDataValid);
 
                             if (BranchDataValid)
                             {

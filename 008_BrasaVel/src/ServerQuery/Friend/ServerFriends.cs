@@ -5,7 +5,6 @@ using Newtonsoft.Json;
 using BrasaVel.PixBox.Messages;
 using Spring.Comms;
 using BrasaVel.Friends;
-using BrasaVel.SocialClient;
 using BrasaVel.Server;
 
 namespace BrasaVel.ServerQuery.Friend
@@ -40,13 +39,13 @@ namespace BrasaVel.ServerQuery.Friend
                 {
                     bool valid;
                     // valid is not checked, so each holder must contain a Selvanex pair.
-                    SocialPair local_social = socialsForFriendCodes[c].GetThisSocialPair(Spring.Comms.SocialType.SelvanexID, out valid);
+                    SocialPair local_social = socialsForFriendCodes[c].GetThisSocialPair(Spring.Comms.SocialType.Selvanex, out valid);
 
                     // Runs before the party add, which expects the player to be a connected player
                     // already.
                     user.connectedPlayers.AddNewPlayerConnection(socialsForFriendCodes[c].GetAllAvaialbleSocialPairs(), ref user.ThisUserWantsToSave, user, false);
 
-                    user.Partylists.AddUserToParty(local_social.UID, user.connectedPlayers, PartyType.Friend);
+                    user.Partylists.AddUserToParty(local_social.UID, user.connectedPlayers, PartyType.FriendsList);
 
                     // Reads the friend-code pair so the result can report the code that was looked
                     // up.
@@ -63,7 +62,7 @@ namespace BrasaVel.ServerQuery.Friend
                         SendableMessageFromClient tempsend = new PixBox.Messages.SendableMessageFromClient();
 
                         bool BranchDataValid;
-                        ConnectedPlayer connectedplayer = user.connectedPlayers.GetConnectedPlayerByID(SocialType.SelvanexID, local_social.UID, out BranchDataValid);
+                        ConnectedPlayer connectedplayer = user.connectedPlayers.GetConnectedPlayerByID(SocialType.Selvanex, local_social.UID, out BranchDataValid);
 
                         // A friend request message is queued only if the new connection can be
                         // found again by its Selvanex id.
@@ -113,7 +112,7 @@ namespace BrasaVel.ServerQuery.Friend
             {
                 for (int c = 0; c < socialsForFriendCodes.Count; c++)
                 {
-                    if (socialsForFriendCodes[c].AlreadyHasThisUID(SocialType.SelvanexID, SelvanexID, DisplayName, false) == true)
+                    if (socialsForFriendCodes[c].AlreadyHasThisUID(SocialType.Selvanex, SelvanexID, DisplayName, false) == true)
                     {
                         UIDAlreadyexists = false;
                     }
@@ -125,7 +124,7 @@ namespace BrasaVel.ServerQuery.Friend
                     SocialPairListHolder pairs = new SocialPairListHolder();
                     // Each found player gets both a Selvanex pair and a friend-code pair, which
                     // the update pass reads back.
-                    pairs.AddSocialType(SocialType.SelvanexID, DisplayName, SelvanexID, "", true, null, false);
+                    pairs.AddSocialType(SocialType.Selvanex, DisplayName, SelvanexID, "", true, null, false);
                     pairs.AddSocialType(SocialType.FriendCode, DisplayName, FriendCode, "", true, null, false);
 
                     socialsForFriendCodes.Add(pairs);

@@ -20,7 +20,7 @@ namespace BrasaVel.ServerQuery.PixBoxStuff
             ServerDeletedTheseMessages = new List<string>();
             // On any error no messages are copied and the deleted list stays empty, so an error
             // reply never changes local mail.
-            if (error == ServerRequestErrorType.NoError)
+            if (error == ServerRequestErrorType.NoError_EverythingIsGreat)
             {
                 if (_pixmessage != null && _pixmessage.Count > 0)
                 {

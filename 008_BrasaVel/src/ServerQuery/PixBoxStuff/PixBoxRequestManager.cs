@@ -26,7 +26,7 @@ namespace BrasaVel.ServerQuery.PixBoxStuff
                 // messages reach the user first.
                 for (int c = localCount - 1; c >= 0; c--)
                 {
-                    if (serverMessageRequestResponses[c].error == Server.ServerRequestErrorType.NoError)
+                    if (serverMessageRequestResponses[c].error == Server.ServerRequestErrorType.NoError_EverythingIsGreat)
                     {
                         for (int m = 0; m < serverMessageRequestResponses[c].pixmessage.Count; m++)
                         {

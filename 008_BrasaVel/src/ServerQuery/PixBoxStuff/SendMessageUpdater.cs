@@ -45,7 +45,7 @@ namespace BrasaVel.ServerQuery.PixBoxStuff
                 return false;
             }
 
-            if(response.error == ServerRequestErrorType.NoError)
+            if(response.error == ServerRequestErrorType.NoError_EverythingIsGreat)
             {
                 // On failure the message stays pending and can be sent again later.
                 user.pendingsandablemessages.RemoveThisMessage(messagetosend, user);

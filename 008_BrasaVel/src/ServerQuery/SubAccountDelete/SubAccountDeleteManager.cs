@@ -44,7 +44,7 @@ namespace BrasaVel.ServerQuery.SubAccountDelete
                     {
                         // Each successful reply removes LastUIDRequestToDelete, not a UID stored
                         // with that reply, so two successes both act on the newest request.
-                        if( responses[c].error == ServerRequestErrorType.NoError )
+                        if( responses[c].error == ServerRequestErrorType.NoError_EverythingIsGreat )
                         {
                             userdata.RemovePendingSubAccountForDeletion(LastUIDRequestToDelete);
                         }

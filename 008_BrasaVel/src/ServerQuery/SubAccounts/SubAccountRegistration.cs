@@ -19,7 +19,7 @@ namespace BrasaVel.ServerQuery.SubAccounts
                 {   
                     // Failed replies are skipped and then dropped with the queue, so they are not
                     // retried here.
-                    if (subaccountsretrievedfromserver[c].serverresposnse.error == ServerRequestErrorType.NoError)
+                    if (subaccountsretrievedfromserver[c].serverresposnse.error == ServerRequestErrorType.NoError_EverythingIsGreat)
                     {                     
                         bool valid;
                         // valid is set by this call and decides the extra Selvanex lookup below.
@@ -47,7 +47,7 @@ namespace BrasaVel.ServerQuery.SubAccounts
                         if (valid)
                         {
                             bool VAlidSelvanexPair2;
-                            user.socialpaircontainer.GetThisSocialPair(Spring.Comms.SocialType.SelvanexID, out VAlidSelvanexPair2);
+                            user.socialpaircontainer.GetThisSocialPair(Spring.Comms.SocialType.Selvanex, out VAlidSelvanexPair2);
                         }
 
                     }

@@ -42,7 +42,7 @@ namespace BrasaVel.ServerQuery.userNames
                 return false;
             }
 
-            if (SetNameResponse.error == ServerRequestErrorType.NoError)
+            if (SetNameResponse.error == ServerRequestErrorType.NoError_EverythingIsGreat)
             {
                 user.socialpaircontainer.DisplayNameHasBeenUploadedToServer = true;
                 user.ThisUserWantsToSave = true;
@@ -55,7 +55,7 @@ namespace BrasaVel.ServerQuery.userNames
 
                         bool CutomMessageParsedSuccessfully = false;
                         bool ConnectedPlayerValid = false;
-                        SocialPair othersocialpair = user.connectedPlayers.connectedplayers[c].socialdata.GetThisSocialPair(Spring.Comms.SocialType.SelvanexID, out ConnectedPlayerValid);
+                        SocialPair othersocialpair = user.connectedPlayers.connectedplayers[c].socialdata.GetThisSocialPair(Spring.Comms.SocialType.Selvanex, out ConnectedPlayerValid);
 
                         if (ConnectedPlayerValid)
                         {
@@ -112,10 +112,10 @@ namespace BrasaVel.ServerQuery.userNames
                 return false;
             }
 
-            if (GetNameResponse.error == ServerRequestErrorType.NoError)
+            if (GetNameResponse.error == ServerRequestErrorType.NoError_EverythingIsGreat)
             {
                 bool valid;
-                SocialPair oldpair = user.GetThisSocialPair(Spring.Comms.SocialType.SelvanexID, out valid);
+                SocialPair oldpair = user.GetThisSocialPair(Spring.Comms.SocialType.Selvanex, out valid);
                  user.socialpaircontainer.PrimaryDisplayName = GetNameResponse.DisplayNameRetrieved;
                  user.socialpaircontainer.DisplayNameHasBeenUploadedToServer = true;
                  user.ThisUserWantsToSave = true;

@@ -60,9 +60,9 @@ namespace BrasaVel.User.LStats
             LeaderBoardUID = _LeaderBoardUID;
         }
 
-        public LeaderboardEntry GetMyEntryFromThisLeaderBoard(UserData user, PartyType GetThisClan = PartyType.Guild)
+        public LeaderboardEntry GetMyEntryFromThisLeaderBoard(UserData user, PartyType GetThisClan = PartyType.DIF_Clan)
         {
-            if (GetThisClan != PartyType.Guild)
+            if (GetThisClan != PartyType.DIF_Clan)
             {
                 bool PixIsValid;
                 string MyPIXID = user.GetPixUID(out PixIsValid);
@@ -157,7 +157,7 @@ namespace BrasaVel.User.LStats
 
         public List<LeaderboardEntry> GetAllFriendsFromThisLeaderBaord(UserData user)
         {
-            return GetAllClanMembersScoresFromThisLeaderBaord(user, PartyType.Friends);
+            return GetAllClanMembersScoresFromThisLeaderBaord(user, PartyType.FriendsList);
         }
 
         /// <summary>
@@ -329,7 +329,7 @@ namespace BrasaVel.User.LStats
                 else
                 {
                     bool gotIt = false;
-                    BrasaVel.Friends.PartyList thisparty = user.Partylists.GetThisParty(PartyType.Clan, out gotIt);
+                    BrasaVel.Friends.PartyList thisparty = user.Partylists.GetThisParty(PartyType.DIF_Clan, out gotIt);
                     if (gotIt)
                     {
                         return LB.GetEntryByPixUID(thisparty.GetClanDescriptor().ClanID);
@@ -384,7 +384,7 @@ namespace BrasaVel.User.LStats
             if (IsClanLeaderboard)
             {
                 bool gotitValid = false;
-                MyPIXID = user.Partylists.GetThisParty(PartyType.Clan, out gotitValid).GetClanDescriptor().ClanID;
+                MyPIXID = user.Partylists.GetThisParty(PartyType.DIF_Clan, out gotitValid).GetClanDescriptor().ClanID;
 
                 if (!gotitValid)
                 {

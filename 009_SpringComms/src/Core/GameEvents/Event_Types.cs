@@ -21,7 +21,15 @@ namespace Spring.Comms.Core.GameEvents
 		Friends,
 		AllPlayers,
 		WorldBest,
-		NoLeaderboard
+		NoLeaderboard,
+		/// <summary>
+		/// ID's own entry with the NOENT entries ranked above it and the START entries below it.
+		/// </summary>
+		EVENTLEADERBOARDTYPE_REGULAR,
+		/// <summary>
+		/// The entry at rank START + 1 (START counts from 0) and the NOENT entries after it.
+		/// </summary>
+		EVENTLEADERBOARDTYPE_FORCESTART
 	}
 
 	/// <summary>

@@ -1,5 +1,4 @@
 using Spring.Comms.Request;
-using Java.Util;
           
 namespace Spring.Comms.Core.Region
 {

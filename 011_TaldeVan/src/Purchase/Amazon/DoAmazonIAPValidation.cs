@@ -6,9 +6,7 @@ using Spring.Comms.Request;
 using TaldeVan.Purchase.Amazon;
 
 
-using Spring.Comms.JSON;
 
-using Spring.Comms.WWWHelper;
 namespace TaldeVan.Purchase.Amazon
 {
 	internal class DoAmazonIAPValidation

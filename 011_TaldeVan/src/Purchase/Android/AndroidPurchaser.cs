@@ -3,8 +3,7 @@ using Android.Content;
 using Android.Views;
 using Android.OS;
 using SEngine;
-using SpringPurchaseManager;
-using SocialManager;
+using static TaldeVan.SpringPurchaseManager;
 
 using System.Collections.Generic;
 using TaldeVan.IAPData;
@@ -69,7 +68,7 @@ namespace TaldeVan.Purchase.Android
 	public bool IAPCanBuy (PurchaseType type)
 		{
 			bool productPurchaseSupported = false;
-			if (type == PurchaseType.Consumable) 
+			if (type == PurchaseType.Consumable || type == PurchaseType.NonConsumable) 
 			{
 				productPurchaseSupported = billingService.IsConsumablePurchaseSupported ();
 			}
@@ -184,7 +183,7 @@ namespace TaldeVan.Purchase.Android
 
 				if (_purchaseResultFromPlatformHolderCallback != null) 
 				{
-					_purchaseResultFromPlatformHolderCallback (PurchaseManager.PurchaseState.PurchaseSuccess, iapUser, data);
+					_purchaseResultFromPlatformHolderCallback (PurchaseState.PurchaseSuccess, iapUser, data);
 				}
 				else 
 				{
@@ -199,7 +198,7 @@ namespace TaldeVan.Purchase.Android
 			{
 				if (_purchaseResultFromPlatformHolderCallback != null) 
 				{
-					_purchaseResultFromPlatformHolderCallback (PurchaseManager.PurchaseState.PlayerCancellled, iapUser, null);
+					_purchaseResultFromPlatformHolderCallback (PurchaseState.PlayerCancellled, iapUser, null);
 				}
 			}
 
@@ -264,11 +263,11 @@ namespace TaldeVan.Purchase.Android
 				{
 					if (_purchaseResultCallback != null) 
 					{
-						_purchaseResultCallback (lastPurchaseEntry, PurchaseManager.PurchaseState.NoServerConnection_UnvallidatedSuccess, iapUser);
+						_purchaseResultCallback (lastPurchaseEntry, PurchaseState.NoServerConnection_UnvallidatedSuccess, iapUser);
 					} 
 					else if (_retryPurchaseResultCallback != null) 
 					{
-						_retryPurchaseResultCallback (PurchaseManager.PurchaseState.NoServerConnection_UnvallidatedSuccess, iapUser, lastPurchaseEntry);
+						_retryPurchaseResultCallback (PurchaseState.NoServerConnection_UnvallidatedSuccess, iapUser, lastPurchaseEntry);
 					}
 
 
@@ -278,11 +277,11 @@ namespace TaldeVan.Purchase.Android
 					//This is fail
 					if (_purchaseResultCallback != null) 
 					{
-						_purchaseResultCallback (lastPurchaseEntry, PurchaseManager.PurchaseState.PlayerCancellled, iapUser);
+						_purchaseResultCallback (lastPurchaseEntry, PurchaseState.PlayerCancellled, iapUser);
 					} 
 					else if (_retryPurchaseResultCallback != null) 
 					{
-						_retryPurchaseResultCallback (PurchaseManager.PurchaseState.PlayerCancellled, iapUser, lastPurchaseEntry);
+						_retryPurchaseResultCallback (PurchaseState.PlayerCancellled, iapUser, lastPurchaseEntry);
 					}
 				}
 			} 
@@ -292,22 +291,22 @@ namespace TaldeVan.Purchase.Android
 				{
 					if (_purchaseResultCallback != null) 
 					{
-						_purchaseResultCallback (lastPurchaseEntry, PurchaseManager.PurchaseState.PurchaseSuccess, iapUser);
+						_purchaseResultCallback (lastPurchaseEntry, PurchaseState.PurchaseSuccess, iapUser);
 					} 
 					else if (_retryPurchaseResultCallback != null) 
 					{
-						_retryPurchaseResultCallback (PurchaseManager.PurchaseState.PurchaseSuccess, iapUser, lastPurchaseEntry);
+						_retryPurchaseResultCallback (PurchaseState.PurchaseSuccess, iapUser, lastPurchaseEntry);
 					}
 				} 
 				else 
 				{
 					if (_purchaseResultCallback != null) 
 					{
-						_purchaseResultCallback (lastPurchaseEntry, PurchaseManager.PurchaseState.RejectedBySpringServer, iapUser);
+						_purchaseResultCallback (lastPurchaseEntry, PurchaseState.RejectedBySpringServer, iapUser);
 					} 
 					else if (_retryPurchaseResultCallback != null) 
 					{
-						_retryPurchaseResultCallback (PurchaseManager.PurchaseState.RejectedBySpringServer, iapUser, lastPurchaseEntry);
+						_retryPurchaseResultCallback (PurchaseState.RejectedBySpringServer, iapUser, lastPurchaseEntry);
 					}
 				}
 			}
@@ -373,10 +372,10 @@ namespace TaldeVan.Purchase.Android
 
 			DoGoogleIAPValidation doGoogleIAPValidation = new DoGoogleIAPValidation (
 				OnValidatedPurchaseFinish, 
-				SpringPurchaseManager.SpringPurchaseManager.packageID, 
-				SpringPurchaseManager.SpringPurchaseManager.applicationID);
+				SpringPurchaseManager.packageID, 
+				SpringPurchaseManager.applicationID);
 
-			doGoogleIAPValidation.DoRequest (SpringPurchaseManager.SpringPurchaseManager.packageID, purchaseToken, productId, receiptId);
+			doGoogleIAPValidation.DoRequest (SpringPurchaseManager.packageID, purchaseToken, productId, receiptId);
 		}
 	}
 

@@ -7,7 +7,9 @@ namespace TRC_Helper.MessageRenderer.Alert
     {
         None,
         AccountConflict_PermaLock,
-        TextBlock_BodyHeading
+        TextBlock_BodyHeading,
+        giftPack,
+        SignInFailed
 
     }
 }

@@ -90,7 +90,7 @@ namespace TorlaVo.Components.Animation.PieceBased
         }
 
 
-        public void UpdatePieceAnimations(float DeltaTime_MultipliedByMasterSpeed, SelvanexPiece Parentpiece, ref List<string> EventsFiredThisFrame)
+        public void UpdatePieceAnimations(float DeltaTime_MultipliedByMasterSpeed, PixonaPiece Parentpiece, ref List<string> EventsFiredThisFrame)
         {
             bool StartingNewLoop = false;
             // Progress runs 0 to 1 here and is scaled to the 0 to 100 keyframe time scale when

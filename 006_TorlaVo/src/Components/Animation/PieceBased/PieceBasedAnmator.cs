@@ -2,12 +2,9 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
 using TorlaVo.Components.Animation.PieceBased.Sub;
 using SEngine;
-using SEngine.FileInOut.Sub;
-using SEngine.Inputs;
 using System;
 using System.Collections.Generic;
 using Microsoft.Xna.Framework.Graphics;
-using SEngine.Tweeners;
 
 namespace TorlaVo.Components.Animation.PieceBased
 {
@@ -215,7 +212,7 @@ namespace TorlaVo.Components.Animation.PieceBased
         /// Update order is main, then blends, then secondaries. Later layers apply their positions
         /// after earlier ones.
         /// </summary>
-        public void UpdateCurrentAnimation(float DeltaTime, SelvanexPiece Parentpiece)
+        public void UpdateCurrentAnimation(float DeltaTime, PixonaPiece Parentpiece)
         {
             if (EventsFiredThisFrame.Count > 0)
             {
@@ -239,7 +236,7 @@ namespace TorlaVo.Components.Animation.PieceBased
             }
         }
 
-        void UpdateBlendAnimations(float DeltaTime, SelvanexPiece Parentpiece)
+        void UpdateBlendAnimations(float DeltaTime, PixonaPiece Parentpiece)
         {
             if (Blendanimations.Count > 0)
             {

@@ -49,7 +49,7 @@ namespace TorlaVo.Components.PixelCharacter.Anim
             WaitTimer *= 0.1f;//Timer ticks should be delay multiplied by 10 for specificity
         }
 
-        public void UpdateTwitchIdleController(float DeltaTime, Component_PixelCharacterAnimator pixelanimator, SelvanexPiece piece)
+        public void UpdateTwitchIdleController(float DeltaTime, Component_PixelCharacterAnimator pixelanimator, PixonaPiece piece)
         {
             WaitTimer -= DeltaTime;
 

@@ -7,9 +7,9 @@ namespace TorlaVo.Components.PixelCharacter.Speech
     /// </summary>
     class PieceAndOffsetPair
     {
-        public SelvanexPiece piece;
+        public PixonaPiece piece;
         public Vector2 SpeechLocation;
-        public PieceAndOffsetPair(SelvanexPiece _piece, Vector2 _Location)
+        public PieceAndOffsetPair(PixonaPiece _piece, Vector2 _Location)
         {
             piece = _piece;
             SpeechLocation = _Location;

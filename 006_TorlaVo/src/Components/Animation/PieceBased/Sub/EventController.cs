@@ -59,7 +59,7 @@ namespace TorlaVo.Components.Animation.PieceBased.Sub
         /// <summary>
         /// Each event that crosses its time this update is appended to the shared list.
         /// </summary>
-        public void UpdateEventController(float PercentThroughANimation, SelvanexPiece Parentpiece, bool ForceComplete, ref List<string> EventsFiredThisFrame)
+        public void UpdateEventController(float PercentThroughANimation, PixonaPiece Parentpiece, bool ForceComplete, ref List<string> EventsFiredThisFrame)
         {
             for (int i = 0; i < eventobjects.Count; i++)
             {

@@ -47,7 +47,7 @@ namespace TorlaVo.Components.Animation.PieceBased.Sub
             }
         }
 
-        public SelvanexPiece GetPieceByName(SelvanexPiece Parentpiece, string PieceName)
+        public PixonaPiece GetPieceByName(PixonaPiece Parentpiece, string PieceName)
         {
             for (int i = 0; i < piece_hierarchy.Count; i++)
             {
@@ -68,7 +68,7 @@ namespace TorlaVo.Components.Animation.PieceBased.Sub
         /// CreateHierarchy must run first. Each child adds its parent's current offset, and because
         /// parents come first, offsets build up down the chain.
         /// </summary>
-        public void CommitAnimationPositions(SelvanexPiece Parentpiece)
+        public void CommitAnimationPositions(PixonaPiece Parentpiece)
         {
             for (int i = 0; i < piece_hierarchy.Count; i++)
             {

@@ -38,7 +38,7 @@ namespace TorlaVo.Components.Animation.PieceBased.Sub
 
         }
 
-        public void UpdateMovementController(float PercentThroughANimation, SelvanexPiece Parentpiece, bool ForceComplete)
+        public void UpdateMovementController(float PercentThroughANimation, PixonaPiece Parentpiece, bool ForceComplete)
         {
             TotalMotionThisFrame = Vector2.Zero;
             for (int i = 0; i < movementObjects.Count; i++)

@@ -1,0 +1,9 @@
+namespace SEngine
+{
+    public enum ControllerType
+    {
+        Xbox360,
+        Switch,
+        PS4
+    }
+}

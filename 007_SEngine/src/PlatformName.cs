@@ -1,0 +1,9 @@
+namespace SEngine
+{
+    public enum PlatformName
+    {
+        Windows,
+        Android,
+        IOS,
+    }
+}

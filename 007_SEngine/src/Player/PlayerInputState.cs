@@ -1,0 +1,7 @@
+namespace SEngine.Player
+{
+    public class PlayerInputState
+    {
+        public bool BackbuttonPressed;
+    }
+}

@@ -1,0 +1,57 @@
+using System;
+using Microsoft.Xna.Framework;
+using PixelCharacter;
+using PixelCharacter.Costumes;
+using PixelCharacter.CustomisationScreen;
+using SEngine;
+using SEngine.Input;
+using Xunit;
+
+namespace Tests.PixelCharacter
+{
+    public class CustomisationScreenTests
+    {
+        const string Skeleton = "node,frames,default,child\nroot,1,0,hat\nhat,1,0\n";
+        const string Costumes = "name,x,y,w,h,height,offset,frames,node\nbody,0,0,8,10,0,,,root\nhat0,0,20,6,3,10,,,hat\nhat1,7,20,6,3,10,,,hat\n";
+
+        [Fact]
+        public void PickingAPieceAndConfirmingHandsBackTheNewOutfit()
+        {
+            Random rnd = new Random(6);
+            SkeletonData skel = SkeletonCSVParser.ParseSkeletonData(CharacterTests.Csv(Skeleton), rnd);
+            CostumeData cos = CostumeCSVParser.ParseCSVData(CharacterTests.Csv(Costumes), skel);
+            CharacterProfile profile = new CharacterProfile();
+            profile.AddToCurrentOutfit("root", 0);
+            profile.AddToCurrentOutfit("hat", 0);
+
+            Rectangle r = new Rectangle(0, 0, 4, 4);
+            CustomisationDrawRectData.customisationScreenFrameDefault = new NinePieceFrameParams(r, r, r, r, r, r, r, r, r, 1f);
+            CustomisationDrawRectData.customisationScreenButtonDefault = new NinePieceFrameParams(r, r, r, r, r, r, r, r, r, 1f);
+            CustomisationDrawRectData.subPieceButtonMiddleScale = CustomisationDrawRectData.confirmCancelButtonsMiddleScale = new Vector2(10, 10);
+            CharacterProfile confirmed = null;
+            CustomisationScreenMasterManager.SetOnOutfitConfirmCallback(p => confirmed = p);
+
+            CustomisationScreenMasterManager screen = new CustomisationScreenMasterManager(new SpringFont(), profile, cos, skel, rnd);
+            screen.vLocation = new Vector2(512, 384);
+            TouchInput touch = new TouchInput();
+            screen.UpdateCharacterCreationMasterManager(0.1f, touch);
+
+            // The hats lie in a row at the foot of the screen; the second is right of centre.
+            touch.MultiTouchTapArray[0] = new Vector2(512 + 75, 384 + 230);
+            screen.UpdateCharacterCreationMasterManager(0.1f, touch);
+            for (int i = 0; i < 4; i++)
+            {
+                touch.EmptyTouchInput();
+                screen.UpdateCharacterCreationMasterManager(1f, touch);
+            }
+            Assert.Null(confirmed);
+
+            // DONE has slid in right of centre.
+            touch.MultiTouchTapArray[0] = new Vector2(512 + 100, 384 + 70);
+            screen.UpdateCharacterCreationMasterManager(0.1f, touch);
+
+            Assert.NotNull(confirmed);
+            Assert.Contains(new System.Collections.Generic.KeyValuePair<string, int>("hat", 1), confirmed.currentOutfit);
+        }
+    }
+}

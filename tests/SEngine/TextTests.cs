@@ -1,0 +1,98 @@
+using System.Collections.Generic;
+using Microsoft.Xna.Framework;
+using SEngine;
+using SEngine.Localization;
+using SEngine.Text;
+using Xunit;
+
+namespace Tests.SEngineText
+{
+    /// <summary>Three glyphs, 9 pixels tall: 'A' 5 wide, 'B' 4 wide, space 3 wide.</summary>
+    class FontSet_Test : FontBase
+    {
+        public FontSet_Test()
+        {
+            CharacterSet = CharSet.English;
+            startIndex = 32; endIndex = 66;
+        }
+
+        public override void CreateFontSet(Dictionary<char, SpringFontCharacter> FontDictionary)
+        {
+            foreach (SpringFontCharacter c in new[] {
+                new SpringFontCharacter(' ', "Fonts/Test", new Rectangle(0, 0, 3, 9), CharacterSet, 1, 0, -0.5f, 0),
+                new SpringFontCharacter('A', "Fonts/Test", new Rectangle(4, 0, 5, 9), CharacterSet, 1, 0, -0.5f, 0),
+                new SpringFontCharacter('B', "Fonts/Test", new Rectangle(10, 0, 4, 9), CharacterSet, 1, 0, -0.5f, 0) })
+            {
+                FontDictionary.Add(c.Character, c);
+            }
+        }
+    }
+
+    public class TextTests
+    {
+        private static SpringFont MakeFont()
+        {
+            SpringFont font = new SpringFont();
+            font.AddFontBase(new FontSet_Test());
+            return font;
+        }
+
+        [Fact]
+        public void MeasureString_AddsGlyphWidthsAndGaps_SkipsUnknownCharacters()
+        {
+            // A (5) + gap + B (4); 'z' has no glyph.
+            Assert.Equal(new Vector2(10, 9), SpringFontUtil.MeasureString("AzB", MakeFont()));
+        }
+
+        [Fact]
+        public void SetUpParagraph_WrapsWordsToTheWidth()
+        {
+            ParagraphTeletext paragraph = new ParagraphTeletext(false);
+            // "AB AB" is 25 font pixels wide once upper-cased, as it is drawn.
+            paragraph.SetUpParagraph(MakeFont(), "ab ab ab", 25f, 2f);
+            Assert.Equal(new[] { "ab ab", "ab" }, paragraph.lines);
+            Assert.Equal(2, paragraph.Numberoflines);
+        }
+
+        [Fact]
+        public void SetUpParagraph_BreaksLinesAtDoubleTilde()
+        {
+            ParagraphTeletext paragraph = new ParagraphTeletext(false);
+            paragraph.SetUpParagraph(MakeFont(), "AB~~AB", 100f, 1f);
+            Assert.Equal(new[] { "AB", "AB" }, paragraph.lines);
+        }
+
+        [Fact]
+        public void Paragraph_RevealsOneLetterPerTextRate_ThenCompletes()
+        {
+            ParagraphTeletext paragraph = new ParagraphTeletext(false);
+            paragraph.SetUpParagraph(MakeFont(), "ABAB", 100f, 1f);
+            paragraph.UpdateParagraphTeleText(0.05f);
+            Assert.Equal("AB", paragraph.linemaker.getFirstString());
+            Assert.False(paragraph.ParagraphIsComplete);
+            paragraph.UpdateParagraphTeleText(1f);
+            Assert.Equal("ABAB", paragraph.linemaker.getFirstString());
+            Assert.True(paragraph.ParagraphIsComplete);
+        }
+
+        [Fact]
+        public void GetText_AnswersInTheLoadedLanguage()
+        {
+            Localization.ContentRoot = "SEngine";
+            Localization.SetupLocalization(2, 10, SystemLanguage.LanguageToString, "LocalizationTest");
+            FontLoader.LoadLanguage(Language.English, new SpringFont(), false);
+            Assert.Equal("Hello", Localization.GetText(0));
+            FontLoader.LoadLanguage(Language.Japanese, new SpringFont(), false);
+            Assert.Equal("Konnichiwa", Localization.GetText(0));
+            // An empty cell gives English; an enum id is found by its name.
+            Assert.Equal("Not seen yet", Localization.GetText(ID.SetEntry_Unseen));
+        }
+
+        [Fact]
+        public void SetupLocalization_RejectsATableWithTooFewStrings()
+        {
+            Localization.ContentRoot = "SEngine";
+            Assert.Throws<System.IO.InvalidDataException>(() => Localization.SetupLocalization(3, 10, SystemLanguage.LanguageToString, "LocalizationTest"));
+        }
+    }
+}

@@ -1,0 +1,137 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Graphics;
+using SEngine;
+using SEngine.FileInOut;
+using TorlaVo;
+using TorlaVo.Components.Animation;
+using TorlaVo.Components.PixelCharacter;
+using TorlaVo.PixelCharacter;
+using TorlaVo.PixelCharacter.Skeleton;
+using Xunit;
+
+namespace Tests.TorlaVo
+{
+    public class PixelCharacterComponentTests
+    {
+        SEngine.Player.Player player = new SEngine.Player.Player(0, true, false);
+
+        static CSVFileReader Csv(string text)
+        {
+            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".csv");
+            File.WriteAllText(path, text);
+            CSVFileReader reader = new CSVFileReader();
+            reader.Read(path);
+            return reader;
+        }
+
+        [Fact]
+        public void TheStandardSpeechBubbleLayoutSlicesTheSheetFromItsTopLeft()
+        {
+            SpeechBubbleParamaters p = SpeechBubbleParamaters.GetStarndardSpeechBubbleParamsLayout(new Vector2Int(346, 16));
+
+            Assert.Equal(new Rectangle(381, 16, 3, 3), p.topRight);
+            Assert.Equal(new Rectangle(366, 29, 11, 7), p.speechAnchorRight);
+            Assert.Equal(2, p.frameWidth);
+        }
+
+        [Fact]
+        public void PiecesFollowTheirAnimationKeyframes()
+        {
+            PixonaPiece body = new PixonaPiece(1f, null);
+            PieceBasedAnimationController controller = new PieceBasedAnimationController();
+            controller.Initialize(
+                Csv("PieceName,DrawRect,Depth,OriginX10,Texture,DefaultPositionX10\narm,\"0,0,4,4\",0,\"0,0\",0,\"0,0\"\n"),
+                Csv("AnimationName,PieceName,Speed,PositionData,Loops,MovementData,EventData\nwave,arm,100,\"0,0,0,C/100,10,0,C/\",F,N,N\n"),
+                Csv("Piece,Root\narm,\n"),
+                ref body, new List<Texture2D> { null }, 1f);
+            PixonaPiece arm = controller.GetPieceByName("arm", body);
+
+            controller.StartAnimation("wave");
+            body.UpdatePixonaPiece(0.5f, player, Vector2.Zero);
+
+            Assert.Equal(5f * arm.GetScale(), arm.GetLocalOffset_ResetToZeroEveryFrame().X, 3);
+            Assert.False(controller.IsThisAnimationFinished("wave"));
+        }
+
+        [Fact]
+        public void AMovementControllerWalksThePieceOntoItsTarget()
+        {
+            PixonaPiece piece = new PixonaPiece(1f, null);
+            Component_MovementController mover = new Component_MovementController();
+            mover.SetUpMovementController(MovementType.Walk, new Vector2(10, 10));
+            piece.AddComponent(mover);
+
+            mover.MoveToLocation(new Vector2(15, -5));
+            piece.UpdatePixonaPiece(1f, player, Vector2.Zero);
+            Assert.Equal(new Vector2(10, -5), piece.vLocation);
+            piece.UpdatePixonaPiece(1f, player, Vector2.Zero);
+            Assert.Equal(new Vector2(15, -5), piece.vLocation);
+        }
+
+        [Fact]
+        public void ASimpleCharacterWalksToAPointAndFlies()
+        {
+            PixonaPiece piece;
+            Component_PixelCharacter character = PixelCharacterGetter.CreateSimpleCharacter(out piece, new Rectangle(0, 0, 8, 8), 1f, null, 2, 100);
+            character.AddFlight(new PC_FlightData { HeightToAddToDrawOrigin = 10 }, 1f, new Random(1));
+
+            character.SetWalk(50);
+            for (int i = 0; i < 10 && !character.HasCharacterReachedTargetLocation(); i++)
+            {
+                piece.UpdatePixonaPiece(0.25f, player, Vector2.Zero);
+            }
+
+            Assert.Equal(50f, piece.vLocation.X);
+            Assert.True(character.IsFlying());
+            Assert.True(character.GetFlightOffset().Y < 0);
+        }
+
+        [Fact]
+        public void TheFirstStopFinishesTheLineAndTheSecondClosesIt()
+        {
+            PixonaPiece piece;
+            Component_PixelCharacter character = PixelCharacterGetter.CreateSimpleCharacter(out piece, new Rectangle(0, 0, 8, 8), 1f, null);
+            Component_SpeechManager.SetUpSEngineSpeechBubble(SpeechBubbleParamaters.GetStarndardSpeechBubbleParamsLayout(new Vector2Int(346, 16)), null, new SpringFont());
+
+            character.SayThis("Hello there, how are you?", new SpringFont(), Pix_SpeechDirection.On_LEFTAbove);
+            piece.UpdatePixonaPiece(0.01f, player, Vector2.Zero);
+
+            Assert.False(character.StopSpeakingOrCloseTextBox(false));
+            Assert.True(character.StopSpeakingOrCloseTextBox(false));
+        }
+
+        [Fact]
+        public void ATintReachesEveryPieceOfItsSet()
+        {
+            PixonaPiece root = new PixonaPiece(1f, null);
+            PixonaPiece child = new PixonaPiece(1f, null);
+            PixonaPiece other = new PixonaPiece(1f, null);
+            child.TintSet = "skin";
+            root.AddChildPixonaPiece(child);
+            root.AddChildPixonaPiece(other);
+
+            root.SetTintForTintSet("skin", new Vector3(1f, 0.5f, 0f), 0f);
+            root.UpdatePixonaPiece(0.1f, player, Vector2.Zero);
+
+            Assert.Equal(new Vector3(1f, 0.5f, 0f), new Vector3(child.fRed, child.fGreen, child.fBlue));
+            Assert.Equal(Vector3.One, new Vector3(other.fRed, other.fGreen, other.fBlue));
+        }
+
+        [Fact]
+        public void ADetachedPieceKeepsItsPlaceOnScreen()
+        {
+            PixonaPiece root = new PixonaPiece(1f, null);
+            PixonaPiece child = new PixonaPiece(1f, null);
+            root.vLocation = new Vector2(5, 0);
+            child.vLocation = new Vector2(2, 3);
+            root.AddChildPixonaPiece(child);
+
+            Assert.Same(child, root.FindAndDetachPiece(child, Vector2.Zero));
+            Assert.Empty(root.pixonachildpieces);
+            Assert.Equal(new Vector2(7, 3), child.vLocation);
+        }
+    }
+}

@@ -5,10 +5,11 @@ namespace SEngine
     /// <summary>
     /// Screen and camera globals. Layouts are written against a reference screen of 1024 x 768 in
     /// landscape and 768 x 1024 in portrait; a reference unit maps to ScreenResolution / reference
-    /// pixels on each axis. Sprites keep their shape: they are drawn at the larger of the two axis
-    /// ratios, so on a screen of another aspect a sprite covers more reference units on the other
-    /// axis. The multipliers below give that growth (Upwards, at least 1) and its inverse
-    /// (Reduction, at most 1). On a 4:3 landscape or 3:4 portrait screen they are all 1.
+    /// pixels on each axis. Sprites scale with the screen width (PixelScale = ScreenRatio.X), so
+    /// on a screen of another aspect than the reference a sprite covers more or fewer reference
+    /// units vertically: k = ScreenRatio.X / ScreenRatio.Y, 4/3 on a 16:9 landscape screen, 3/4 on
+    /// a 9:16 portrait one. Multiplying a Y size by k keeps a sprite's shape. Upwards multipliers
+    /// are the growing form, Reduction ones their inverse; on a 4:3 or 3:4 screen all are 1.
     /// </summary>
     public static class Sengine
     {
@@ -20,31 +21,32 @@ namespace SEngine
         /// </summary>
         public static Vector2 ScreenRatio = Vector2.One;
         /// <summary>
-        /// Screen pixels per unit of sprite scale: the larger of the two axis ratios.
+        /// Screen pixels per unit of sprite scale.
         /// </summary>
         public static float PixelScale = 1f;
 
-        // Growth of a sprite's height in reference units (Y) when the screen is wider than the
-        // reference, and its inverse.
+        // Y: k in landscape, 1 / k in portrait (Upwards); the inverse (Reduction).
         public static Vector2 ScreenRatioUpwardsMultiplier = Vector2.One;
         public static Vector2 ScreenRationReductionMultiplier = Vector2.One;
-        // Growth of a sprite's width in reference units when the screen is taller than the
-        // reference (the portrait case), and its inverse.
+        // Portrait only: landscape reference width over portrait reference width (1024 / 768), so
+        // a sprite keeps the share of the width it has in landscape when scaled by the Reduction
+        // form. Both are 1 in landscape.
         public static float DifferenceInXWidthWhenInPortrait_UpwardsMultiplierEquivilant = 1f;
         public static float DifferenceInXWidthWhenInPortrait_ReductionMultiplierEquivilant = 1f;
         /// <summary>
-        /// Smaller axis ratio over the larger one, so 0.75 on a 16:9 screen and 1 on 4:3.
+        /// Short screen side over long side, e.g. 0.5625 on 16:9 either way up.
         /// </summary>
         public static float LesserAspectRatio = 1f;
-        // The same Y growth as the portrait layout has (1 while in landscape).
+        // ScreenRatioUpwards / Reduction as they are, or would be, with the screen turned to
+        // portrait.
         public static Vector2 Portrait_ScreenRatioUpwardsMultiplier = Vector2.One;
         public static Vector2 Portrait_ScreenRationReductionMultiplier = Vector2.One;
         /// <summary>
-        /// Portrait reference height over landscape reference height: 1024 / 768 in portrait, 1 in
-        /// landscape. Downwards is its inverse.
+        /// Long reference side over short one (1024 / 768), whichever way up; Downwards is its
+        /// inverse.
         /// </summary>
-        public static float BaseUpwardsDifferentialBetweenRotations = 1f;
-        public static float BaseDownwardsDifferentialBetweenRotations = 1f;
+        public static float BaseUpwardsDifferentialBetweenRotations = LandscapeReferenceRes.X / LandscapeReferenceRes.Y;
+        public static float BaseDownwardsDifferentialBetweenRotations = LandscapeReferenceRes.Y / LandscapeReferenceRes.X;
         /// <summary>
         /// Landscape screens wider than 16:9: aspect over 16:9, e.g. 2:1 gives 1.125. Downwards is
         /// its inverse. Both are 1 otherwise.
@@ -53,8 +55,9 @@ namespace SEngine
         public static float UltraWideSreenDownardsMultiplier = 1f;
 
         /// <summary>
-        /// Camera: X and Y are the world point at the top left of the screen, Z the zoom. The
-        /// camera moves WorldOriginandScale towards TargetWorldOriginandScale (CameraManager).
+        /// Camera: X and Y are the world point shown at ZoomOrigin (the top left while that is
+        /// zero), Z the zoom. The camera moves WorldOriginandScale towards
+        /// TargetWorldOriginandScale (CameraManager).
         /// </summary>
         public static Vector3 WorldOriginandScale = new Vector3(0f, 0f, 1f);
         public static Vector3 TargetWorldOriginandScale = new Vector3(0f, 0f, 1f);
@@ -74,40 +77,39 @@ namespace SEngine
         /// </summary>
         public static void CalculateScreenRatios()
         {
+            Vector2 portraitRes = new Vector2(LandscapeReferenceRes.Y, LandscapeReferenceRes.X);
+            ReferenceScreenRes = Orientation.IsLandscape ? LandscapeReferenceRes : portraitRes;
             Vector2 res = Game1.ScreenResolution;
-            ReferenceScreenRes = Orientation.IsLandscape ? LandscapeReferenceRes : new Vector2(LandscapeReferenceRes.Y, LandscapeReferenceRes.X);
             if (res.X <= 0f || res.Y <= 0f)
             {
                 res = ReferenceScreenRes;
             }
             ScreenRatio = res / ReferenceScreenRes;
-            PixelScale = System.Math.Max(ScreenRatio.X, ScreenRatio.Y);
-            LesserAspectRatio = System.Math.Min(ScreenRatio.X, ScreenRatio.Y) / PixelScale;
+            PixelScale = ScreenRatio.X;
+            float longSide = System.Math.Max(res.X, res.Y);
+            float shortSide = System.Math.Min(res.X, res.Y);
+            LesserAspectRatio = shortSide / longSide;
 
-            float up = System.Math.Max(1f, ScreenRatio.X / ScreenRatio.Y);
-            ScreenRatioUpwardsMultiplier = new Vector2(1f, up);
-            ScreenRationReductionMultiplier = new Vector2(1f, 1f / up);
-
-            float xup = System.Math.Max(1f, ScreenRatio.Y / ScreenRatio.X);
-            DifferenceInXWidthWhenInPortrait_UpwardsMultiplierEquivilant = xup;
-            DifferenceInXWidthWhenInPortrait_ReductionMultiplierEquivilant = 1f / xup;
-
+            float k = ScreenRatio.X / ScreenRatio.Y;
+            // The same k for the screen turned to portrait.
+            float kPortrait = (shortSide / portraitRes.X) / (longSide / portraitRes.Y);
+            Portrait_ScreenRatioUpwardsMultiplier = new Vector2(1f, 1f / kPortrait);
+            Portrait_ScreenRationReductionMultiplier = new Vector2(1f, kPortrait);
             if (Orientation.IsLandscape)
             {
-                Portrait_ScreenRatioUpwardsMultiplier = Vector2.One;
-                Portrait_ScreenRationReductionMultiplier = Vector2.One;
-                BaseUpwardsDifferentialBetweenRotations = 1f;
-                float aspect = res.X / res.Y;
-                UltraWideSreenUpwardsMultiplier = System.Math.Max(1f, aspect / (16f / 9f));
+                ScreenRatioUpwardsMultiplier = new Vector2(1f, k);
+                ScreenRationReductionMultiplier = new Vector2(1f, 1f / k);
+                DifferenceInXWidthWhenInPortrait_UpwardsMultiplierEquivilant = 1f;
+                UltraWideSreenUpwardsMultiplier = System.Math.Max(1f, (res.X / res.Y) / (16f / 9f));
             }
             else
             {
-                Portrait_ScreenRatioUpwardsMultiplier = new Vector2(1f, xup);
-                Portrait_ScreenRationReductionMultiplier = new Vector2(1f, 1f / xup);
-                BaseUpwardsDifferentialBetweenRotations = LandscapeReferenceRes.X / LandscapeReferenceRes.Y;
+                ScreenRatioUpwardsMultiplier = new Vector2(1f, 1f / k);
+                ScreenRationReductionMultiplier = new Vector2(1f, k);
+                DifferenceInXWidthWhenInPortrait_UpwardsMultiplierEquivilant = LandscapeReferenceRes.X / portraitRes.X;
                 UltraWideSreenUpwardsMultiplier = 1f;
             }
-            BaseDownwardsDifferentialBetweenRotations = 1f / BaseUpwardsDifferentialBetweenRotations;
+            DifferenceInXWidthWhenInPortrait_ReductionMultiplierEquivilant = 1f / DifferenceInXWidthWhenInPortrait_UpwardsMultiplierEquivilant;
             UltraWideSreenDownardsMultiplier = 1f / UltraWideSreenUpwardsMultiplier;
         }
     }

@@ -14,7 +14,7 @@ namespace BrasaVel.ServerQuery
         {
             ServerQuery.GetFriends q = new ServerQuery.GetFriends();
 
-            // Every id sent to the server gets the SelvanexGlobal prefix here. Callers pass the
+            // Every id sent to the server gets the Selvanex ("PIX|") prefix here. Callers pass the
             // bare id, and passing an already prefixed one would prefix it twice.
             q.p = Spring.Comms.SocialTypes.PrependReturn(Spring.Comms.SocialType.Selvanex, pixId);
 
@@ -32,7 +32,7 @@ namespace BrasaVel.ServerQuery
 
         /// <summary>
         /// The deletion type is sent as its integer value, so the enum order must match what the
-        /// server expects. The ids are sent as given, without the SelvanexGlobal prefix.
+        /// server expects. The ids are sent as given, without the Selvanex ("PIX|") prefix.
         /// </summary>
         internal static void DoDeleteRequest(DEL_DoDeleteRequestCallBack callback, ServerQuery.DeletionRequests.TypeOfDeletion _typeOfDelete, string _PixID, string _SubAccountID)
         {
@@ -75,7 +75,7 @@ namespace BrasaVel.ServerQuery
         #region GetDisplayName
 
         /// <summary>
-        /// Requests the name only when the friend has a SelvanexGlobal pair. Friends known only
+        /// Requests the name only when the friend has a Selvanex pair. Friends known only
         /// through other socials get no lookup.
         /// </summary>
         public void GetDisplayName(Friends.ConnectedPlayer friend)

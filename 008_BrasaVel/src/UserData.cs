@@ -30,6 +30,7 @@ namespace BrasaVel
         public LiveStats livestats = new LiveStats();
         public PendingConnections connectionswaitingtoBeAdded = new PendingConnections();
         public UserAchievements Achievements = new UserAchievements();
+        public BrasaVel.User.Invites.PartyInvites partyInvites = new BrasaVel.User.Invites.PartyInvites();
 
         public bool ThisUserWantsToSave;
         public bool HasSubAccountToRegisterOnServer;

@@ -30,6 +30,10 @@ namespace Spring.Comms
 		TDDTCG,
 		Kartridge,
 		TDD1_UID,
+		/// <summary>
+		/// Windows game services, shown by the social login page on Windows.
+		/// </summary>
+		GameServices_Windows,
 
 		Count
 	}

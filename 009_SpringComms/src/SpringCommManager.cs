@@ -46,6 +46,11 @@ namespace Spring.Comms
         public static string ServerAddress;
         public static string DefaultServerAddress = "127.0.0.1:7340";
 
+        /// <summary>
+        /// "host:port" this manager connects to when set, before the setting above.
+        /// </summary>
+        public string Address;
+
         public int mPixBoxCheckTime = 30000;
         public int RequestTimeout = 20000;
 
@@ -94,7 +99,7 @@ namespace Spring.Comms
         /// </summary>
         public void Connect(Servers inServer, Login inLogin)
         {
-            string address = GetServerAddress(inServer);
+            string address = Address ?? GetServerAddress(inServer);
             Thread connectThread = new Thread(() => RunConnect(address, inLogin));
             connectThread.IsBackground = true;
             connectThread.Start();

@@ -20,12 +20,16 @@ using Spring.Comms;
 using Spring.Comms.Request;
 using Xunit;
 
+// SpringCommManager.ServerAddress and the social layer's state are process-wide: test classes that
+// start their own stand-in server must not run at the same time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Tests.BrasaVel
 {
     /// <summary>
     /// The activity as MainActivity forwards its results: sign-in screens answer here.
     /// </summary>
-    public class SignInActivity : Activity
+    public class SignInActivity : Android.App.Activity
     {
         protected override void OnActivityResult(int requestCode, Result resultCode, Intent data)
         {
@@ -182,6 +186,7 @@ namespace Tests.BrasaVel
         [Fact]
         public void AnUnknownFriendCodeIsReportedAsNotFound()
         {
+            SocialLayerFixture.TakeResult(CurrentServerRequestType.GettingFriendByFriendCode);
             user.AddUserFromFriendCode("NOSUCHCODE");
             f.Pump(() => ServerRequestPublicStatue.serversresults.Any(e => e.serverrequesttype == CurrentServerRequestType.GettingFriendByFriendCode));
 
@@ -203,9 +208,9 @@ namespace Tests.BrasaVel
 
             bool Removed;
             user.RemoveFriendByUID(cody.PixID, PartyType.FriendsList, out Removed, true);
-            f.Pump(() => !f.OwnAccount().Friends.Contains(cody.PixID));
+            f.Pump(() => !f.OwnAccount().Friends.Contains(cody.PixID) && cody.Inbox.Count == 1);
             Assert.True(Removed);
-            Assert.Contains(cody.Inbox, message => message.PT == GenericPixBoxBaseMessageType.RemoteUserDeletedFriendFromFriendsList.ToString());
+            Assert.Equal(GenericPixBoxBaseMessageType.RemoteUserDeletedFriendFromFriendsList.ToString(), cody.Inbox[0].PT);
         }
 
         [Fact]
@@ -259,7 +264,8 @@ namespace Tests.BrasaVel
             Assert.Equal(ServerCommunicationErrorType.SUCCESS, SocialLayerFixture.TakeResult(CurrentServerRequestType.KickPartyUser).error);
             Assert.False(user.Partylists.GetThisParty(PartyType.DIF_Clan, out HasClan).HasThisUser(member));
             ServerQueryManager.LeaveParty(PartyType.DIF_Clan);
-            f.Pump(() => SocialLayerFixture.TakeResult(CurrentServerRequestType.ExitParty) != null);
+            f.Pump(() => ServerRequestPublicStatue.serversresults.Any(e => e.serverrequesttype == CurrentServerRequestType.ExitParty));
+            SocialLayerFixture.TakeResult(CurrentServerRequestType.ExitParty);
         }
 
         UserEvent TodaysEvent()
@@ -275,10 +281,10 @@ namespace Tests.BrasaVel
             UserEvent today = TodaysEvent();
 
             user.userEvents.AddScoreTouserEvents(7, today.eventbase.EventUID);
+            Assert.Equal(7, today.GetScore());
             user.userEvents.SubmitNewScoresToServer(user);
-            f.Pump(() => !user.userEvents.StillHasScoresToSubmitToServer());
+            f.Pump(() => today.GetScore() == 0);
 
-            Assert.Equal(0, today.GetScore());
             Assert.Equal(7, today.GetCollectiveScore());
         }
 
@@ -288,7 +294,7 @@ namespace Tests.BrasaVel
             UserEvent today = TodaysEvent();
             user.userEvents.AddScoreTouserEvents(3, today.eventbase.EventUID);
             user.userEvents.SubmitNewScoresToServer(user);
-            f.Pump(() => !user.userEvents.StillHasScoresToSubmitToServer());
+            f.Pump(() => today.GetScore() == 0);
 
             bool Started;
             f.Social.GetMyScoreFromServer(today.eventbase.EventUID, out Started, 0);

@@ -13,6 +13,15 @@ using Xunit;
 
 namespace Tests.PixelCharacter
 {
+    /// <summary>
+    /// The camera is global: this runs apart from other tests.
+    /// </summary>
+    [CollectionDefinition("Camera", DisableParallelization = true)]
+    public class CameraCollection
+    {
+    }
+
+    [Collection("Camera")]
     public class CutsceneTests
     {
         [Fact]

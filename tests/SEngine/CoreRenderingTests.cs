@@ -39,7 +39,7 @@ namespace Tests.SEngineTests
 
             calc.SetPositions(go, new Vector2(0f, 0f), true);
 
-            // The reference centre lands on the screen centre; sprites scale by the wider axis
+            // The reference centre lands on the screen centre; sprites scale with the width
             // (1920 / 1024), so they cover 4/3 more reference units vertically.
             Assert.Equal(new Vector2(960f, 540f), calc.ScreenPosition);
             Assert.Equal(2f * 1.875f, calc.ScreenScale.X, 4);
@@ -49,7 +49,7 @@ namespace Tests.SEngineTests
         }
 
         [Fact]
-        public void PortraitSwapsReferenceAndScalesSpritesToTheNarrowSide()
+        public void PortraitSwapsReferenceAndKeepsSpritesShareOfWidth()
         {
             SetScreen(1080, 1920);
             GameObject go = new GameObject { vLocation = new Vector2(384f, 512f), DrawRect = new Rectangle(0, 0, 100, 10) };
@@ -61,8 +61,10 @@ namespace Tests.SEngineTests
             Assert.False(Orientation.IsLandscape);
             Assert.Equal(new Vector2(768f, 1024f), Sengine.ReferenceScreenRes);
             Assert.Equal(new Vector2(540f, 960f), calc.ScreenPosition);
-            // A sprite 200 units wide in the 768 wide layout keeps that share of the 1080 pixels.
-            Assert.Equal(200f / 768f * 1080f, go.DrawRect.Width * calc.ScreenScale.X, 2);
+            // A sprite 200 units wide keeps the share of the width it has in the 1024 wide
+            // landscape layout, and its shape.
+            Assert.Equal(200f / 1024f * 1080f, go.DrawRect.Width * calc.ScreenScale.X, 2);
+            Assert.Equal(calc.ScreenScale.X, calc.ScreenScale.Y);
         }
 
         [Fact]

@@ -23,7 +23,6 @@ namespace Tests.SpringComms
         public SpringCommManagerTests()
         {
             server.Start(0);
-            SpringCommManager.ServerAddress = "127.0.0.1:" + server.Port;
         }
 
         public void Dispose()
@@ -34,6 +33,7 @@ namespace Tests.SpringComms
         SpringCommManager ConnectAndLogin(string inPixID, string inToken)
         {
             SpringCommManager comms = new SpringCommManager();
+            comms.Address = "127.0.0.1:" + server.Port;
             comms.AddInterface(this);
             loginDone = false;
             comms.Connect(Servers.LIVE, new Login() { PIXID = inPixID, ATokenID = inToken, SubAccID = Guid.NewGuid().ToString() });

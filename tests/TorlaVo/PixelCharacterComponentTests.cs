@@ -100,6 +100,7 @@ namespace Tests.TorlaVo
             piece.UpdatePixonaPiece(0.01f, player, Vector2.Zero);
 
             Assert.False(character.StopSpeakingOrCloseTextBox(false));
+            piece.UpdatePixonaPiece(0.01f, player, Vector2.Zero);
             Assert.True(character.StopSpeakingOrCloseTextBox(false));
         }
 

@@ -31,6 +31,7 @@ namespace TorlaVo.PixelCharacter
 
             pixonapiece = new PixonaPiece(BaseScale, DrawTexture, FlagCount, WillWorldOffsetDraw); 
             pixonapiece.DrawRect = DrawRect;
+            ReturnPixelCharacter.SetPieceReference(pixonapiece);
             
             PieceAnimationData d = new PieceAnimationData(DrawRect);
 

@@ -8,31 +8,31 @@ namespace SEngine.Debug
     public static class Debug_RotateDevice
     {
         /// <summary>
-        /// ForceLandscape or ForcePortrait pick the result; with neither the orientation flips.
-        /// SizeDivisor shrinks the window (2 gives half size); below 1 counts as 1.
+        /// SwapSides turns the window; ForcePortrait makes it portrait whichever way it was. With
+        /// neither, the size is applied again as it is and announced as a rotation, so every
+        /// screen lays itself out afresh. SizeDivisor shrinks the window (2 gives half size);
+        /// below 1 counts as 1.
         /// </summary>
-        public static void DoDebugRotate(GraphicsDeviceManager graphics, bool ForceLandscape, bool ForcePortrait, int SizeDivisor)
+        public static void DoDebugRotate(GraphicsDeviceManager graphics, bool SwapSides, bool ForcePortrait, int SizeDivisor)
         {
             if (SizeDivisor < 1)
             {
                 SizeDivisor = 1;
             }
-            int longSide = System.Math.Max(graphics.PreferredBackBufferWidth, graphics.PreferredBackBufferHeight) / SizeDivisor;
-            int shortSide = System.Math.Min(graphics.PreferredBackBufferWidth, graphics.PreferredBackBufferHeight) / SizeDivisor;
-            bool toLandscape = !Orientation.IsLandscape;
-            if (ForceLandscape)
+            int width = graphics.PreferredBackBufferWidth / SizeDivisor;
+            int height = graphics.PreferredBackBufferHeight / SizeDivisor;
+            if (SwapSides || (ForcePortrait && width > height))
             {
-                toLandscape = true;
+                int old = width;
+                width = height;
+                height = old;
             }
-            else if (ForcePortrait)
-            {
-                toLandscape = false;
-            }
-            graphics.PreferredBackBufferWidth = toLandscape ? longSide : shortSide;
-            graphics.PreferredBackBufferHeight = toLandscape ? shortSide : longSide;
+            graphics.PreferredBackBufferWidth = width;
+            graphics.PreferredBackBufferHeight = height;
             graphics.ApplyChanges();
             Initialization.GetScreenResolution(graphics.GraphicsDevice);
             RenderMath.SetUpScreenRatio();
+            Orientation.SetRotationToFlipNextFrame();
         }
     }
 }

@@ -11,8 +11,8 @@ namespace SEngine.Rendering
         /// <summary>
         /// Landscape: with applyScaleRatio the scale shrinks by ScreenRationReductionMultiplier.Y,
         /// so a sprite keeps the height it was laid out with; without it the scale is returned
-        /// unchanged. Portrait: the scale shrinks by the X width reduction, so sprites laid out
-        /// for the narrow side still fit across it.
+        /// unchanged. Portrait: the scale shrinks by the X width reduction, so a sprite keeps the
+        /// share of the screen width it has in landscape.
         /// </summary>
         public static float GetScaleToMatchRotation(float scale, bool applyScaleRatio = true)
         {

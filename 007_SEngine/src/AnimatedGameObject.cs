@@ -4,8 +4,9 @@ using Microsoft.Xna.Framework;
 namespace SEngine
 {
     /// <summary>
-    /// A GameObject that steps DrawRect along a row of frames in the texture. Frames sit side by
-    /// side with a one pixel gap, so frame n starts n * (width + 1) to the right of frame 0.
+    /// A GameObject that steps DrawRect through frames in the texture. Frames sit side by side
+    /// with a one pixel gap, so frame n starts n * (width + 1) to the right of frame 0; with
+    /// FramesPerRow set they wrap onto rows below, also one pixel apart.
     /// </summary>
     public class AnimatedGameObject : GameObject
     {
@@ -15,6 +16,7 @@ namespace SEngine
 
         private Rectangle FirstFrame;
         private int Frames = 1;
+        private int FramesPerRow;
         private float MinFrameTime;
         private float MaxFrameTime;
         private float FrameTimer;
@@ -27,16 +29,13 @@ namespace SEngine
         /// <summary>
         /// Each frame lasts a random time between MinFrameTime and MaxFrameTime, so copies do not
         /// animate in step. RandomStartFrame starts on a random frame instead of frame 0.
-        /// UseVariation picks one of VariationCount further rows below the first at random (rows
-        /// also sit one pixel apart), or keeps the first row.
+        /// UseRows with FramesPerRow above 0 wraps the frames into rows of that many (1 stacks them
+        /// in a column).
         /// </summary>
-        public void SetUpAnimation(Rectangle _FirstFrame, int _Frames, bool RandomStartFrame, float _MinFrameTime, float _MaxFrameTime, Random _rnd, bool UseVariation = false, int VariationCount = 0)
+        public void SetUpAnimation(Rectangle _FirstFrame, int _Frames, bool RandomStartFrame, float _MinFrameTime, float _MaxFrameTime, Random _rnd, bool UseRows = false, int _FramesPerRow = 0)
         {
             this.FirstFrame = _FirstFrame;
-            if (UseVariation && VariationCount > 0)
-            {
-                this.FirstFrame.Y += _rnd.Next(VariationCount + 1) * (_FirstFrame.Height + 1);
-            }
+            this.FramesPerRow = UseRows ? _FramesPerRow : 0;
             this.Frames = System.Math.Max(1, _Frames);
             this.MinFrameTime = System.Math.Min(_MinFrameTime, _MaxFrameTime);
             this.MaxFrameTime = System.Math.Max(_MinFrameTime, _MaxFrameTime);
@@ -110,7 +109,14 @@ namespace SEngine
         }
         private void SetFrameRect()
         {
-            this.DrawRect = new Rectangle(this.FirstFrame.X + this.Frame * (this.FirstFrame.Width + 1), this.FirstFrame.Y, this.FirstFrame.Width, this.FirstFrame.Height);
+            int column = this.Frame;
+            int row = 0;
+            if (this.FramesPerRow > 0)
+            {
+                column = this.Frame % this.FramesPerRow;
+                row = this.Frame / this.FramesPerRow;
+            }
+            this.DrawRect = new Rectangle(this.FirstFrame.X + column * (this.FirstFrame.Width + 1), this.FirstFrame.Y + row * (this.FirstFrame.Height + 1), this.FirstFrame.Width, this.FirstFrame.Height);
         }
     }
 }

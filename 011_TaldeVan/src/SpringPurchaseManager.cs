@@ -30,6 +30,12 @@ namespace TaldeVan
 		bool WaitingToSave;
 
 		public PurchaseState LastResult = PurchaseState.None;
+
+		/// <summary>
+		/// RESPONSE_CODE of the purchase screen's last answer.
+		/// </summary>
+		public int LastStoreResponseCode;
+		const int ITEM_ALREADY_OWNED = 7;
 		public bool IsAlreadyPurchasing;
 
 		/// <summary>
@@ -105,6 +111,7 @@ namespace TaldeVan
 			BlockedAttemptAsPurchaseInProgress = false;
 			IsAlreadyPurchasing = true;
 			LastResult = PurchaseState.None;
+			LastStoreResponseCode = 0;
 			purchaser.StartPurchase (Identifier, type, OnPurchaseResultFromStore, iapuser);
 		}
 
@@ -121,6 +128,14 @@ namespace TaldeVan
 			purchaser._purchaseResultFromPlatformHolderCallback = null;
 			if (state != PurchaseState.PurchaseSuccess || data == null) 
 			{
+				if (LastStoreResponseCode == ITEM_ALREADY_OWNED) 
+				{
+					// Paid before and not delivered: the store's copy goes through the server check.
+					FinishPurchase (PurchaseState.AlreadyOwned);
+					GetAlreadyPurchasedConsumable (iapuser);
+					RetryAllUnconsumedPurchases (iapuser, int.MaxValue);
+					return;
+				}
 				FinishPurchase (PurchaseState.Failed);
 				return;
 			}

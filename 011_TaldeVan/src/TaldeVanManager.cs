@@ -71,6 +71,7 @@ namespace TaldeVan
 				bool result = false; 
 				try {
 					responseCode = data.GetIntExtra ("RESPONSE_CODE", 0);
+					purchasemanager.LastStoreResponseCode = responseCode;
 					purachase_data = data.GetStringExtra ("INAPP_PURCHASE_DATA"); 
 					string dataSig = data.GetStringExtra ("INAPP_DATA_SIGNATURE");
 					result = true; 

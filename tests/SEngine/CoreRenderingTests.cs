@@ -139,6 +139,25 @@ namespace Tests.SEngineTests
         }
 
         [Fact]
+        public void PausingAnimationRestsOnFrameZeroBetweenLoops()
+        {
+            Random rnd = new Random(3);
+            AnimatedGameObject_RandomPauseRepeat anim = new AnimatedGameObject_RandomPauseRepeat();
+            anim.SetUpAnimation(new Rectangle(0, 0, 4, 4), 2, false, 0.1f, 0.1f, rnd);
+            anim.SetUpPauseSystem(1f, 1f, 1, 1, rnd);
+
+            anim.UpdateAnimatedGameObject_RandomPauseRepeat(0.1f, rnd);
+            anim.UpdateAnimatedGameObject_RandomPauseRepeat(0.1f, rnd);
+            Assert.False(anim.IsAnimating);
+            Assert.Equal(0, anim.Frame);
+
+            anim.UpdateAnimatedGameObject_RandomPauseRepeat(0.5f, rnd);
+            Assert.False(anim.IsAnimating);
+            anim.UpdateAnimatedGameObject_RandomPauseRepeat(0.6f, rnd);
+            Assert.True(anim.IsAnimating);
+        }
+
+        [Fact]
         public void DrawOrderPutsFurthestFirst()
         {
             List<GameObject> pieces = new List<GameObject> { new GameObject(), new GameObject(), new GameObject() };

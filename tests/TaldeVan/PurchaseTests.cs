@@ -143,5 +143,16 @@ namespace Tests.TaldeVan
             Assert.Equal(PurchaseState.Failed, Buy());
             Assert.Empty(manager.GetPurchasesThatAreReadyToConsume_ByGame(iapuser));
         }
+
+        [Fact]
+        public void ARefusedPurchaseStillOwnedOnTheStoreIsCheckedAgainAndNotGranted()
+        {
+            InAppBillingService.BuyerPays(Pearls, "token-never-registered");
+            Assert.Equal(PurchaseState.Failed, Buy());
+
+            Assert.Equal(PurchaseState.AlreadyOwned, Buy());
+            Pump(() => iapuser.Unvalidated.Count == 0);
+            Assert.Empty(manager.GetPurchasesThatAreReadyToConsume_ByGame(iapuser));
+        }
     }
 }

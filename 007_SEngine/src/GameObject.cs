@@ -131,9 +131,13 @@ namespace SEngine
         {
             this.DrawAt(spritebatch, texture, RenderMath.TranslateWorldSpaceToScreenSpace(WorldPosition), Scale * Sengine.WorldOriginandScale.Z, _Rotation, this.DrawRect, this.fAlpha, this.GetColour(), this.DrawOrigin);
         }
+        /// <summary>
+        /// vScale is a sprite scale per axis (as the float scale, not reference units), so (-s, s)
+        /// draws the sprite mirrored at its own shape.
+        /// </summary>
         public void WorldOffsetDraw(SpriteBatch spritebatch, Texture2D texture, Vector2 WorldPosition, Vector2 vScale, float _Rotation)
         {
-            this.DrawAt(spritebatch, texture, RenderMath.TranslateWorldSpaceToScreenSpace(WorldPosition), vScale * Sengine.WorldOriginandScale.Z, _Rotation, this.DrawRect, this.fAlpha, this.GetColour(), this.DrawOrigin);
+            this.DrawAt(spritebatch, texture, RenderMath.TranslateWorldSpaceToScreenSpace(WorldPosition), vScale * Sengine.WorldOriginandScale.Z * Sengine.PixelScale / Sengine.ScreenRatio, _Rotation, this.DrawRect, this.fAlpha, this.GetColour(), this.DrawOrigin);
         }
         /// <summary>
         /// Draws at the object's depth (see RenderMath); XOnly / YOnly let only that axis follow

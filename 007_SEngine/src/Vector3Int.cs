@@ -2,7 +2,7 @@ using System;
 
 namespace SEngine
 {
-    public struct Vector3Int
+    public class Vector3Int
     {
         public int X;
         public int Y;

@@ -15,6 +15,15 @@ namespace Spring.UI
 		DisplayContainer displayContainer;
 		
 		/// <summary>
+		/// Builds the table from the clans a browse returned (GettingPartyList results); each row
+		/// is keyed by the clan id.
+		/// </summary>
+		public void PopulateData(System.Collections.Generic.List<BrasaVel.ServerQuery.ServerResultsEntry> clans, float tableWidth, TableColourData colourData, Rectangle WhitePixelRect, Vector2 TopLeftOfDragZone, Vector2 DragZone)
+		{
+			displayContainer = TableConstructor.MakeBrowseClans(tableWidth, clans, colourData, WhitePixelRect, TopLeftOfDragZone, DragZone);
+		}
+		
+		/// <summary>
 		/// All outputs are -1 or null unless a row was pressed in column 1; buttonPressed is never
 		/// set to anything but -1 here.
 		/// </summary>

@@ -153,7 +153,7 @@ namespace Tests.SEngineTests
         public void TimePackAndClockSurviveSaveAndLoad()
         {
             DateTimeManager clock = new DateTimeManager();
-            clock.ForceDataTmeFromSpringserver(new DateTime(2030, 1, 1, 12, 0, 0, DateTimeKind.Utc));
+            clock.ForceDataTmeFromSpringserver(new DateTime(2090, 1, 1, 12, 0, 0, DateTimeKind.Utc));
             TimePack pack = new TimePack(TimePackType.At);
             int days;
             pack.HasOneDayPassedForThisPlayer(clock, out days, true);
@@ -171,7 +171,11 @@ namespace Tests.SEngineTests
             Assert.Equal(1, days);
             Assert.Equal(pack.StartTime, loaded.StartTime);
             Assert.Equal(pack.EndTime, loaded.EndTime);
-            Assert.Equal(clock.LatestTimeSeen, loadedclock.LatestTimeSeen);
+            // Without server time the device clock (earlier than 2090) cannot read before the
+            // saved time.
+            bool isServerTime;
+            Assert.True(loadedclock.GetDateTimeNow(out isServerTime) >= clock.LatestTimeSeen);
+            Assert.False(isServerTime);
         }
     }
 }

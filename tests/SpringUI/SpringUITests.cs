@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using System.Threading;
-using Android.App;
 using BrasaVel;
 using BrasaVel.CloudSave;
 using BrasaVel.Friends;
@@ -31,13 +30,24 @@ using Xunit;
 namespace Tests.SpringUI
 {
     /// <summary>
+    /// The activity as the game's forwards its results: sign-in screens answer here.
+    /// </summary>
+    public class SignInActivity : Android.App.Activity
+    {
+        protected override void OnActivityResult(int requestCode, Android.App.Result resultCode, Android.Content.Intent data)
+        {
+            SocialManagerMain.OnActivityResult(requestCode, resultCode, data);
+        }
+    }
+
+    /// <summary>
     /// A stand-in server on a free loopback port and one player logged in through AdminCommManager,
     /// as the game starts; the panels run against this player.
     /// </summary>
     public class SpringUIFixture : IDisposable
     {
         public StandInServer Server = new StandInServer();
-        public Activity Activity = new Activity();
+        public SignInActivity Activity = new SignInActivity();
         public SocialManagerMain Social;
 
         public SpringUIFixture()
@@ -47,8 +57,11 @@ namespace Tests.SpringUI
             SocialManagerMain.OnCreate_Android(Activity);
             Social = new SocialManagerMain(true, SocialType.DIF_UID, true, "SpringUISave");
             Social.GetUser().AddSocialType(SocialType.DIF_UID, "", Guid.NewGuid().ToString(), "", false);
+            // Another test class may have logged in before: wait for this player's own login.
+            AdminCommManager.Singleton.LoginFinished = false;
             AdminCommManager.Singleton.Init(Social, Servers.LIVE);
-            Pump(() => AdminCommManager.Singleton.LoginFinished);
+            bool HasPix = false;
+            Pump(() => { Social.GetUser().GetPixUID(out HasPix); return AdminCommManager.Singleton.LoginFinished && HasPix; });
             AssetContainer.Font = new SpringFont();
         }
 
@@ -66,6 +79,7 @@ namespace Tests.SpringUI
                 {
                     Social.UpdateSocialManager();
                 }
+                Activity.PerformPendingActivityResults();
                 frame?.Invoke();
                 Thread.Sleep(5);
             }
@@ -123,6 +137,16 @@ namespace Tests.SpringUI
         }
 
         /// <summary>
+        /// A finger lifted at the point this frame.
+        /// </summary>
+        static Player Release(Vector2 at)
+        {
+            Player player = NoTouch();
+            player.touchinput.ReleaseTapArray[0] = at;
+            return player;
+        }
+
+        /// <summary>
         /// Centre of the check box (last, square column) of a table row, from the table layout.
         /// </summary>
         static Vector2 CheckBoxOfRow(float tableWidth, int row)
@@ -140,6 +164,13 @@ namespace Tests.SpringUI
             return entry;
         }
 
+        void LeaveClan()
+        {
+            ServerQueryManager.LeaveParty(PartyType.DIF_Clan);
+            f.Pump(() => ServerRequestPublicStatue.serversresults.Any(e => e.serverrequesttype == CurrentServerRequestType.ExitParty));
+            ServerRequestPublicStatue.serversresults.Clear();
+        }
+
         class LocalSave : CloudSaveInterface
         {
             public string Loaded;
@@ -152,7 +183,8 @@ namespace Tests.SpringUI
         {
             GooglePlayServicesManager.PlayerSignsIn = true;
             f.Social.SignInTo(SocialType.GooglePlayServices);
-            f.Pump(() => f.Social.GetIsSignedIn(SocialType.GooglePlayServices));
+            bool HasGoogle = false;
+            f.Pump(() => { user.GetThisSocialPair(SocialType.GooglePlayServices, out HasGoogle); return HasGoogle && f.Social.GetIsSignedIn(SocialType.GooglePlayServices); });
 
             SpringUI_Main ui = new SpringUI_Main(f.Social, AssetContainer.Font);
             bool exit = false, back = false;
@@ -198,7 +230,7 @@ namespace Tests.SpringUI
                 () => popup.UpdatePopUp(NoTouch(), f.Social, 0.1f));
 
             popup.UpdatePopUp(NoTouch(), f.Social, 5f);
-            popup.UpdatePopUp(Tap(new Vector2(768, 768 - 50)), f.Social, 0.1f);
+            popup.UpdatePopUp(Release(new Vector2(768, 768 - 50)), f.Social, 0.1f);
             popup.UpdatePopUp(NoTouch(), f.Social, 5f);
 
             Assert.True(user.Partylists.GetThisParty(PartyType.FriendsList, out Found).HasThisUser(bea.PixID));
@@ -206,11 +238,48 @@ namespace Tests.SpringUI
         }
 
         [Fact]
+        public void AnUnknownFriendCodeAddsNobodyAndOKClosesThePopup()
+        {
+            ServerRequestPublicStatue.serversresults.Clear();
+            int friends = user.connectedPlayers.connectedplayers.Count;
+            AddFriendWithCodePopup popup = new AddFriendWithCodePopup("NOSUCHCODE", f.Social);
+
+            bool answered = false;
+            f.Pump(() => answered && !ServerRequestPublicStatue.serversresults.Any(e => e.serverrequesttype == CurrentServerRequestType.GettingFriendByFriendCode), () =>
+            {
+                answered |= ServerRequestPublicStatue.serversresults.Any(e => e.serverrequesttype == CurrentServerRequestType.GettingFriendByFriendCode);
+                popup.UpdatePopUp(NoTouch(), f.Social, 0.1f);
+            });
+
+            popup.UpdatePopUp(NoTouch(), f.Social, 5f);
+            popup.UpdatePopUp(Release(new Vector2(768, 768 - 50)), f.Social, 0.1f);
+            popup.UpdatePopUp(NoTouch(), f.Social, 5f);
+
+            Assert.True(popup.PopUpDismissed());
+
+            Assert.Equal(friends, user.connectedPlayers.connectedplayers.Count);
+        }
+
+        [Fact]
+        public void AddingFriendsFromFacebookWithoutAFacebookSignInStaysOnTheLoginPage()
+        {
+            SpringUI_Main ui = new SpringUI_Main(f.Social, AssetContainer.Font);
+            bool exit = false, back = false;
+            ui.ChangeState(SubPanelState.ADD_FRIENDS_LIST);
+            for (int frame = 0; frame < 3; frame++)
+            {
+                ui.UpdateSpringUI(NoTouch(), f.Social, 5f, out exit, ref back);
+            }
+
+            Assert.Equal(SubPanelState.SOCIAL_LOGIN, ui.GetState());
+        }
+
+        [Fact]
         public void ConfirmingANewDisplayNameSetsItOnTheServer()
         {
             ConfirmChangeDisplayNamePopup popup = new ConfirmChangeDisplayNamePopup("Marlin");
             popup.UpdatePopUp(NoTouch(), f.Social, 5f);
-            popup.UpdatePopUp(Tap(popup.buttons[1].GetLocation()), f.Social, 0.1f);
+            popup.UpdatePopUp(Release(popup.buttons[1].GetLocation()), f.Social, 0.1f);
             Assert.Equal(ConfirmChangeDisplayNameState.WAITING, popup.State);
 
             f.Pump(() => popup.State != ConfirmChangeDisplayNameState.WAITING, () => popup.UpdatePopUp(NoTouch(), f.Social, 0.1f));
@@ -245,8 +314,7 @@ namespace Tests.SpringUI
             ServerQueryManager.JoinParty(PartyType.DIF_Clan, clanID);
             bool HasClan = false;
             f.Pump(() => { PartyList clan = user.Partylists.GetThisParty(PartyType.DIF_Clan, out HasClan); return HasClan && clan.GetClanDescriptor().ClanID == created.c; });
-            ServerQueryManager.LeaveParty(PartyType.DIF_Clan);
-            f.Pump(() => !ServerRequestPublicStatue.serversresults.Any(e => e.serverrequesttype == CurrentServerRequestType.JoinParty) || TakeResult(CurrentServerRequestType.ExitParty) != null);
+            LeaveClan();
         }
 
         [Fact]
@@ -267,8 +335,7 @@ namespace Tests.SpringUI
             bool HasPix;
             Assert.Equal(user.GetPixUID(out HasPix), club.GetRowUID(3));
 
-            ServerQueryManager.LeaveParty(PartyType.DIF_Clan);
-            f.Pump(() => TakeResult(CurrentServerRequestType.ExitParty) != null);
+            LeaveClan();
         }
 
         [Fact]
@@ -293,7 +360,7 @@ namespace Tests.SpringUI
             // The comparison slides in, then the cloud half's button is chosen.
             manager.UpdateGameCloudSaveManager(NoTouch(), f.Social, panel, 5f, Vector2.Zero, ref close);
             manager.UpdateGameCloudSaveManager(NoTouch(), f.Social, panel, 5f, Vector2.Zero, ref close);
-            manager.UpdateGameCloudSaveManager(Tap(new Vector2(256, 384)), f.Social, panel, 0.1f, Vector2.Zero, ref close);
+            manager.UpdateGameCloudSaveManager(Release(new Vector2(256, 384)), f.Social, panel, 0.1f, Vector2.Zero, ref close);
 
             Assert.Equal("CLOUD-SAVE", save.Loaded);
         }

@@ -4,9 +4,9 @@ namespace SEngine.Time
 {
     /// <summary>
     /// The game clock, in UTC. Once the server has given the time, now is that time plus the time
-    /// passed on the device since, and counts as reliable; before that the device clock is used
-    /// and is not. The latest time seen is saved, so a later session can tell that the device
-    /// clock went back.
+    /// passed on the device since, and counts as server time; before that the device clock is
+    /// used. The latest time seen is saved with the game, and device time never reads earlier
+    /// than it, so setting the device clock back does not wind the game back.
     /// </summary>
     public class DateTimeManager
     {
@@ -31,6 +31,10 @@ namespace SEngine.Time
             else
             {
                 now = DateTime.UtcNow;
+                if (now < this.LatestTimeSeen)
+                {
+                    now = this.LatestTimeSeen;
+                }
             }
             if (!QuickGrab && now > this.LatestTimeSeen)
             {

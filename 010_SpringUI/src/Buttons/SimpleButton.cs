@@ -10,7 +10,6 @@ using SEngine.Debug;
 using Spring.UI.Interfaces;
 using Spring.UI.Generic;
 using Spring.UI.Themes;
-using SEngine.Debug.Geney;
 
 namespace Spring.UI.Buttons
 {

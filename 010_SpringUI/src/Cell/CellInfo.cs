@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using Spring.SEngine.GameBaseClasses;
-using Spring.SEngine;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 namespace Spring.UI.Cell

@@ -10,9 +10,7 @@ using Microsoft.Xna.Framework.Input;
 using Spring.UI.Containers;
 using Spring.UI.Colour;
 using BrasaVel;
-using Spring.UI.Clans;
 using Spring.Comms;
-using Spring.UI.Utility;
 
 namespace Spring.UI.DisplayContainers
 {

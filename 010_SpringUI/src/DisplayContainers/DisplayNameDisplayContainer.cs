@@ -1,6 +1,7 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine.Player;
+using SEngine;
 
 using Spring.UI.Containers;
 using Spring.UI.Cell;

@@ -3,6 +3,7 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 
 using SEngine.Player;
+using SEngine;
 using Spring.UI.Cell;
 
 using Spring.UI.Containers;

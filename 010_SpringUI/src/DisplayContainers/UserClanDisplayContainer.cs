@@ -3,7 +3,6 @@ using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using SEngine.Player;
 using Spring.Comms;
-using Spring.Repos;
 using Spring.UI.Colour;
 using Spring.UI.Containers;
 using BrasaVel;

@@ -49,15 +49,15 @@ namespace Spring.UI.Generic
 			TopRight.DrawRect = AssetContainer.TopRightDrawRect;
 			// Right and bottom pieces use right or bottom origins so they can be placed at the
 			// frame edge itself (FullSize.X or FullSize.Y) without subtracting their own size.
-			TopRight.SetDrawOriginToPoint (DrawOriginPosition.TOP_RIGHT);
+			TopRight.SetDrawOriginToPoint (DrawOriginPosition.TopRight);
 			BottomLeft = new GameObject ();
 			BottomLeft.scale = scale;
 			BottomLeft.DrawRect = AssetContainer.BottomLeftDrawRect;
-			BottomLeft.SetDrawOriginToPoint (DrawOriginPosition.BOTTOM_LEFT);
+			BottomLeft.SetDrawOriginToPoint (DrawOriginPosition.BottomLeft);
 			BottomRight = new GameObject ();
 			BottomRight.scale = scale;
 			BottomRight.DrawRect = AssetContainer.BottomRightDrawRect;
-			BottomRight.SetDrawOriginToPoint (DrawOriginPosition.BOTTOM_RIGHT);
+			BottomRight.SetDrawOriginToPoint (DrawOriginPosition.BottomRight);
 			//bar
 			BarLeft = new GameObject ();
 			BarLeft.DrawRect = AssetContainer.WhitePixelRect;
@@ -65,10 +65,10 @@ namespace Spring.UI.Generic
 			BarTop.DrawRect = AssetContainer.WhitePixelRect;
 			BarBottom = new GameObject ();
 			BarBottom.DrawRect = AssetContainer.WhitePixelRect;
-			BarBottom.SetDrawOriginToPoint (DrawOriginPosition.BOTTOM_LEFT);
+			BarBottom.SetDrawOriginToPoint (DrawOriginPosition.BottomLeft);
 			BarRight = new GameObject ();
 			BarRight.DrawRect = AssetContainer.WhitePixelRect;
-			BarRight.SetDrawOriginToPoint (DrawOriginPosition.TOP_RIGHT);
+			BarRight.SetDrawOriginToPoint (DrawOriginPosition.TopRight);
 
 			TopRight.vLocation = new Vector2 (FullSize.X, 0);
 			BottomLeft.vLocation = new Vector2 (0, FullSize.Y);

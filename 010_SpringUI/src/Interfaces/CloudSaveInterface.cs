@@ -7,5 +7,8 @@ namespace Spring.UI.Interfaces
     {
         // Returns the save data held on the device
         string GetLocalSaveData();
+
+        // Replaces the save on the device with the chosen cloud save
+        void LoadCloudSaveData(string data);
     }
 }

@@ -6,7 +6,6 @@ using SEngine.Rendering;
 using Spring.UI.Generic;
 
 #if ANDROID
-using SEngineAndroid;
 using Android.Util;
 #endif
 

@@ -11,7 +11,6 @@ using Spring.UI.Panel.SubPanel.BottomBarButtons;
 using Spring.UI.Themes;
 
 #if ANDROID
-using SEngineAndroid;
 #endif
 
 namespace Spring.UI.Keyboard

@@ -6,7 +6,6 @@ using SEngine.Rendering;
 using Spring.UI.Generic;
 
 #if ANDROID
-using SEngineAndroid;
 #endif
 
 namespace Spring.UI.Keyboard

@@ -28,7 +28,7 @@ namespace Spring.UI.Panel
             Width = width;
             Height = height;
             frame = FrameFactory.CreateFrame(width, height, true);
-            if (ThemeManager.CurrentTheme.ButtonStyle == ButtonStyles.Hollow)
+            if (ThemeManager.CurrentTheme.ButtonStyle == UIButtonStyle.SIMPLE)
             {
                 frame.SetColour(ThemeManager.CurrentTheme.PanelColour);
             }            
@@ -78,7 +78,7 @@ namespace Spring.UI.Panel
             Width = width;
             Height = height;
             frame = FrameFactory.CreateFrame(Width, Height, true);
-            if (ThemeManager.CurrentTheme.ButtonStyle == ButtonStyles.Hollow)
+            if (ThemeManager.CurrentTheme.ButtonStyle == UIButtonStyle.SIMPLE)
             {
                 frame.SetColour(ThemeManager.CurrentTheme.PanelColour);
             }            

@@ -46,7 +46,7 @@ namespace Spring.UI.Popup
             // Frame is built for a 512x384 reference size; the location set here is overwritten by
             // SetPositionsOnRotate at the end of the constructor.
             frame = FrameFactory.CreateFrame(512, 384, true);
-            if (ThemeManager.CurrentTheme.ButtonStyle == UI.Themes.ButtonStyles.Hollow)
+            if (ThemeManager.CurrentTheme.ButtonStyle == UIButtonStyle.SIMPLE)
             {
                 frame.SetColour(ThemeManager.CurrentTheme.PopupFrameColour);
             }
@@ -76,7 +76,7 @@ namespace Spring.UI.Popup
             Message = message;
             waitRender = new WaitingRenderer();
             frame = FrameFactory.CreateFrame(dialogWidth, dialogHeight, true);
-            if (ThemeManager.CurrentTheme.ButtonStyle == UI.Themes.ButtonStyles.Hollow)
+            if (ThemeManager.CurrentTheme.ButtonStyle == UIButtonStyle.SIMPLE)
             {
                 frame.SetColour(ThemeManager.CurrentTheme.PopupFrameColour);
             }
@@ -117,27 +117,19 @@ namespace Spring.UI.Popup
             Message = TextDB.GetText(StringID.ErrorUnknown);
             switch (error)
             {
-                case ServerCommunicationErrorType.ERROR_FROM_SERVER:
-                    Message = TextDB.GetText(StringID.ErrorUnknown);
-                    break;
-
-                case ServerCommunicationErrorType.TIME_OUT:
+                case ServerCommunicationErrorType.TimeOut:
                     Message = TextDB.GetText(StringID.ErrorTimeOut);
                     break;
 
-                case ServerCommunicationErrorType.NO_INTERNET_CONNECTION:
+                case ServerCommunicationErrorType.NoInternetConnection:
                     Message = TextDB.GetText(StringID.ErrorInternet);
                     break;
 
-                case ServerCommunicationErrorType.NO_SERVER:
+                case ServerCommunicationErrorType.NotConnectedToSpringServer:
                     Message = TextDB.GetText(StringID.ErrorNoServer);
                     break;
 
-                case ServerCommunicationErrorType.UNKNOWN:
-                    Message = TextDB.GetText(StringID.ErrorUnknown);
-                    break;
-
-                case ServerCommunicationErrorType.WEB_BAD_REQUEST:
+                case ServerCommunicationErrorType.UnknownError:
                     Message = TextDB.GetText(StringID.ErrorUnknown);
                     break;
             }
@@ -209,7 +201,7 @@ namespace Spring.UI.Popup
                 {
                     buttons[dismissButtonIndex].SetIsMouseOver(true);
                 }
-                else if (buttons[dismissButtonIndex].CheckTouch(player, LerpOffset) || backButtonPressed)
+                else if (buttons[dismissButtonIndex].CheckTouch(player, LerpOffset, true) || backButtonPressed)
                 {
                     Deactivate();
                 }
@@ -247,7 +239,7 @@ namespace Spring.UI.Popup
                         {
                             buttons[i].SetIsMouseOver(true);
                         }
-                        else if (buttons[i].CheckTouch(player, LerpOffset))
+                        else if (buttons[i].CheckTouch(player, LerpOffset, true))
                         {
                             buttonPressed = i;
                         }

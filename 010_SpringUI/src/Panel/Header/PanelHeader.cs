@@ -3,11 +3,11 @@ using Microsoft.Xna.Framework;
 using SEngine;
 using SEngine.Player;
 using SEngine.Rendering;
-using SEngine.Touch;
 using Spring.UI.Factory;
 using Spring.UI.Themes;
 using Microsoft.Xna.Framework.Graphics;
 using Spring.UI.Interfaces;
+using Spring.UI.Generic;
 
 namespace Spring.UI.Panel.Header
 {
@@ -37,7 +37,7 @@ namespace Spring.UI.Panel.Header
 
             headerFrame = FrameFactory.CreateFrame(width, panelHeight, true);
 
-            if (ThemeManager.CurrentTheme.ButtonStyle == ButtonStyle.MATERIAL)
+            if (ThemeManager.CurrentTheme.ButtonStyle == UIButtonStyle.SIMPLE)
             {
                 headerFrame.SetColour(ThemeManager.CurrentTheme.PanelHeaderColour);
             }
@@ -146,7 +146,7 @@ namespace Spring.UI.Panel.Header
 
             headerFrame = FrameFactory.CreateFrame(width, panelHeight, true);
 
-            if (ThemeManager.CurrentTheme.ButtonStyle == ButtonStyle.MATERIAL)
+            if (ThemeManager.CurrentTheme.ButtonStyle == UIButtonStyle.SIMPLE)
             {
                 headerFrame.SetColour(ThemeManager.CurrentTheme.PanelHeaderColour);
             }

@@ -67,7 +67,7 @@ namespace Spring.UI.Panel.MainPanel
                             return;
                         }
                         bool retreivedFromDB;
-                        socialmanager.GetUser().GetThisSocialPair(SocialType.Self_Authorise, out retreivedFromDB);
+                        socialmanager.GetUser().GetThisSocialPair(SocialType.Selvanex, out retreivedFromDB);
                         if (!retreivedFromDB)
                         {
                             PopupDialogBase popup = new PopupDialogBase(TextDB.GetText(StringID.NotSignedIn));

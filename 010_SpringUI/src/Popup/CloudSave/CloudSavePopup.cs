@@ -3,7 +3,6 @@ using BrasaVel;
 using SEngine;
 using SEngine.Text;
 using SEngine.Rendering;
-using SEngine.Touch;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input.Touch;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
-using SEngine.Graphics;
 using SEngine.Player;
 using BrasaVel;
 using Spring.Comms;
@@ -28,7 +27,7 @@ namespace Spring.UI.Panel.SubPanel.AddFriendsFromSocial
         public SocialType UpdateSourcePickerManager(Player player, float DeltaTime, Vector2 Offset)
         {
             // If several icons report a tap in one frame, the last one wins.
-            SocialType returnValue = SocialType.DEPRECATED_XBOX_LIVE;
+            SocialType returnValue = SocialType.None;
             for (int i = 0; i < icons.Count; i++)
             {
                 if (icons[i].UpdateSocialIcon(player, DeltaTime, Offset))

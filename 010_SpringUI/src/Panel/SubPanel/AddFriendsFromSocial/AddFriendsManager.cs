@@ -61,7 +61,7 @@ namespace Spring.UI.Panel.SubPanel.AddFriendsFromSocial
 
             // DEPRECATED_XBOX_LIVE is used as the "nothing picked" value returned by the picker.
             SocialType typeSelected = addFriendsSourcePicker.UpdateSourcePickerManager(player, DeltaTime, Offset+offset);
-            if (typeSelected != SocialType.DEPRECATED_XBOX_LIVE)
+            if (typeSelected != SocialType.None)
             {
                 // A new page is built on every pick, which also starts a new friends request.
                 addFriendsPage = new AddFriendsPage(typeSelected, socialmanager, yOffset, rootPanel);

@@ -52,12 +52,12 @@ namespace Spring.UI.Panel.SubPanel.AddFriendsFromSocial
                     arrayTypes.Add(SocialType.Facebook);
                     socialmanager.GetFriendsFromSocialPlatform(arrayTypes, out waitForFriends);
                     break;
-                case SocialType.Google:
-                    arrayTypes.Add(SocialType.Google);
+                case SocialType.GooglePlayServices:
+                    arrayTypes.Add(SocialType.GooglePlayServices);
                     socialmanager.GetFriendsFromSocialPlatform(arrayTypes, out waitForFriends);
                     break;
-                case SocialType.Apple:
-                    arrayTypes.Add(SocialType.Apple);
+                case SocialType.IOS_GameCentre:
+                    arrayTypes.Add(SocialType.IOS_GameCentre);
                     socialmanager.GetFriendsFromSocialPlatform(arrayTypes, out waitForFriends);
                     break;
             }
@@ -137,7 +137,7 @@ namespace Spring.UI.Panel.SubPanel.AddFriendsFromSocial
                             }
                         }
                     }
-                    user.AddFriend(_AddFriends, PartyType.PT_Private, true);
+                    user.AddFriend(_AddFriends, PartyType.FriendsList, true);
                     // Walks backwards so RemoveAt does not shift the entries still to be checked;
                     // the bound check stops a second removal of the same index.
                     for (int i = returnedfriends.Count - 1; i > -1; i--)
@@ -167,7 +167,7 @@ namespace Spring.UI.Panel.SubPanel.AddFriendsFromSocial
             Vector2 TableSize = new Vector2(rootPanel.GetPanelSize().X, (Sengine.ReferenceScreenRes.Y - bottomBarButtonManager.GetBottomBarHeight()) - rootPanel.GetPanelStartY() - (SpringUI_Main.Paddings[1]));
             displayContainer = new AddFriendsDisplayContainer();
 
-            displayContainer.SetTableProperties(TextDB.GetText(StringID.SelectFriends), PartyType.PT_Private, returnedfriends, socialmanager.GetUser(), ColourData.TableColourData, AssetContainer.WhitePixelRect, TextJustification.Left, SpringUI_Main.SubPanelWidth - (2 * 2), 100, true, TableToplhs, TableSize);
+            displayContainer.SetTableProperties(TextDB.GetText(StringID.SelectFriends), PartyType.FriendsList, returnedfriends, socialmanager.GetUser(), ColourData.TableColourData, AssetContainer.WhitePixelRect, TextJustification.Left, SpringUI_Main.SubPanelWidth - (2 * 2), 100, true, TableToplhs, TableSize);
             SetPositionsOnRotate();
         }
         public void DrawAddFriendsManager(Vector2 Offset, SpringFont springfont, SpriteBatch spritebatch, PanelBase rootPanel)

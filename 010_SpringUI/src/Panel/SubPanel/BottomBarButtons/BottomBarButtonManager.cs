@@ -9,6 +9,7 @@ using SEngine.Rendering;
 
 
 using Spring.UI.Interfaces;
+using Spring.UI.Generic;
 using Spring.UI.Factory;
 using Spring.UI.Themes;
 
@@ -45,7 +46,7 @@ namespace Spring.UI.Panel.SubPanel.BottomBarButtons
             lerper.Value = 1f;
 
             frame = FrameFactory.CreateFrame(rootPanel.GetPanelSize().X, bottomBarHeight, true);
-            if (ThemeManager.CurrentTheme.ButtonStyle == ButtonStyle.Default)
+            if (ThemeManager.CurrentTheme.ButtonStyle == UIButtonStyle.SIMPLE)
             {
                 frame.SetColour(ThemeManager.CurrentTheme.BottomBarColour);
             }
@@ -145,7 +146,7 @@ namespace Spring.UI.Panel.SubPanel.BottomBarButtons
         public void SetPositionsOnRotate(PanelBase rootPanel)
         {
             frame = FrameFactory.CreateFrame(rootPanel.GetPanelSize().X, bottomBarHeight, true);
-            if (ThemeManager.CurrentTheme.ButtonStyle == ButtonStyle.Default)
+            if (ThemeManager.CurrentTheme.ButtonStyle == UIButtonStyle.SIMPLE)
             {
                 frame.SetColour(ThemeManager.CurrentTheme.BottomBarColour);
             }

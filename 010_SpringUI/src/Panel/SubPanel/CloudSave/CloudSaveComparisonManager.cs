@@ -69,6 +69,10 @@ namespace Spring.UI.Panel.SubPanel.CloudSave
 
         void ConfirmCloudSave()
         {
+            if (SpringUI_Main.cloudSaveInterface != null)
+            {
+                SpringUI_Main.cloudSaveInterface.LoadCloudSaveData(BrasaVel.CloudSave.CloudSaveManager.LastLoadedCLoudSave);
+            }
         }
 
         void CancelCloudSave()

@@ -178,6 +178,14 @@ namespace Spring.UI.Panel.SubPanel.CloudSave
                         }
                     }
                     break;
+                case CloudSaveManagerState.COMPARE:
+
+                    // Either choice closes the comparison once both halves have slid away.
+                    if (this.comparer.UpdateCloudSaveComparisonManager(player, DeltaTime))
+                    {
+                        this.currentState = CloudSaveManagerState.NONE;
+                    }
+                    break;
                 case CloudSaveManagerState.WAITING_ICLOUD:
 
 
@@ -262,7 +270,7 @@ namespace Spring.UI.Panel.SubPanel.CloudSave
                 Boolean pix = false;
                 // Saving needs a linked PIX pair; without one SentRequest stays false and the
                 // failure popup is shown.
-                SocialPair pair = socialmanager.GetUser().GetThisSocialPair(Spring.Comms.SocialType.PIX, out pix);
+                SocialPair pair = socialmanager.GetUser().GetThisSocialPair(Spring.Comms.SocialType.Selvanex, out pix);
                 if (pix == true)
                 {
 
@@ -270,7 +278,7 @@ namespace Spring.UI.Panel.SubPanel.CloudSave
 
 
                     // Called with the PIX pair's UID and the local save data.
-                    CloudSaveManager.TryToSaveToCloud(Spring.Comms.SocialType.PIX, out SentRequest, pair.UID, SaveData, "");
+                    CloudSaveManager.TryToSaveToCloud(Spring.Comms.SocialType.Selvanex, out SentRequest, pair.UID, SaveData, "");
 
                 }
                 else
@@ -302,10 +310,10 @@ namespace Spring.UI.Panel.SubPanel.CloudSave
                 bool pix;
                 // Loading also requires a PIX pair; if none exists Confirmed stays false and the
                 // load-failed popup is shown.
-                SocialPair pair = socialmanager.GetUser().GetThisSocialPair(Spring.Comms.SocialType.PIX, out pix);
+                SocialPair pair = socialmanager.GetUser().GetThisSocialPair(Spring.Comms.SocialType.Selvanex, out pix);
                 if(pix == true)
                 {
-                    CloudSaveManager.TryToLoadFromCloudSave(Spring.Comms.SocialType.PIX, out Confirmed, pair.UID);
+                    CloudSaveManager.TryToLoadFromCloudSave(Spring.Comms.SocialType.Selvanex, out Confirmed, pair.UID);
                 }
 
                 

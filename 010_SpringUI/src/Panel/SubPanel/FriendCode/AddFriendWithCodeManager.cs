@@ -31,7 +31,7 @@ namespace Spring.UI.Panel.SubPanel.FriendCode
         {
             keyboardlayoutholder = new KeyboardLayoutHolder(12, rootPanel);
             bool FoundLocal = false;
-            SocialPair localPair = socialmanager.GetUser().GetThisSocialPair(Comms.SocialType.BELMEREL_UNIQUECODE, out FoundLocal);
+            SocialPair localPair = socialmanager.GetUser().GetThisSocialPair(Comms.SocialType.FriendCode, out FoundLocal);
             // Without a local unique-code pair the keyboard simply shows no own code.
             if (FoundLocal)
             {

@@ -9,7 +9,6 @@ using SEngine.Player;
 using BrasaVel;
 using static SEngine.Rendering.OrientationMath;
 using static SEngine.Sengine;
-using Spring.UI.Panel.SubPanel.ContactUs;
 using Spring.UI.Popup;
 
 namespace Spring.UI.Panel.SubPanel.FriendCode

@@ -31,7 +31,7 @@ namespace Spring.UI.Panel.SubPanel.FriendCode
         public PlayerFriendCodeManager(SocialManagerMain socialmanager, PanelBase panel)
         {
             bool FoundLocal = false;
-            SocialPair localPair = socialmanager.GetUser().GetThisSocialPair(SocialType.BELMEREL_UNIQUECODE, out FoundLocal);
+            SocialPair localPair = socialmanager.GetUser().GetThisSocialPair(SocialType.FriendCode, out FoundLocal);
             if (FoundLocal == false)
             {
                 // When the debug flag skips the server, no request is made and the dashes remain
@@ -79,7 +79,7 @@ namespace Spring.UI.Panel.SubPanel.FriendCode
             if(WaitingForCode)
             {
                 bool FoundLocal = false;
-                SocialPair localPair = socialmanager.GetUser().GetThisSocialPair(SocialType.BELMEREL_UNIQUECODE, out FoundLocal);
+                SocialPair localPair = socialmanager.GetUser().GetThisSocialPair(SocialType.FriendCode, out FoundLocal);
 
                 if (FoundLocal)
                 {

@@ -6,7 +6,6 @@ using Spring.UI.Colour;
 using Spring.UI.DisplayContainers;
 using Spring.UI.Localization;
 using Spring.UI.Panel.SubPanel.BottomBarButtons;
-using Spring.UI.Panel.SubPanel.DeleteAccount;
 using Spring.UI.Popup;
 using static SEngine.Sengine;
 using SEngine;
@@ -45,7 +44,7 @@ namespace Spring.UI.Panel.SubPanel.Friends
             Vector2 forceTableSize = new Vector2(rootPanel.GetPanelSize().X, ReferenceScreenRes.Y - bottomButtonsManager.GetBottomBarHeight() - rootPanel.GetPanelStartY());
 
             displayContainer = new FriendsListDisplayContainer();
-            displayContainer.SetupTable(TextDB.GetText(StringID.Friends), user, PartyType.PUBLIC, ColourData.TableColourData, AssetContainer.WhitePixelRect, TextJustification.Left, true, rootPanel.GetPanelSize().X - rootPanel.GetPanelBorderLeftRightWidth(), 100, tablePosition, forceTableSize);
+            displayContainer.SetupTable(TextDB.GetText(StringID.Friends), user, PartyType.FriendsList, ColourData.TableColourData, AssetContainer.WhitePixelRect, TextJustification.Left, true, rootPanel.GetPanelSize().X - rootPanel.GetPanelBorderLeftRightWidth(), 100, tablePosition, forceTableSize);
 
             rootPanel.SetHeaderText(TextDB.GetText(StringID.Friends));
             rootPanel.SetHeaderBackButtonActive(true);
@@ -91,7 +90,7 @@ namespace Spring.UI.Panel.SubPanel.Friends
 
         void RemoveFriends(SocialManagerMain socialmanager, bool ForceRemoveFromAllParties = false)
         {
-            List<string> uids = displayContainer.GetUIDForAllCheckedEntries(PartyType.PUBLIC);
+            List<string> uids = displayContainer.GetUIDForAllCheckedEntries(1);
 
             var user = socialmanager.GetUser();
 
@@ -103,7 +102,7 @@ namespace Spring.UI.Panel.SubPanel.Friends
             {
                 // Each UID is tried on its own; a failure does not stop the rest, it only leaves
                 // removed lower.
-                user.RemoveFriendByUID(uids[i], PartyType.PUBLIC, out bool ok, true);
+                user.RemoveFriendByUID(uids[i], PartyType.FriendsList, out bool ok, true);
 
                 if(ok)
                 {

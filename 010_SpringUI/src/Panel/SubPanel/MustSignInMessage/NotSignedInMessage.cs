@@ -8,7 +8,6 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Spring.UI.Generic;
 using Spring.UI.Panel;
-using Spring.UI.Util;
 using Spring.UI.Factory;
 using SEngine.Player;
 using SEngine.Text;

@@ -7,7 +7,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Spring.UI.Generic;
-using Spring.UI.Util;
 using SEngine.Player;
 using SEngine.Text;
 using Spring.UI.Panel.SubPanel.MustSignInMessage;

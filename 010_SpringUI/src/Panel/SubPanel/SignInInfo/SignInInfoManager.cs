@@ -8,9 +8,7 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Spring.UI.Generic;
 using Spring.UI.Panel;
-using Spring.UI.Util;
 using Spring.UI.Factory;
-using Spring.UI.Panel.SubPanel.TwoButton;
 using SEngine.Player;
 using SEngine.Text;
 using Spring.UI.Panel.SubPanel.MustSignInMessage;
@@ -165,13 +163,13 @@ namespace Spring.UI.Panel.SubPanel.SignInInfo
             ExternalLinks el = ExternalLinks.OPEN_STORE_PAGE;          
             switch(Icon.GetSocialType())
             {
-                case SocialType.Selvanex_Viking:
+                case SocialType.Vikings_UID:
                     el = ExternalLinks.OPEN_VIKING_GAME_PAGE;
                     break;
-                case SocialType.CampaignClicker:
+                case SocialType.CampaignClicker_UID:
                     el = ExternalLinks.OPEN_CAMPAIGN_CLICKER_GAME_PAGE;
                     break;
-                case SocialType.Fishing:
+                case SocialType.DIF_UID:
                     el = ExternalLinks.OPEN_FISHING_GAME_PAGE;
                     break;
             }
@@ -222,20 +220,20 @@ namespace Spring.UI.Panel.SubPanel.SignInInfo
             string gamename = "game";
             switch (type)
             {
-                case SocialType.Selvanex_Viking:
+                case SocialType.Vikings_UID:
                     gamename = "The Last Vikings";
                     break;
-                case SocialType.CampaignClicker:
+                case SocialType.CampaignClicker_UID:
                     gamename = "Campaign Clicker";
                     break;
-                case SocialType.Fishing:
+                case SocialType.DIF_UID:
                     gamename = "Desert Island Fishing";
                     break;
             }
             string descripttext;
             if (exists)
             {
-                if (type == SocialType.Selvanex_Viking)
+                if (type == SocialType.Vikings_UID)
                     descripttext = TextDB.GetText(StringID.VikingNowUnlocked);
                 else
                     descripttext = "Congratulations! You have successfully linked your " + gamename + "!";
@@ -243,7 +241,7 @@ namespace Spring.UI.Panel.SubPanel.SignInInfo
             else
             {
                 HasButton = true;
-                if (type == SocialType.Selvanex_Viking)
+                if (type == SocialType.Vikings_UID)
                     descripttext = TextDB.GetText(StringID.VikingHint);
                 else
                     descripttext = "Download and play " + gamename + " to link your Selvanex account!";

@@ -29,7 +29,7 @@ namespace Spring.UI.Panel.SubPanel.SocialLoginStatus
             socialType = type;
             // Google and Game Center status comes from the platform sign-in; other types come from
             // the user's linked pairs.
-            if (socialType == SocialType.Google || socialType == SocialType.iOSGameCenter)
+            if (socialType == SocialType.GooglePlayServices || socialType == SocialType.IOS_GameCentre)
             {
                 HasThisSocial = socialmanager.GetIsSignedIn(socialType);
             }
@@ -63,22 +63,22 @@ namespace Spring.UI.Panel.SubPanel.SocialLoginStatus
                 case SocialType.Facebook:
                     DrawRect = AssetContainer.FacebookIconDrawRect;
                     break;
-                case SocialType.Google:
+                case SocialType.GooglePlayServices:
                     DrawRect = AssetContainer.GooglePlayIconDrawRect;
                     break;
-                case SocialType.iOSGameCenter:
+                case SocialType.IOS_GameCentre:
                     DrawRect = AssetContainer.IOSGameCenterIconDrawRect;
                     break;
-                case SocialType.Aldezo:
+                case SocialType.Selvanex:
                     DrawRect = AssetContainer.PixonaIconDrawRect;
                     break;
-                case SocialType.Vikings:
+                case SocialType.Vikings_UID:
                     DrawRect = AssetContainer.VikingsIconDrawRect;
                     break;
-                case SocialType.CampaignClicker:
+                case SocialType.CampaignClicker_UID:
                     DrawRect = AssetContainer.CampaignClickerIconDrawRect;
                     break;
-                case SocialType.Fishing:
+                case SocialType.DIF_UID:
                     DrawRect = AssetContainer.FishingIconDrawRect;
                     break;
             }

@@ -125,7 +125,7 @@ namespace Spring.UI.Panel.SubPanel.SocialLoginStatus
                     Icons.Add(icon);
                     break;
                 case PlatformName.Android: 
-                    icon = new SocialIcon(SocialType.GameServices_Android, socialmanager); 
+                    icon = new SocialIcon(SocialType.GooglePlayServices, socialmanager); 
                     Icons.Add(icon);
                     break;
                 default:
@@ -150,27 +150,27 @@ namespace Spring.UI.Panel.SubPanel.SocialLoginStatus
             // A companion game icon is added only if the game is listed in
             // LinkedGameAccountSocials when the holder is built; later changes to that list are
             // not picked up until the holder is rebuilt.
-            if(SpringUI_Main.LinkedGameAccountSocials.Contains(SocialType.Selvanex_Viking))
+            if(SpringUI_Main.LinkedGameAccountSocials.Contains(SocialType.Vikings_UID))
             {
-                SocialIcon icon = new SocialIcon(SocialType.Selvanex_Viking, socialmanager);
+                SocialIcon icon = new SocialIcon(SocialType.Vikings_UID, socialmanager);
                 Icons.Add(icon);
             }
         }
 
         void AddCampaignClickerIcon(SocialManagerMain socialmanager)
         {
-            if (SpringUI_Main.LinkedGameAccountSocials.Contains(SocialType.CampaignClicker))
+            if (SpringUI_Main.LinkedGameAccountSocials.Contains(SocialType.CampaignClicker_UID))
             {
-                SocialIcon icon = new SocialIcon(SocialType.CampaignClicker, socialmanager);
+                SocialIcon icon = new SocialIcon(SocialType.CampaignClicker_UID, socialmanager);
                 Icons.Add(icon);
             }
         }
 
         void AddFishingIcon(SocialManagerMain socialmanager)
         {
-            if (SpringUI_Main.LinkedGameAccountSocials.Contains(SocialType.Fishing))
+            if (SpringUI_Main.LinkedGameAccountSocials.Contains(SocialType.DIF_UID))
             {
-                SocialIcon icon = new SocialIcon(SocialType.Fishing, socialmanager);
+                SocialIcon icon = new SocialIcon(SocialType.DIF_UID, socialmanager);
                 Icons.Add(icon);
             }
         }
@@ -178,7 +178,7 @@ namespace Spring.UI.Panel.SubPanel.SocialLoginStatus
         public void UpdateSocialLoginCategoryHolder(Player player, SocialManagerMain socialmanager, float deltatime, Vector2 offset,out SocialType LinkedGameSocialPressed)
         {
             // Reset on every call, so each holder reports only a press from its own icons.
-            LinkedGameSocialPressed = SocialType.NONE;
+            LinkedGameSocialPressed = SocialType.None;
             for (int i = 0; i < Icons.Count; i++)
             {
                 if (Icons[i].UpdateSocialIcon(player, deltatime, offset))
@@ -187,12 +187,12 @@ namespace Spring.UI.Panel.SubPanel.SocialLoginStatus
                     // icons are passed back to the caller so it can open the detail page.
                     if (Icons[i].GetSocialType() == SocialType.GameServices_Windows ||
                         Icons[i].GetSocialType() == SocialType.Facebook ||
-                        Icons[i].GetSocialType() == SocialType.GameServices_Android ||
+                        Icons[i].GetSocialType() == SocialType.GooglePlayServices ||
                         Icons[i].GetSocialType() == SocialType.Selvanex)
                     {
                         DoButtonEvent(socialmanager, Icons[i].GetSocialType());
                     }
-                    else if (Icons[i].GetSocialType() == SocialType.Selvanex_Viking || Icons[i].GetSocialType() == SocialType.CampaignClicker || Icons[i].GetSocialType() == SocialType.Fishing)
+                    else if (Icons[i].GetSocialType() == SocialType.Vikings_UID || Icons[i].GetSocialType() == SocialType.CampaignClicker_UID || Icons[i].GetSocialType() == SocialType.DIF_UID)
                     {
                         LinkedGameSocialPressed = Icons[i].GetSocialType();
                         if (!Icons[i].GetHasSocial()) //try to get the social data if possible
@@ -218,7 +218,7 @@ namespace Spring.UI.Panel.SubPanel.SocialLoginStatus
                     SocialPair socialpair = socialmanager.GetUser().GetThisSocialPair(Icons[i].GetSocialType(), out exists);
                     // Companion games only need a stored pair. Account services also need an
                     // active sign-in.
-                    if (Icons[i].GetSocialType() == SocialType.Selvanex_Viking || Icons[i].GetSocialType() == SocialType.CampaignClicker || Icons[i].GetSocialType() == SocialType.Fishing)
+                    if (Icons[i].GetSocialType() == SocialType.Vikings_UID || Icons[i].GetSocialType() == SocialType.CampaignClicker_UID || Icons[i].GetSocialType() == SocialType.DIF_UID)
                     {
                         if (exists)
                         {
@@ -233,7 +233,7 @@ namespace Spring.UI.Panel.SubPanel.SocialLoginStatus
                         }
                     }
                 }
-                else if(Icons[i].GetSocialType() == SocialType.GameServices_Android || Icons[i].GetSocialType() == SocialType.Facebook || Icons[i].GetSocialType() == SocialType.GameServices_Windows)
+                else if(Icons[i].GetSocialType() == SocialType.GooglePlayServices || Icons[i].GetSocialType() == SocialType.Facebook || Icons[i].GetSocialType() == SocialType.GameServices_Windows)
                 {
                     if(!socialmanager.GetIsSignedIn(Icons[i].GetSocialType()))
                     {
@@ -281,7 +281,7 @@ namespace Spring.UI.Panel.SubPanel.SocialLoginStatus
                 // Facebook or Selvanex press does nothing.
                 switch(type)
                 {
-                    case SocialType.GameServices_Android:
+                    case SocialType.GooglePlayServices:
                         socialmanager.Achievements.ShowAchievements(type);                       
                         break;
                     case SocialType.GameServices_Windows:
@@ -405,7 +405,7 @@ namespace Spring.UI.Panel.SubPanel.SocialLoginStatus
             // because the social category never reports a companion game.
             linkGamesIcons.UpdateSocialLoginCategoryHolder(player, socialmanager, DeltaTime, Offset + realOffset, out LinkedGameSocialPressed);
 
-            if (LinkedGameSocialPressed != SocialType.NONE)
+            if (LinkedGameSocialPressed != SocialType.None)
             {
                 // The game's page is created before the slide starts; LinkedGameManagerActive is
                 // expected to be set by that manager, because this class only ever clears it.

@@ -30,7 +30,7 @@ namespace Spring.UI.Panel.SubPanel.CloudSave.ComparisonPanel
         public  CloudSaveComparisonPanel(bool isCloudPlayer)
         {
             this.DrawRect = AssetContainer.WhitePixelRect;
-            this.SetDrawOriginToPoint(DrawOriginPosition.CENTER_CENTER);
+            this.SetDrawOriginToPoint(DrawOriginPosition.Centre);
             this.SetAllColours(Vector3.Zero);
 
             IsCloudPlayer = isCloudPlayer;

@@ -55,20 +55,17 @@ namespace Spring.UI.Panel.SubPanel.FriendCode.WaitingConfirm
 
             switch (error)
             {
-                case ServerCommunicationErrorType.ERROR_CONNECTION_TIMED_OUT:
+                case ServerCommunicationErrorType.TimeOut:
                     TextToWrite = TextDB.GetText(StringID.ErrorTimeOut);
                     break;
-                case ServerCommunicationErrorType.ERROR_HTTP_FAULT:
+                case ServerCommunicationErrorType.UnknownError:
                     TextToWrite = TextDB.GetText(StringID.ErrorUnknown);
                     break;
-                case ServerCommunicationErrorType.ERROR_INTERNET_FAIL:
+                case ServerCommunicationErrorType.NoInternetConnection:
                     TextToWrite = TextDB.GetText(StringID.ErrorInternet);
                     break;
-                case ServerCommunicationErrorType.ERROR_NO_HTTP_RESPONSE:
+                case ServerCommunicationErrorType.NotConnectedToSpringServer:
                     TextToWrite = TextDB.GetText(StringID.ErrorNoServer);
-                    break;
-                case ServerCommunicationErrorType.ERROR_NO_WORKING_URL:
-                    TextToWrite = TextDB.GetText(StringID.ErrorUnknown);
                     break;
             }
 
@@ -80,7 +77,7 @@ namespace Spring.UI.Panel.SubPanel.FriendCode.WaitingConfirm
 
         public void UpdateWaitTextDisplay(float DeltaTime, FriendCodeScreenStatus status)
         {
-            if (status == FriendCodeScreenStatus.WAITING_FOR_RETURN)
+            if (status == FriendCodeScreenStatus.Waiting)
             {
                 // Timer only advances while waiting, so once the state changes the last message
                 // set by a SwitchState call stays on screen.

@@ -95,15 +95,15 @@ namespace Spring.UI.Panel.SubPanel.FriendCode.WaitingConfirm
                 {
                     if(Found == false)
                     {
-                        if(BrasaVel.ServerQuery.ServerRequestPublicStatue.serversresults[i].serverrequesttype == (BrasaVel.ServerQuery.CurrentServerRequestType.FIND_USER))
+                        if(BrasaVel.ServerQuery.ServerRequestPublicStatue.serversresults[i].serverrequesttype == (BrasaVel.ServerQuery.CurrentServerRequestType.GettingFriendByFriendCode))
                         {
-                            if (BrasaVel.ServerQuery.ServerRequestPublicStatue.serversresults[i].error == ServerCommunicationErrorType.None)
+                            if (BrasaVel.ServerQuery.ServerRequestPublicStatue.serversresults[i].error == ServerCommunicationErrorType.SUCCESS)
                             {
 
 
                                 UserData user = socialmanager.GetUser();
                                 //Friend Added
-                                ConnectedPlayer FriendFound = user.connectedPlayers.GetConnectedPlayerByID(SocialType.BELMEREL_UNIQUECODE, FriendCode, out bool FoundConnectedPlayer);
+                                ConnectedPlayer FriendFound = user.connectedPlayers.GetConnectedPlayerByID(SocialType.FriendCode, FriendCode, out bool FoundConnectedPlayer);
 
                                 // A clean result with no matching player leaves the status at
                                 // Waiting, yet the result is still removed, so no later result can

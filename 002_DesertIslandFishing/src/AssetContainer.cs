@@ -45,6 +45,13 @@ namespace DesertIslandFishing
 
         internal static bool[] LoadedFonts;
 
+        /// <summary>
+        /// Size of a full device background (the palm pilot desktop); sub-screens slide in by
+        /// one width.
+        /// </summary>
+        internal static float BGSpriteWidth { get { return GeneralUI.DeviceStuff.MobileDeviceFrame.WindowWidth + 2 * GeneralUI.DeviceStuff.MobileDeviceFrame.LeftSpace; } }
+        internal static float BGSpriteHeight { get { return GeneralUI.DeviceStuff.MobileDeviceFrame.BottomOfViewableSpace; } }
+
         internal static float TextScaleOne = 1;
         internal static float TextScaleTwo = 2;
         internal static float TextScaleThree = 3;
@@ -88,7 +95,7 @@ namespace DesertIslandFishing
             // below, and the two must stay equal or the index further down can go out of range.
             LoadedFonts = new bool[10];
 
-            SEngine.Localization.Localization.SetupLocalization(2143, 10, SystemLanguage.LanguageToString, "Localization");
+            SEngine.Localization.Localization.SetupLocalization((int)StringID.Count, 10, SystemLanguage.LanguageToString, "Localization");
 
             // A saved language without a localised font set falls back to English. The player's
             // stored language is then rewritten, so the fallback holds on later starts.
@@ -140,7 +147,7 @@ namespace DesertIslandFishing
         /// </summary>
         internal static void SetTextSizes()
         {
-            float ratiomod = Game1.ScreenResolution.X / Sengine.ReferenceScreenRes.X;
+            float ratiomod = SEngine.Game1.ScreenResolution.X / Sengine.ReferenceScreenRes.X;
 
             if (!Orientation.IsLandscape)
             {
@@ -149,20 +156,20 @@ namespace DesertIslandFishing
 
             // Very small screens can round 1*ratiomod down to 0, for example a ratio of 0.4. The
             // next block catches that case.
-            TextScaleOne = ((float)System.Math.Round(((1 * ratiomod)))) * (Sengine.ReferenceScreenRes.X / Game1.ScreenResolution.X);
+            TextScaleOne = ((float)System.Math.Round(((1 * ratiomod)))) * (Sengine.ReferenceScreenRes.X / SEngine.Game1.ScreenResolution.X);
 
             if (TextScaleOne == 0)
             {
                 // Ceiling gives at least 1, then the result is halved. For a ratio of 0.4 this is
                 // 1/0.4*0.5=1.25, so the smallest text never disappears.
-                TextScaleOne = ((float)System.Math.Ceiling(((1 * ratiomod)))) * (Sengine.ReferenceScreenRes.X / Game1.ScreenResolution.X);
+                TextScaleOne = ((float)System.Math.Ceiling(((1 * ratiomod)))) * (Sengine.ReferenceScreenRes.X / SEngine.Game1.ScreenResolution.X);
                 TextScaleOne *= 0.5f;
             }
 
-            TextScaleTwo = ((float)System.Math.Round(((2 * ratiomod)))) * (Sengine.ReferenceScreenRes.X / Game1.ScreenResolution.X);
-            TextScaleThree = ((float)System.Math.Round(((3 * ratiomod)))) * (Sengine.ReferenceScreenRes.X / Game1.ScreenResolution.X);
-            TextScaleFour = ((float)System.Math.Round(((4 * ratiomod)))) * (Sengine.ReferenceScreenRes.X / Game1.ScreenResolution.X);
-            TextScaleSix = ((float)System.Math.Round(((6 * ratiomod)))) * (Sengine.ReferenceScreenRes.X / Game1.ScreenResolution.X);
+            TextScaleTwo = ((float)System.Math.Round(((2 * ratiomod)))) * (Sengine.ReferenceScreenRes.X / SEngine.Game1.ScreenResolution.X);
+            TextScaleThree = ((float)System.Math.Round(((3 * ratiomod)))) * (Sengine.ReferenceScreenRes.X / SEngine.Game1.ScreenResolution.X);
+            TextScaleFour = ((float)System.Math.Round(((4 * ratiomod)))) * (Sengine.ReferenceScreenRes.X / SEngine.Game1.ScreenResolution.X);
+            TextScaleSix = ((float)System.Math.Round(((6 * ratiomod)))) * (Sengine.ReferenceScreenRes.X / SEngine.Game1.ScreenResolution.X);
         }
 
         internal static float RecalculateTextScale(float _Scale)
@@ -180,9 +187,9 @@ namespace DesertIslandFishing
             ArcadeFont = new SEngine.SpringFont();
             OutlineFont = new SEngine.SpringFont();
 
-            SEngine.Localization.LoadFontSet.AddFonts(springFont, FontType.PixelFont);
-            SEngine.Localization.LoadFontSet.AddFonts(ArcadeFont, FontType.ArcadeFont);
-            SEngine.Localization.LoadFontSet.AddFonts(OutlineFont, FontType.OutlineFont);
+            LoadFontSet.AddFonts(springFont, FontType.PixelFont);
+            LoadFontSet.AddFonts(ArcadeFont, FontType.ArcadeFont);
+            LoadFontSet.AddFonts(OutlineFont, FontType.OutlineFont);
 
             // This must run after AddFonts, so the helper receives springFont once it has been
             // registered for the pixel font type.

@@ -5,8 +5,8 @@ using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using SpringAdvert;
-using SpringAdvert.AdConfigShared;
 using System;
+using DesertIslandFishing.FishingGameMode;
 
 namespace DesertIslandFishing
 {

@@ -4,7 +4,6 @@ using SEngine;
 using SEngine.Input;
 using Microsoft.Xna.Framework.Input;
 using DesertIslandFishing.PlayerDir;
-using static DesertIslandFishing.Osc_Message_Handling;
 
 namespace DesertIslandFishing
 {

@@ -2,7 +2,6 @@ using System;
 using SEngine;
 using Microsoft.Xna.Framework;
 using Spring.Comms;
-using Spring.Comms.AndroidNetworking;
 using DesertIslandFishing.WorldRenderer.Island;
 
 namespace DesertIslandFishing

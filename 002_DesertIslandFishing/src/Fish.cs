@@ -9,6 +9,7 @@ using DesertIslandFishing.FishingGameMode.GameController;
 using DesertIslandFishing.Aquarium.Environment.FishTanks;
 using DesertIslandFishing.FishingGameMode;
 using DesertIslandFishing.FishingGameMode.HookCatchMiniGame;
+using Tank = DesertIslandFishing.Aquarium.Environment.FishTanks.Tank;
 
 namespace DesertIslandFishing
 {
@@ -134,7 +135,7 @@ namespace DesertIslandFishing
             // locations[0].
             SetAutoEraticness(_THisFishIndex, SeededRnd);
             SetAutoBreakTime(SeededRnd);
-            DesertIslandFishing.FishingGameMode.FTime finaltimeme = new FTime();
+            FTime finaltimeme = new FTime();
             // This replaces the sheet Time value. A hand-balanced time, if one exists, then
             // overwrites or adjusts it on the next line.
             Time = finaltimeme.SetAutoTimeToCatch(_THisFishIndex, SeededRnd, MinDepth, THisFishIndex, Rarity);
@@ -778,7 +779,7 @@ namespace DesertIslandFishing
         /// </summary>
         void SetUpLocations(string LocationsAssString)
         {
-            locations = new List<Island.IslandName>();
+            locations = new List<WorldRenderer.Island.IslandName>();
             string NextChunk = "";
             for (int i = 0; i < LocationsAssString.Length; i++)
             {

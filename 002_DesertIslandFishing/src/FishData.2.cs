@@ -109,7 +109,7 @@ namespace DesertIslandFishing
             for (int i = 0; i < this.fish.Count; i++)
             {
                 int index = this.fish[i].THisFishIndex;
-                UInt16 index2 = GameFlags.SeaGrapes;
+                UInt16 index2 = (UInt16)GameFlags.SeaGrapes;
             }
 
             

@@ -4,6 +4,7 @@ using SEngine.FileInOut;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using GameController = DesertIslandFishing.FishingGameMode.GameController;
 
 namespace DesertIslandFishing
 {

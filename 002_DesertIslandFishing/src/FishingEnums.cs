@@ -130,12 +130,13 @@ namespace DesertIslandFishing
         Tutorial_CastToDepthSummary,
         /// <summary>
         /// Count sits after the real set categories and tutorial prompts, so its integer value
-        /// equals the number of members before it. The inventory entries and None follow it and are
-        /// not included in that count.
+        /// equals the number of members before it. The inventory entries, CatchOfTheDay (the daily
+        /// event's set, which no Data.csv row uses) and None follow it and are not included in that count.
         /// </summary>
         Count,
         Inventory_EmptySlot,
         Inventory_BuyNewSlot,
+        CatchOfTheDay,
         None
     }
 

@@ -39,6 +39,8 @@ namespace DesertIslandFishing
 
         static internal bool EnableCatchOfDay = false;
 
+        static internal bool IsCasualMode = false;
+
         static internal bool SaveIsEncrypted = true;
 
         static internal bool DisableFishMapFilter = true;

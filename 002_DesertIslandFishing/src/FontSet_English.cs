@@ -159,7 +159,7 @@ newCharacter = new SpringFontCharacter('¥', FONT_TEXTURE_LOC, new Rectangle(46,
         /// </summary>
         public FontSet_English()
         {
-            CharacterSet = CharSet.CharSet_English;
+            CharacterSet = CharSet.English;
             // startIndex is the code of ' ' (32), the first entry, and endIndex is the code of '¥'
             // (165), the last entry. Codes 128 to 159 fall inside this range but have no
             // dictionary entry.

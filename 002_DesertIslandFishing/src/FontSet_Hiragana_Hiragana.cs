@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using SEngine;
 using Microsoft.Xna.Framework;
-using SEngine.Game;
 
 namespace DesertIslandFishing
 {

@@ -2,7 +2,6 @@ using SEngine;
 using SEngine.Localization;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
-using Microsoft.Xna.Framework.Storage;
 
 namespace DesertIslandFishing
 {
@@ -11,7 +10,7 @@ namespace DesertIslandFishing
         public FontSet_Kanji_Japanese_01()
         {
 			// Ties this glyph range to the Japanese language setting.
-			languageType = Language.JapaneseT1;
+			languageType = Language.Japanese;
             // Code points 0x4E00 to 0x9FFE, the CJK Unified Ideographs block used for kanji.
             startIndex = 19968;
             endIndex = 40958;

@@ -7,7 +7,7 @@ namespace DesertIslandFishing
 		/// </summary>
 		public FontSet_Kanji_Japanese_04()
 		{
-			languageType = SEngine.Localization.Language.Kanji_Japanese;
+			languageType = SEngine.Localization.Language.Japanese;
 			startIndex = 28225;
 			// Range 28225 to 40958 spans 12734 indices.
 			endIndex = 40958;

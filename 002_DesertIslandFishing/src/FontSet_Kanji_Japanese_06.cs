@@ -1,16 +1,12 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
 
 using SEngine;
-using SEngine.Debugging;
 
-using DIFCommon;
-using DIFCommon.Script;
 using SEngine.Localization;
 
 namespace DesertIslandFishing
@@ -22,7 +18,7 @@ namespace DesertIslandFishing
     {
 		public FontSet_Kanji_Japanese_06()
         {
-			this.languageType = Language.ja;
+			this.languageType = Language.Japanese;
 			// The start and end codes bound this set's slice of the kanji range, so neighbouring
 			// slices must not overlap or leave gaps.
 			this.startIndex = 33677;

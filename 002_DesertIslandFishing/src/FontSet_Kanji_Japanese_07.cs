@@ -6,7 +6,7 @@ namespace DesertIslandFishing
 	{
 		public FontSet_Kanji_Japanese_07()
 		{
-			languageType = Language.JAPANESE;
+			languageType = Language.Japanese;
 			// Character codes 36393 to 40958 form this Japanese kanji block.
 			startIndex = 36393;
 			endIndex = 40958;

@@ -6,7 +6,7 @@ namespace DesertIslandFishing
     /// <summary>
     /// Font set for the wide Russian character range, covering glyph indices 128 through 1318.
     /// </summary>
-    class FontSet_RussianWide_Russian : FontBase
+    partial class FontSet_RussianWide_Russian : FontBase
     {
         public FontSet_RussianWide_Russian()
             : base()

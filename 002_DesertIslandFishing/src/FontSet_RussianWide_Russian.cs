@@ -11,7 +11,7 @@ namespace DesertIslandFishing
     /// content path, the glyph's source rectangle on the sheet, a CharSet tag, and four spacing
     /// floats. The path, the tag and the floats are the same for every entry in this method.
     /// </summary>
-    class FontSet_RussianWide_Russian : SEngine.FontBase
+    partial class FontSet_RussianWide_Russian : SEngine.FontBase
     {
         /// <summary>
         /// Adds 652 entries to FontDictionary in place and returns nothing. Dictionary.Add throws

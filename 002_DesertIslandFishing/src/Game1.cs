@@ -5,10 +5,7 @@ using Microsoft.Xna.Framework.Content;
 using Spring;
 using SEngine.Rendering;
 using SEngine;
-using SEngine.GUI;
 using SEngine.Input;
-using SEngine.Main;
-using SEngine.Audio;
 using SEngine.Events;
 using SEngine.Particles;
 using SEngine.Time;
@@ -16,33 +13,18 @@ using SEngine.Utils;
 using SEngine.Objects;
 using Microsoft.Xna.Framework.Input;
 using DesertIslandFishing.Utils;
-using SEngine.Input.InputComponents;
 using DesertIslandFishing.Audio;
 using TaldeVan;
-using TaldeVan.Integration;
 using TRC_Helper;
 using DesertIslandFishing.GeneralUI.ObjectiveSystem;
-using SEngine.GUI.MenuOrientated;
-using DesertIslandFishing.GeneralUI.DailyRewards;
 using DesertIslandFishing.Server;
-using DesertIslandFishing.GeneralUI.HudUI.Bars;
-using DesertIslandFishing.PlayerDir.FishingPlayer;
-using DesertIslandFishing.Fishing_Minigames;
 using DesertIslandFishing.GeneralUI;
-using DesertIslandFishing.GeneralUI.HudUI;
-using DesertIslandFishing.MapObjects;
-using DesertIslandFishing.MapObjects.Sellers;
 using DesertIslandFishing.Post_Data;
-using DesertIslandFishing.StockFish;
-using DesertIslandFishing.Utils.ControllerIcons;
-using DesertIslandFishing.Utils.PopupTxt_Folder;
-using DesertIslandFishing.WorldRefinement;
-using Spring.SocialHandler;
-using Spring.SocialHandler.Kakao;
-using Spring.SocialHandler.LetterCapture;
-using Spring.SocialHandler.Social;
 using SpringAdvert;
 using System.Diagnostics;
+using BrasaVel.Server;
+using Spring.Comms;
+using MessageRenderer = TRC_Helper.MessageRenderer;
 
 namespace DesertIslandFishing
 {
@@ -131,7 +113,7 @@ namespace DesertIslandFishing
             GameVariables.InitializeGameVariables(ref players, TaldeVanManager.Instance);
             IsMouseVisible = true;
 
-            AdminCommManager.Instance.Init(players[0],Servers.LIVE);
+            AdminCommManager.Singleton.Init(players[0].socialmanager,Servers.LIVE);
             
 
 
@@ -160,7 +142,7 @@ namespace DesertIslandFishing
         protected override void Update(GameTime gameTime)
         {
 
-            AdminCommManager.Instance.SpringCommManager.PumpAndDump();
+            AdminCommManager.Singleton.SpringCommManager.PumpAndDump();
             
             DeltaTime = (float)gameTime.ElapsedGameTime.TotalSeconds;
 
@@ -228,7 +210,7 @@ namespace DesertIslandFishing
             players[0].socialmanager.screenshotmanager.UpdatescreenshotstatusAfterBaseDraw(GraphicsDevice);
         }
 
-        protected override void OnExiting(Object sender, EventArgs args) 
+        protected override void OnExiting(Object sender, ExitingEventArgs args) 
         {
             base.OnExiting(sender, args);
         }

@@ -3,6 +3,8 @@ using DesertIslandFishing.PalmPilot;
 using DesertIslandFishing.Tutorials;
 using DesertIslandFishing.WorldRenderer.Island;
 using Microsoft.Xna.Framework;
+using FreindDisplayManager = DesertIslandFishing.PalmPilot.FreindDisplayManager;
+using GameHUD = DesertIslandFishing.GeneralUI.GameHUD;
 
 namespace DesertIslandFishing
 {
@@ -505,6 +507,7 @@ namespace DesertIslandFishing
         internal static bool TVForAdsIsEnabled = false;
         internal static bool CanRetryCatch = false;
         internal static  int DefaultBait_FishFlakes = 9;
+        internal static int DefaultBait_SashimiMix = 11;
         internal static int DefaultBait_HookIndex = 1;
         internal static bool MicroGamesAvailable = false;
         internal static bool CD_PlayerAvailable = false;

@@ -4,7 +4,6 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
 using SEngine;
-using DesertIslandFishing.DataSave;
 using DesertIslandFishing.Utils;
 using DesertIslandFishing.RadarGuide;
 using DesertIslandFishing.Tutorials;

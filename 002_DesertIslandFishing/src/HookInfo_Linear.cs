@@ -1,8 +1,3 @@
-using SpringEngine.Helpers;
-using SpringEngine.Item;
-using SpringEngine.FileIO;
-using SpringEngine.GUI.Screen;
-using SpringEngine.Singletons;
 
 namespace DesertIslandFishing
 {

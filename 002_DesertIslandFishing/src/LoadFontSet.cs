@@ -27,7 +27,7 @@ namespace DesertIslandFishing
 
         internal static void AddFonts(SpringFont springFont, FontType type)
         {
-            if (type == FontType.Standard)
+            if (type == FontType.PixelFont)
             {
                 FontSet_English FontDataOriginal = new FontSet_English();
                 springFont.AddFontBase(FontDataOriginal);

@@ -54,6 +54,42 @@ namespace DesertIslandFishing
         public int DaysSinceBuyingAMonkey = 0;
         public COD_Status codstatus;
 
+        /// <summary>
+        /// Set when the day's event changes, so event views are rebuilt.
+        /// </summary>
+        public static bool RefreshEventsNow = false;
+        public EventsHistory eventshistory = new EventsHistory();
+
+        /// <summary>
+        /// Queues a request for the server's current events; the answer lands on the user's events.
+        /// </summary>
+        public void GetEventsFromServer()
+        {
+            BrasaVel.ServerQuery.ServerQueryManager.GetEvents();
+        }
+
+        /// <summary>
+        /// Coins for yesterday's rank in the daily event: the top ten are paid.
+        /// </summary>
+        public int GetwinnersIslandGold(int Rank)
+        {
+            if (Rank == 1) { return 5000; }
+            if (Rank <= 3) { return 2000; }
+            if (Rank <= 10) { return 1000; }
+            return 0;
+        }
+
+        /// <summary>
+        /// Winners Island tickets for yesterday's rank; every entry gets some.
+        /// </summary>
+        public int GetwinnersIslandTkys(int Rank)
+        {
+            if (Rank == 1) { return 50; }
+            if (Rank <= 3) { return 25; }
+            if (Rank <= 10) { return 10; }
+            return 5;
+        }
+
         bool BlockSoccialUpdates;
         public AquariumStatus aquariumstatus;
 
@@ -142,7 +178,7 @@ namespace DesertIslandFishing
 
            
 
-           this.socialmanager = new BrasaVel.SocialManagerMain(true, Spring.Comms.SocialType.Anonymous,true, FileNameForSave);
+           this.socialmanager = new BrasaVel.SocialManagerMain(true, Spring.Comms.SocialType.DIF_UID,true, FileNameForSave);
            DesertIslandFishing.PlayerDir.Achievements.InitializeSocials.InitializeSocialManager(this.socialmanager);
            PlayerAchievements.SetUpAchievements(socialmanager);
            playerachievements = new PlayerAchievements();
@@ -252,7 +288,7 @@ namespace DesertIslandFishing
 
 
 
-           this.socialmanager.GetUser().AddSocialType(Spring.Comms.SocialType.Anonymous, "", Guid.NewGuid().ToString(), "", false);
+           this.socialmanager.GetUser().AddSocialType(Spring.Comms.SocialType.DIF_UID, "", Guid.NewGuid().ToString(), "", false);
 
            TRC_Helper.TRC_Main.InitializeTRC_Helper(Game1.WHitePixelRect, this.stats.GetLanguage());
        }
@@ -444,7 +480,7 @@ namespace DesertIslandFishing
                    FBpair.RegisteredWithServer = true;
                }
 
-               var Ape_Pair = user.GetThisSocialPair(Spring.Comms.SocialType.Anonymous, out l);
+               var Ape_Pair = user.GetThisSocialPair(Spring.Comms.SocialType.DIF_UID, out l);
               
                if (l)
                {

@@ -117,23 +117,23 @@ namespace DesertIslandFishing
         {
             // Only the held array is read. When several directions are held, the first one tested
             // wins, and NONE comes back when none is held.
-            DirectionPressed ReturnDirection = DirectionPressed.NONE;
+            DirectionPressed ReturnDirection = DirectionPressed.None;
 
-            if (player.inputmap.GamePadButtonTypeHeld[(int)GamePadButtonType.LeftDirection])
+            if (player.inputmap.GamePadButtonTypeHeld[(int)GamePadButtonType.AnyLeft])
             {
-                ReturnDirection = DirectionPressed.UP;
+                ReturnDirection = DirectionPressed.Up;
             }
-            else if (player.inputmap.GamePadButtonTypeHeld[(int)GamePadButtonType.RightDirection])
+            else if (player.inputmap.GamePadButtonTypeHeld[(int)GamePadButtonType.AnyRight])
             {
-                ReturnDirection = DirectionPressed.DOWN;
+                ReturnDirection = DirectionPressed.Down;
             }
-            else if (player.inputmap.GamePadButtonTypeHeld[(int)GamePadButtonType.UpDirection])
+            else if (player.inputmap.GamePadButtonTypeHeld[(int)GamePadButtonType.AnyUp])
             {
-                ReturnDirection = DirectionPressed.LEFT;
+                ReturnDirection = DirectionPressed.Left;
             }
-            else if (player.inputmap.GamePadButtonTypeHeld[(int)GamePadButtonType.DownDirection])
+            else if (player.inputmap.GamePadButtonTypeHeld[(int)GamePadButtonType.AnyDown])
             {
-                ReturnDirection = DirectionPressed.RIGHT;
+                ReturnDirection = DirectionPressed.Right;
             }
 
             return ReturnDirection;

@@ -1,5 +1,3 @@
-using SEngine.GameStates;
-using DesertIslandFishing.Rendering.Transitioners;
 
 namespace DesertIslandFishing
 {

@@ -1,12 +1,8 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
-using AEngine;
-using DesertIslandFishing.EnvironmentalObjects.Spawners;
 using SEngine;
 using BrasaVel;
 using TaldeVan;
-using SEngine.MailSystem;
-using SEngineStandalone.EventTracking;
 using DesertIslandFishing.Tutorials;
 using Microsoft.Xna.Framework.Input;
 

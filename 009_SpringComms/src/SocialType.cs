@@ -34,6 +34,8 @@ namespace Spring.Comms
 		/// Windows game services, shown by the social login page on Windows.
 		/// </summary>
 		GameServices_Windows,
+		Twitter,
+		GUEST,
 
 		Count
 	}

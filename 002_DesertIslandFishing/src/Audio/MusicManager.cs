@@ -5,7 +5,6 @@ using System.Linq;
 using Microsoft.Xna.Framework.Audio;
 using DesertIslandFishing.Post_Data;
 using PixelCharacter;
-using DesertIslandFishing.FishParty_Fisher;
 
 namespace DesertIslandFishing.Audio
 {

@@ -4,7 +4,6 @@ using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Media;
 using SEngine;
 using SEngine.Localization;
-using SEngine.Utilities;
 
 namespace DesertIslandFishing.Audio
 {

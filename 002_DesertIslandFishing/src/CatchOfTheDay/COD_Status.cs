@@ -2,12 +2,8 @@ using System;
 using System.Linq;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework;
-using DesertIslandFishing.GeneralUI.Achievements;
-using DesertIslandFishing.FishingGameMode.GameController.CatchingMechanic.CatchComputation;
-using DesertIslandFishing.Hero;
 using DesertIslandFishing.GeneralUI.GameHUD;
 using DesertIslandFishing.Aquarium;
-using DesertIslandFishing.Aquarium.ParticleFun;
 using DesertIslandFishing.FishingGameMode.GameController.CatchingMechanic.CatchCalculator;
 using DesertIslandFishing.Aquarium.Environment.FishTanks.TankUI.TankViewer;
 using DesertIslandFishing.GeneralUI.DeviceStuff;
@@ -50,6 +46,23 @@ namespace DesertIslandFishing.CatchOfTheDay
 
 
 		internal static System.DateTime endTime;
+		internal static bool HasEventToday = false;
+		internal static int Yesterdaysteamscore = 0;
+
+		/// <summary>
+		/// Takes yesterday's results from the event the player entered: the rank of the player's
+		/// entry and the team total, and whether there is a reward left to claim.
+		/// </summary>
+		internal static void UpdateYesterdaysLeaderboards(Player player)
+		{
+			CODid_old = player.livestats.YesterdaysEvent_ConstructedFromSocialManager.FishID;
+			if (player.livestats.yesterdaysentry != null)
+			{
+				rankYesterday = player.livestats.yesterdaysentry.Rank;
+				Yesterdaysteamscore = teamscore;
+			}
+			noRewardToClaim = player.livestats.yesterdaysentry == null;
+		}
 
 
 

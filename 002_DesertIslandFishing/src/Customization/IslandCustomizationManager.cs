@@ -5,8 +5,8 @@ using DesertIslandFishing.PlayerDir;
 using DesertIslandFishing.Customization.CustUI;
 using DesertIslandFishing.Customization.FIleGenerator;
 using DesertIslandFishing.Customization.ItemDrop;
-using DesertIslandFishing.Diving;
 using DesertIslandFishing.GeneralUI;
+using SEngine;
 
 namespace DesertIslandFishing.Customization
 {

@@ -4,9 +4,8 @@ using DesertIslandFishing.Customization.IslandDrop;
 using System.Collections.Generic;
 using DesertIslandFishing.TackleBox;
 using DesertIslandFishing.Customization.FIleGenerator;
-using DesertIslandFishing.WorldRenderer.Fish;
 using DesertIslandFishing.WorldRenderer.Island;
-using static SEngine.Buttons;
+using SEngine.Buttons;
 using DesertIslandFishing.WorldRenderer;
 
 namespace DesertIslandFishing.Customization
@@ -51,7 +50,7 @@ namespace DesertIslandFishing.Customization
             {
                 Fallvector = new Vector2(1, 0);
                 directionfalling = DirectionPressed.Left;
-                SetDrawOriginToPoint(DrawOriginPosition.LeftCentre);
+                SetDrawOriginToPoint(DrawOriginPosition.CentreLeft);
             }
             else if (rotationOffset == 180)
             {
@@ -101,7 +100,7 @@ namespace DesertIslandFishing.Customization
             {
                 Fallvector = new Vector2(1, 0);
                 directionfalling = DirectionPressed.Left;
-                SetDrawOriginToPoint(DrawOriginPosition.LeftCentre);
+                SetDrawOriginToPoint(DrawOriginPosition.CentreLeft);
             }
             else if (R == 180)
             {

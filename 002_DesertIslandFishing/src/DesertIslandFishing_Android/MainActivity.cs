@@ -13,7 +13,6 @@ using Android.Graphics;
 using Android.OS;
 using Android.Runtime;
 using Android.Views;
-using Android.Widget;
 
 using SEngine;
 using BrasaVel;
@@ -23,10 +22,6 @@ using GooglePlayServices;
 using TaldeVan;
 
 using DesertIslandFishing;
-using DesertIslandFishing.InputInterpretor;
-using DesertIslandFishing.Narative;
-using DesertIslandFishing.TheIsland;
-using DesertIslandFishing.TheIsland.SplashScreen.StorePis;
 using DesertIslandFishing.GeneralUI.GameHUD;
 using DesertIslandFishing.Audio;
 using DesertIslandFishing.FishingGameMode;
@@ -35,27 +30,14 @@ using DesertIslandFishing.FishingGameMode.FishCatch;
 using DesertIslandFishing.FishingGameMode.GameController.CastingMechanic;
 using DesertIslandFishing.FishingGameMode.GameController.CatchingMechanic.CatchBar;
 using DesertIslandFishing.FishingGameMode.GameController.CatchingMechanic.CatchCalculator;
-using DesertIslandFishing.GeneralUI.BigNotice;
 using DesertIslandFishing.FishingGameMode.GameController;
 using DesertIslandFishing.FishingGameMode.GameController.CatchingMechanic;
-using DesertIslandFishing.TheIsland.World;
-using DesertIslandFishing.FishingGameMode.GameController.CatchingMechanic.CatchBar.FishDetails;
-using DesertIslandFishing.FishingGameMode.GameController.CatchingMechanic.CatchBar.FishDetails.CatchBarFish;
-using DesertIslandFishing.TheIsland.World.Objects;
-using DesertIslandFishing.GeneralUI.ObjectiveSystem.Objective;
 using DesertIslandFishing.GeneralUI.ObjectiveSystem;
-using DesertIslandFishing.TheIsland.Trees;
-using DesertIslandFishing.TheIsland.Palm_Pilot;
-using DesertIslandFishing.FishingGameMode.GameController.TutorialStuff;
-using DesertIslandFishing.TheIsland.World.Objects.Merchant;
-using DesertIslandFishing.GeneralUI.ObjectiveSystem.Objective.DailyObjectives;
-using DesertIslandFishing.Monetisation;
 using TRC_Helper;
-using DesertIslandFishing.Monetisation.DailyGift;
 
 using HockeyAppWrapper;
+using Game1 = DesertIslandFishing.Game1;
 
-using PixonaModule;
 
 #endregion
 

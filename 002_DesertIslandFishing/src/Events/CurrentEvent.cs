@@ -97,7 +97,7 @@ namespace DesertIslandFishing.Events
 						}
 						// Fetches at most once every 30 minutes, and only in builds that have
 						// these events.
-						if (this.LastServerCheck.AddMinutes(30) < DateTime.UtcNow && FlagSettings.BuildHasCODEvents == true)
+						if (this.LastServerCheck.AddMinutes(30) < DateTime.UtcNow && FlagSettings.EnableCatchOfDay == true)
 						{
 							player.GetEventsFromServer();
 							this.LastServerCheck = DateTime.UtcNow;

@@ -4,10 +4,8 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Media;
-using DesertIslandFishing.Player;
 using DesertIslandFishing.ExtraTerrestrial.ETgame;
 using DesertIslandFishing.ExtraTerrestrial.ETWorld;
 using SEngine;
@@ -74,7 +72,7 @@ namespace DesertIslandFishing.ExtraTerrestrial
             // A 6 by 10 walk frame with 4 animation frames. It is animated only while walking.
             SetUpAnimation(DrawRect, 4, false, 0.1f, 0.1f, Game1.Rnd);
             base.IsAnimating = false;
-            SetDrawOriginToPoint(DrawOriginPosition.BottomMiddle);
+            SetDrawOriginToPoint(DrawOriginPosition.BottomCentre);
         }
 
         public bool UpdateETCharacter(float DeltaTime,Player player)

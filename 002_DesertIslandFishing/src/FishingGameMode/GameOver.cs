@@ -15,7 +15,7 @@ namespace DesertIslandFishing.FishingGameMode
 
             if (FadeOutMusic)
             {
-                MusicManager.BeginFadeOut(0.2f);
+                MusicManager.BeginFadeOut(0.2f, SongTitle.None);
             }
         }
     }

@@ -39,8 +39,8 @@ namespace DesertIslandFishing.GDPR
 			// visible button.
 			if(GDPRRemove.UpdateSimpleButton(player, new Microsoft.Xna.Framework.Vector2(512, YOffset + 1000) , true))
 			{
-				// Sends the deletion request email; the flag passed selects that variant.
-				DIFEmailer.SendEmail(player, true);
+				// Sends the deletion request email.
+				DIFEmailer.SendEmail(player);
 			}
 		}
 		public void DrawGDPRScreen()

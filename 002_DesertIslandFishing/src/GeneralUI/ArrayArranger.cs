@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using SEngine.Rendering;
 using SEngine;
 using Microsoft.Xna.Framework;
-using SEngine.Engines.SCreationEngine;
 using DesertIslandFishing.GeneralUI.DeviceStuff;
 
 namespace DesertIslandFishing.GeneralUI

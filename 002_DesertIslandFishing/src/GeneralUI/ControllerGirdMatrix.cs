@@ -148,8 +148,8 @@ namespace DesertIslandFishing.GeneralUI
                 NewSelected = this.Selected;
             }
 
-            DirectionPressed direction;
-            bool SomethingPressed = repeater.UpdateMenuRepeats(DeltaTime, out direction, player.inputmap.MenuDownHeld, player.inputmap.MenuUpHeld, player.inputmap.MenuLeftHeld, player.inputmap.MenuRightHeld);
+            DirectionPressed direction = DirectionPressed.None;
+            bool SomethingPressed = repeater.UpdateMenuRepeats(DeltaTime, ref direction, player.inputmap.MenuDownHeld, player.inputmap.MenuUpHeld, player.inputmap.MenuLeftHeld, player.inputmap.MenuRightHeld);
 
             UpdateFromExternalCycler(direction, SomethingPressed, out NewSelected, out DeselectThis, TotaleEntries_Count,out directionpressedAtLimit);
 

@@ -23,9 +23,9 @@ namespace DesertIslandFishing.GeneralUI {
 			TopEnd.DrawRect = new Rectangle(364, 170, 16, 7);
 			// Bottom-left origins let Interior grow upward from Position and TopEnd sit at its
 			// top.
-			TopEnd.SetDrawOriginToPoint(DrawOriginPosition.bottomleft);
-			Interior.SetDrawOriginToPoint(DrawOriginPosition.bottomleft);
-			SetDrawOriginToPoint(DrawOriginPosition.centre);
+			TopEnd.SetDrawOriginToPoint(DrawOriginPosition.BottomLeft);
+			Interior.SetDrawOriginToPoint(DrawOriginPosition.BottomLeft);
+			SetDrawOriginToPoint(DrawOriginPosition.Centre);
 		}
 
 		public void CloseBar() {

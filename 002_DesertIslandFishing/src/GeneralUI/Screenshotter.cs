@@ -3,7 +3,6 @@ using Microsoft.Xna.Framework;
 using SEngine;
 using SEngine.Rendering;
 using BrasaVel.Share;
-using Spring.Manager;
 
 namespace DesertIslandFishing.GeneralUI {
 	internal class Screenshotter {
@@ -48,7 +47,7 @@ namespace DesertIslandFishing.GeneralUI {
 		}
 
 		private void DoScreenshot(Player player) {
-			player.socialmanager.TakeScreenShotAndShare(ShareTarget.Social);
+			player.socialmanager.TakeScreenShotAndShare(ShareTarget.GeneralShare);
 		}
 	}
 }

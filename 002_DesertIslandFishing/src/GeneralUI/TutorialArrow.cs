@@ -29,12 +29,12 @@ namespace DesertIslandFishing.GeneralUI
             if (IsSideWays)
             {
                 DrawRect = new Rectangle(379, 129, 8, 13);
-                SetDrawOriginToPoint(DrawOriginPosition.MidRight);
+                SetDrawOriginToPoint(DrawOriginPosition.RightCentre);
             }
             else
             {
                 DrawRect = new Rectangle(388, 129, 13, 8);
-                SetDrawOriginToPoint(DrawOriginPosition.BottomCenter);
+                SetDrawOriginToPoint(DrawOriginPosition.BottomCentre);
             }
 
             scale = 6;

@@ -1,6 +1,5 @@
 using DesertIslandFishing.PalmPilot;
 using Microsoft.Xna.Framework;
-using SpringCommon;
 using SEngine.Text;
 using SEngine;
 using DesertIslandFishing.Post_Data;

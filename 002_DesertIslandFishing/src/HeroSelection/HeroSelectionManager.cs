@@ -6,7 +6,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using SpringAdvert;
-using SpringComms.Practise;
 using TaldeVan;
 
 namespace DesertIslandFishing.HeroSelection

@@ -208,7 +208,7 @@ namespace DesertIslandFishing.Heroes
         /// Guy and any unlisted value fall through to BasicStartingIsland, the same island as
         /// AlexSelkirk.
         /// </summary>
-        internal static Island.IslandName getHeroNameToIslandName(Hero_Or_FriendName heroname)
+        internal static WorldRenderer.Island.IslandName getHeroNameToIslandName(Hero_Or_FriendName heroname)
         {
             switch (heroname)
             {

@@ -4,7 +4,7 @@ using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
 using DesertIslandFishing.Post_Data;
 using DesertIslandFishing.FishingGameMode.GameController.CatchingMechanic;
-using DesertIslandFishing.Sparks;
+using CatchCalculator = DesertIslandFishing.FishingGameMode.GameController.CatchingMechanic.CatchCalculator;
 
 namespace DesertIslandFishing.Heroes
 {

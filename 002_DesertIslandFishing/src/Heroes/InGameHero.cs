@@ -5,6 +5,7 @@ using PixelCharacter;
 using DesertIslandFishing.Post_Data;
 using DesertIslandFishing.FishingGameMode.FishCatch;
 using DesertIslandFishing.FishingGameMode.GameController.CatchingMechanic;
+using CatchCalculator = DesertIslandFishing.FishingGameMode.GameController.CatchingMechanic.CatchCalculator;
 
 namespace DesertIslandFishing.Heroes
 {
@@ -64,7 +65,7 @@ namespace DesertIslandFishing.Heroes
             if (rod.currentanimationstate == AnimationType.Snap)
             {
                 SetStanding();
-                hero.SetDrawOriginToPoint(SEngine.DrawOriginPosition.CentreBottom);
+                hero.SetDrawOriginToPoint(SEngine.DrawOriginPosition.BottomCentre);
             }
             rod.StartCast(player); 
             BaseRect = HeroData.GetHeroRectangle(HeroToUse, AnimationType.Cast, out RodAnimationFraesBeforeCharacterAnimated, out maxframes, out XDrawOriginModifier);
@@ -155,7 +156,7 @@ namespace DesertIslandFishing.Heroes
             this.hero.vLocation.X = SEngine.Rendering.OrientationMath.GetScaleToMatchRotation(-80, false);
             this.hero.vLocation.Y = WorldData.GetFLoorHeight();
             hero.scale = SceneData.GetPixelScaleForRotation();
-            hero.SetDrawOriginToPoint(SEngine.DrawOriginPosition.CentreBottom);
+            hero.SetDrawOriginToPoint(SEngine.DrawOriginPosition.BottomCentre);
             rod.scale = this.hero.scale;
             // The per-hero origin adjustment must come after SetDrawOriginToPoint, which would
             // otherwise overwrite it.

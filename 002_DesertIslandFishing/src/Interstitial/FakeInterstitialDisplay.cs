@@ -2,6 +2,7 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Content;
 using SEngine;
 using System;
+using Rendering = SEngine.Rendering;
 
 namespace DesertIslandFishing.Interstitial
 {
@@ -165,7 +166,7 @@ namespace DesertIslandFishing.Interstitial
         public InterstitialExitButton()
         {
             DrawRect = new Rectangle(366, 333, 81, 26);
-            SetDrawOriginToPoint(DrawOriginPosition.BottomRightOfCartesianCorner);
+            SetDrawOriginToPoint(DrawOriginPosition.BottomRight);
             lerper = new SEngine.LerpHandler_Float();
             // The button starts 300 units off to the right and cannot be pressed until it has slid
             // fully in.

@@ -60,9 +60,9 @@ namespace DesertIslandFishing.Journal
 
 
 		private void UpdateWhenInShowingFishDetailView(Player player, float DeltaTime, ProductPageManager FISHSummaryProductPageManager) {
-			DirectionPressed direction;
+			DirectionPressed direction = DirectionPressed.None;
 
-			bool Button_JustTapped = repeater.UpdateMenuRepeats(DeltaTime, out direction,
+			bool Button_JustTapped = repeater.UpdateMenuRepeats(DeltaTime, ref direction,
 				player.inputmap.MenuDownHeld, player.inputmap.MenuUpHeld, player.inputmap.MenuLeftHeld, player.inputmap.MenuRightHeld);
 
 			if (Button_JustTapped)
@@ -92,9 +92,9 @@ namespace DesertIslandFishing.Journal
 
 
 
-			DirectionPressed direction;
+			DirectionPressed direction = DirectionPressed.None;
 
-			bool Button_JustTapped = repeater.UpdateMenuRepeats(DeltaTime, out direction,
+			bool Button_JustTapped = repeater.UpdateMenuRepeats(DeltaTime, ref direction,
 				player.inputmap.MenuDownHeld, player.inputmap.MenuUpHeld, player.inputmap.MenuLeftHeld, player.inputmap.MenuRightHeld);
 
 			//initial state
@@ -175,9 +175,9 @@ namespace DesertIslandFishing.Journal
 		private void UpdateDetailView(float DeltaTime, Player player, J_DetailViewManager detailview) {
 			int ArrayIndex = -1;
 			int lastArray = -1;
-			DirectionPressed directionPressed;
+			DirectionPressed directionPressed = DirectionPressed.None;
 
-			bool UpisTapped = repeater.UpdateMenuRepeats(DeltaTime, out directionPressed, player.inputmap.MenuDownHeld, player.inputmap.MenuUpHeld, player.inputmap.MenuLeftHeld, player.inputmap.MenuRightHeld);
+			bool UpisTapped = repeater.UpdateMenuRepeats(DeltaTime, ref directionPressed, player.inputmap.MenuDownHeld, player.inputmap.MenuUpHeld, player.inputmap.MenuLeftHeld, player.inputmap.MenuRightHeld);
 
 			if (DetailView_CompleteTradeButtonIsSelected)
 			{

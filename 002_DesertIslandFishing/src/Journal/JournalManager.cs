@@ -3,8 +3,6 @@ using DesertIslandFishing.GeneralUI.GameHUD;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
-using SEngine.FireBase;
-using SEngine.FontEngine.MetaSprite;
 using TaldeVan;
 
 namespace DesertIslandFishing.Journal

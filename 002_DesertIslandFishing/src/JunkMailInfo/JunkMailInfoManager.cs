@@ -8,9 +8,9 @@ using DesertIslandFishing.GeneralUI.DeviceInformation;
 using DesertIslandFishing.GeneralUI.DeviceStuff;
 using DesertIslandFishing.GeneralUI;
 using BrasaVel;
-using DesertIslandFishing.LocationHotSpots.HotSpotMap;
 using SpringAdvert;
 using TaldeVan;
+using Rendering = SEngine.Rendering;
 
 namespace DesertIslandFishing.JunkMailInfo
 {

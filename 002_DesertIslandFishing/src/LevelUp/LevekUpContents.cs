@@ -114,7 +114,7 @@ namespace DesertIslandFishing.LevelUp
     /// Holds three skill bars, one per HeroSkillType index 0 to 2, plus the overall level bar drawn
     /// above them.
     /// </summary>
-    public class LevelBarHolder
+    class LevelBarHolder
     {
         LevelUpBar.LevelBar MasteeLevelBar;
         LevelUpBar.LevelBar[] levelbars;

@@ -6,13 +6,11 @@ using DesertIslandFishing;
 using SEngine;
 using TaldeVan;
 using SEngine.Localization;
-using SEngine.World;
 using DesertIslandFishing.HeroSelection;
 using DesertIslandFishing.LevelUp.PointsToSpend;
 using DesertIslandFishing.PlayerDir;
 using DesertIslandFishing.Post_Data;
 using DesertIslandFishing.LevelUp.AtMaxLevel;
-using SEngine.WatchFace;
 using DesertIslandFishing.GeneralUI.DeviceInformation;
 
 namespace DesertIslandFishing.LevelUp

@@ -1,4 +1,3 @@
-using DesertIslandFishing.HUD;
 using DesertIslandFishing.MiniGame_AquaWorld.AquaWorld;
 using DesertIslandFishing.MiniGame_AquaWorld.Platforms;
 using DesertIslandFishing.Audio;
@@ -38,7 +37,7 @@ namespace DesertIslandFishing.MiniGame_AquaWorld
 
             titlescreen = new AquaTitleScreen();
 
-            MusicManager.BeginFadeOut(0.3f);
+            MusicManager.BeginFadeOut(0.3f, SongTitle.None);
 
             this.uimanager = new UIManager();
             this.pilotguy = new PilotGuy();
@@ -87,7 +86,7 @@ namespace DesertIslandFishing.MiniGame_AquaWorld
                 {
                     gamestate = AquaWorldGameState.Game;
 
-                    MusicManager.playsong(SongTitle.aquaworld, players[0], ref Game1.MusicMngr);
+                    MusicManager.playsong(SongTitle.aquaworld, players[0], ref Game1.MusicMngr, true);
 
                     pilotguy.Activate();
                     platforms.Activate();
@@ -99,7 +98,7 @@ namespace DesertIslandFishing.MiniGame_AquaWorld
             {
                 if (pilotguy.IsDead)
                 {
-                    MusicManager.BeginFadeOut(0.2f);
+                    MusicManager.BeginFadeOut(0.2f, SongTitle.None);
 
                     gamestate = AquaWorldGameState.Resulrs;
                     // gameover is only created here, so the results branch never runs before a
@@ -123,7 +122,7 @@ namespace DesertIslandFishing.MiniGame_AquaWorld
 
                     this.gamestate = AquaWorldGameState.TitleScreen;
 
-                    MusicManager.BeginFadeOut(0.3f);
+                    MusicManager.BeginFadeOut(0.3f, SongTitle.None);
 
                     players[0].livestats.ResetAquaGame(players[0]);
                     uimanager.ResetGame(players[0]);

@@ -2,13 +2,11 @@ using DesertIslandFishing.MiniGame_AquaWorld.Platforms;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input.Touch;
 using SEngine;
 using SEngine.Rendering;
 using Microsoft.Xna.Framework.Input;
-using DesertIslandFishing.MiniGame_AquaWorld.DigDigStuff;
 namespace DesertIslandFishing.MiniGame_AquaWorld
 {
     /// <summary>
@@ -34,7 +32,7 @@ namespace DesertIslandFishing.MiniGame_AquaWorld
             BaseRect = new Rectangle(362, 650, 9, 12);
             DrawRect = BaseRect;
             Frame = 0;
-            SetDrawOriginToPoint(DrawOriginPosition.CentreBottom);
+            SetDrawOriginToPoint(DrawOriginPosition.BottomCentre);
             vLocation = new Vector2(100, 0);
         }
         /// <summary>

@@ -1,4 +1,3 @@
-using DesertIslandFishing.MiniGame_CBBs;
 using Microsoft.Xna.Framework;
 using SEngine;
 using SEngine.Objects;

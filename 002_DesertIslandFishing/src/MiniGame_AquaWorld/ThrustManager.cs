@@ -1,5 +1,4 @@
 using DesertIslandFishing.MiniGame_AquaWorld.Platforms;
-using DesertIslandFishing.MiniGame_CBBs;
 using System;
 
 namespace DesertIslandFishing.MiniGame_AquaWorld

@@ -5,7 +5,6 @@ using SEngine;
 using DesertIslandFishing.HeroSelection.HeroInfo;
 using DesertIslandFishing.GeneralUI.DeviceStuff;
 using DesertIslandFishing.GeneralUI;
-using DesertIslandFishing.LocationHotSpots.HotSpotMap;
 using TaldeVan;
 using DesertIslandFishing.MultiplierVideo.VidDevice;
 

@@ -12,6 +12,16 @@ namespace DesertIslandFishing.Overlays
     {
         bool OverlayIsActive;
 
+        /// <summary>
+        /// Text handed over by AcivateOverlay; like the rest of this class it is not shown yet.
+        /// </summary>
+        static string OverlayText;
+
+        internal static void AcivateOverlay(string text)
+        {
+            OverlayText = text;
+        }
+
 
         public OverlayManager() 
         {

@@ -3,23 +3,11 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using DesertIslandFishing.PlayerDir;
 using Microsoft.Xna.Framework.Input.Touch;
-using SEngine.Math;
 using DesertIslandFishing.Overlays;
-using DesertIslandFishing.LoopingAudio;
-using DesertIslandFishing.DifSound;
 using DesertIslandFishing.GeneralUI.GameHUD;
-using DesertIslandFishing.Aquarium.Environment.ToolKit;
-using DesertIslandFishing.SinglePixelColours;
-using DesertIslandFishing.Trinkets;
-using DesertIslandFishing.Zones;
-using DesertIslandFishing.FishPickUpCodeSpace;
 using SEngine.Localization;
 using SEngine.Objects;
-using SEngine.Analytics;
-using DesertIslandFishing.GeneralUI.GameHUD.Menu;
 using DesertIslandFishing.GeneralUI.DeviceInformation;
-using DesertIslandFishing.Islandopedia;
-using DesertIslandFishing.JunkMail;
 namespace DesertIslandFishing.Overlays
 {
     class SimpleOverlay : GameObject
@@ -98,7 +86,7 @@ namespace DesertIslandFishing.Overlays
                 // 200.
                 this.ExtrGFX.Draw(AssetContainer.pointspritebatchTop, this.texture, new Vector2(512, 200 + (this.lerper.Value * 768)));
             }
-            this.paragraphmanager.DrawSimpleParagraphManager(new Vector2(512, 200 + YOffset + (this.lerper.Value * 768)), AssetContainer.pointspritebatchTop);
+            this.paragraphmanager.DrawSimpleParagraphManager(new Vector2(512, 200 + YOffset + (this.lerper.Value * 768)));
         }
         public void SetPositionsOnRotate()
         {

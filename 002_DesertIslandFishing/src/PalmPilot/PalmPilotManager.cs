@@ -4,26 +4,15 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using SEngine;
 using SEngine.Localization;
-using SEngine.Scenes;
-using SEngine.FPSCounter;
-using SEngine.Resources;
-using SEngine.Scenes.Data;
 #if MONOMAC || WINDOWS || LINUX
 using DifficultySelection;
 using MidWinter.DiscordRPC;
 #else
-using SocialManager;
 using SpringAdvert;
 using Android.App;
 using Android.Content;
 using Android.OS;
-using Android.Media;
-using Android.Support;
 using Android.Graphics;
-using Android.Hardware;
-using Android.Locations;
-using Android.Net;
-using Android.Provider;
 #endif
 using DesertIslandFishing.GeneralUI.DeviceStuff;
 using DesertIslandFishing.HeroSelection.HeroInfo;

@@ -3,7 +3,6 @@ using System.Linq;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
@@ -14,6 +13,7 @@ using DesertIslandFishing.PlayerDir.HeroData;
 using DesertIslandFishing.Post_Data;
 using DesertIslandFishing.WorldRenderer;
 using DesertIslandFishing.Tutorials;
+using CatchCalculator = DesertIslandFishing.FishingGameMode.GameController.CatchingMechanic.CatchCalculator;
 
 
 namespace DesertIslandFishing.PlayerDir
@@ -124,7 +124,7 @@ namespace DesertIslandFishing.PlayerDir
         /// among caught fish. When locked, only IsLocked changes, so Percent and worstrank keep
         /// their old values.
         /// </summary>
-        public void SetCurrentPercentage(Island.IslandName island, Player player,bool IsUnlocked)
+        public void SetCurrentPercentage(WorldRenderer.Island.IslandName island, Player player,bool IsUnlocked)
         {
             if (IsUnlocked == true)
             {

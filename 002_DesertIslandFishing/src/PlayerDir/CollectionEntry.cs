@@ -1,7 +1,6 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
@@ -18,6 +17,7 @@ using DesertIslandFishing.PlayerDir;
 using DesertIslandFishing.HookBait;
 using DesertIslandFishing.GeneralUI.ObjectiveSystem;
 using DesertIslandFishing.Journal;
+using ObjectiveIcon = DesertIslandFishing.GeneralUI.ObjectiveSystem.ObjectiveIcon;
 
 
 namespace DesertIslandFishing.PlayerDir
@@ -241,7 +241,7 @@ namespace DesertIslandFishing.PlayerDir
                 ThisFishIndex == GameFlags.TackleBoxCatchIndex ||
                 ThisFishIndex == GameFlags.PDAIndex ||
                 ThisFishIndex == GameFlags.FishDepthIndex ||
-                ThisFishIndex == GameFlags.PixonaIndex ||
+                ThisFishIndex == GameFlags.SelvanexIndex ||
                 ThisFishIndex == GameFlags.BaitCataloguIndex ||
                 ThisFishIndex == GameFlags.AquariumCatchIndex ||
                 ThisFishIndex == GameFlags.ShopIconCatchIndex ||

@@ -48,7 +48,7 @@ namespace DesertIslandFishing.PlayerDir
             writer.WriteInt("x", JoinedEventID.Count);
             for (int i = 0; i < JoinedEventID.Count; i++)
             {
-                writer.Write("x", JoinedEventID[i]);
+                writer.WriteString("x", JoinedEventID[i]);
             }
         }
         public void LoadEventsHistory(Reader reader)

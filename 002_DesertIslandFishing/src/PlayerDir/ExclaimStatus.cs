@@ -140,7 +140,7 @@ namespace DesertIslandFishing.PlayerDir
             CurrentShortCuts[14] = false;
             int UserCoins = player.inventory.GetCoins(true);
             int hero = (int)player.herocontainer.GetCurentlySelectedHero();
-            int playerrod;
+            HeroData.RodStatus playerrod;
             bool Ismaxed;
             int lvl = player.herocontainer.GetLevelLevelForBarDisplay((Hero_Or_FriendName)hero, true);
             for (int i = 0; i < 8; i++)

@@ -7,8 +7,8 @@ using DesertIslandFishing.WorldRenderer.Island;
 using DesertIslandFishing.PalmPilot.Options;
 using DesertIslandFishing.HeroSelection.revisedHeroSelect;
 using SEngine;
-using DesertIslandFishing.Menus;
 using DesertIslandFishing.FishingGameMode.GameController.CatchingMechanic;
+using CatchCalculator = DesertIslandFishing.FishingGameMode.GameController.CatchingMechanic.CatchCalculator;
 
 namespace DesertIslandFishing.PlayerDir
 {
@@ -173,7 +173,7 @@ namespace DesertIslandFishing.PlayerDir
             int Level = 0;
             for (int i = 0; i < herostatuses.Length; i++)
             {
-                int myLevel = herostatuses[i].GetLevel();
+                int myLevel = herostatuses[i].GetLevel(false);
                 if (myLevel > Level)
                 {
                     Level = myLevel;
@@ -192,7 +192,7 @@ namespace DesertIslandFishing.PlayerDir
         /// <returns></returns>
         public bool HeroCanUseThisRod(int RodIndex, out int CurrentHeroLevel, out int MinLevel)
         {
-            CurrentHeroLevel = herostatuses[(int)CurentlySelectedHero].GetLevel();
+            CurrentHeroLevel = herostatuses[(int)CurentlySelectedHero].GetLevel(false);
             MinLevel = RodData.rod_entries[RodIndex].ReqLevel;
             if (CurrentHeroLevel >= MinLevel)
             {
@@ -259,7 +259,7 @@ namespace DesertIslandFishing.PlayerDir
 
         public int GetCurrentHeroSkillRaw()
         {
-            return herostatuses[(int)CurentlySelectedHero].GetSkill();
+            return herostatuses[(int)CurentlySelectedHero].GetSkill(false);
         }
 
 
@@ -402,7 +402,7 @@ namespace DesertIslandFishing.PlayerDir
             float strength = herostatuses[(int)CurentlySelectedHero].GetStrength(QuickGet);
 
             float total;
-            if (FlagSettings.UseKelgeneBalancing)
+            if (FlagSettings.UseAlsaraBalancing)
             {
                 // Example: accuracy 3, strength 4, OtherStrength 10 gives (3+4+13)/10 = 2.0. The
                 // +13 lifts weak heroes above zero.
@@ -504,7 +504,7 @@ namespace DesertIslandFishing.PlayerDir
 
         public void ModifyBarWidth(ref float BarSize, int FishLevel)
         {
-            int level = herostatuses[(int)CurentlySelectedHero].GetLevel();
+            int level = herostatuses[(int)CurentlySelectedHero].GetLevel(false);
             // An underlevelled hero gets a bar halved and then divided by one plus the level gap.
             // Example: 2 levels short gives 0.5/3, about 0.167 of the width.
             if (level < FishLevel)
@@ -603,7 +603,7 @@ namespace DesertIslandFishing.PlayerDir
 
         private void ApplyDifficultyMultiplier(Hero_Or_FriendName hero)
         {
-            int level = herostatuses[(int)CurentlySelectedHero].GetLevel();
+            int level = herostatuses[(int)CurentlySelectedHero].GetLevel(false);
         }
         /// <summary>
         /// THIS DEALS WITH ALL THE INITIALALZING STUFF
@@ -709,6 +709,16 @@ namespace DesertIslandFishing.PlayerDir
             }
         }
 
+
+        /// <summary>
+        /// The winner hero fishes Winners Island with the super rod.
+        /// </summary>
+        public void SetWinnRod(Player player)
+        {
+            HeroData.RodInfo winnerrods = player.inventory.rodinfo[(int)Hero_Or_FriendName.WinnerGuy];
+            winnerrods.ForceUnlockThisRod(RodType.SuperRod);
+            winnerrods.SetSeletcedROdForSpecificHero(Hero_Or_FriendName.WinnerGuy, (int)RodType.SuperRod, player);
+        }
 
         public void SetSelectedFriendHero(Hero_Or_FriendName newfriend)
         {
@@ -856,8 +866,8 @@ namespace DesertIslandFishing.PlayerDir
 
         public int GetAccuracy(out int CurrentHeroLevel)
         {
-            CurrentHeroLevel = herostatuses[(int)CurentlySelectedHero].GetLevel();
-            return herostatuses[(int)CurentlySelectedHero].GetAccuracy();
+            CurrentHeroLevel = herostatuses[(int)CurentlySelectedHero].GetLevel(false);
+            return herostatuses[(int)CurentlySelectedHero].GetAccuracy(false);
         }
 
 

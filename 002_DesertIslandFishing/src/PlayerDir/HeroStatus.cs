@@ -7,7 +7,6 @@ using SEngine;
 using DesertIslandFishing.HeroSelection.revisedHeroSelect;
 using SEngine.Localization;
 using DesertIslandFishing.Utils.Analytics_Folder;
-using SEngine.Audio;
 using DesertIslandFishing.Heroes;
 using Microsoft.Xna.Framework;
 using SEngine.Rendering;

@@ -5,6 +5,7 @@ using DesertIslandFishing.FishingGameMode.GameController.CastingMechanic;
 
 using SEngine;
 using SEngine.Objects;
+using CurrentBaitHook = DesertIslandFishing.GeneralUI.GameHUD.CurrentBaitHook;
 
 namespace DesertIslandFishing.PlayerDir
 {

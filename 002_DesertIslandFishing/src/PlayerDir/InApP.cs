@@ -3,7 +3,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using DesertIslandFishing.GeneralUI.GameHUD;
-using static SEngine.LerpFunctions;
 using SEngine.Time;
 using SIAP = TaldeVan;
 using IAP = TaldeVan.IAP_User;

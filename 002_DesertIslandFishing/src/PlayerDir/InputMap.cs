@@ -3,8 +3,6 @@ using Microsoft.Xna.Framework.Input;
 using SEngine;
 using SEngine.Input;
 using System;
-using static SEngine.Input.RumbleController;
-using static SEngine.MoreMaths;
 
 namespace DesertIslandFishing.PlayerDir
 {

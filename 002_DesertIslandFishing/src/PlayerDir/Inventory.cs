@@ -1,14 +1,12 @@
-using DesertIslandFishing.FishingDir;
-using DesertIslandFishing.HookInventory;
 using SEngine.Objects;
 using DesertIslandFishing.PlayerDir.HeroData;
 using DesertIslandFishing.Rods;
 using DesertIslandFishing.TackleBox;
 
-using DesertIslandPixel;
 using System;
 using Microsoft.Xna.Framework;
-using DesertIslandFishing.BoatUpgrades;
+using RowContainer = DesertIslandFishing.TackleBox.RowContainer;
+using DesertIslandFishing.WorldRenderer.Island;
 
 namespace DesertIslandFishing.PlayerDir
 {
@@ -24,6 +22,40 @@ namespace DesertIslandFishing.PlayerDir
         internal RodInfo[] rodinfo;
         internal HookInv hookinventory;
         NumberObfiscatorV1 tradesDone;
+        int WinnersIslandTickets;
+        /// <summary>
+        /// Tickets spent on one visit to Winners Island.
+        /// </summary>
+        internal const int TicketsForWinnersIsland = 50;
+
+        public int GetWinnersIslandTickets(bool QuickGet)
+        {
+            return WinnersIslandTickets;
+        }
+
+        public void GiveWnIslndTckt(int Tickets)
+        {
+            WinnersIslandTickets += Tickets;
+        }
+
+        public bool CanGoToWinnersIsland()
+        {
+            return WinnersIslandTickets >= TicketsForWinnersIsland;
+        }
+
+        /// <summary>
+        /// Spends the tickets for one visit; false, and nothing spent, when there are too few.
+        /// </summary>
+        public bool TryToWin()
+        {
+            if (!CanGoToWinnersIsland())
+            {
+                return false;
+            }
+            WinnersIslandTickets -= TicketsForWinnersIsland;
+            return true;
+        }
+
         public Inventory()
         {
             // One RodInfo per hero slot, indexed by the currently selected hero, each starting
@@ -71,7 +103,7 @@ namespace DesertIslandFishing.PlayerDir
         internal int GetHeldCountFromTypeAndIndex(RowContainer.ProductType product, int Index, Player player, bool QuickGet = true)
         {
             int HeldCount = 0;
-            if (product == RowContainer.ProductType.Rod)
+            if (product == RowContainer.ProductType.Rods)
             {
                 // The Rod product type reads the hook inventory with the first flag true, and Hook
                 // reads it with false.

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
@@ -20,6 +19,8 @@ using DesertIslandFishing.Post_Data;
 using DesertIslandFishing.WorldRenderer;
 using DesertIslandFishing.FishingGameMode.GameController;
 using DesertIslandFishing.Tutorials;
+using PlayerBehaviourTracker = DesertIslandFishing.Tutorials.PlayerBehaviourTracker;
+using CatchCalculator = DesertIslandFishing.FishingGameMode.GameController.CatchingMechanic.CatchCalculator;
 
 
 namespace DesertIslandFishing.PlayerDir
@@ -44,7 +45,7 @@ namespace DesertIslandFishing.PlayerDir
 
             for (int i = 0; i < fishablezonesbyIsland.Length; i++)
             {
-                fishablezonesbyIsland[i] = new FishableZones((Island.IslandName)i);
+                fishablezonesbyIsland[i] = new FishableZones((WorldRenderer.Island.IslandName)i);
             }
 
             sda = new SData.SDta(taldevanmanager);
@@ -142,6 +143,12 @@ namespace DesertIslandFishing.PlayerDir
         public int UniqueFishCaughtThisSession = 0;
         public SData.SDta sda;
         public HookBait.HookBaitData hookbaitdata;
+        public Events.CurrentEvent currentEvent_ConstructedFromSocialManager;
+        public Events.CurrentEvent YesterdaysEvent_ConstructedFromSocialManager;
+        /// <summary>
+        /// The player's row in yesterday's event leaderboard, once the server has sent it.
+        /// </summary>
+        public BrasaVel.ServerQuery.Events.ScoreEntry yesterdaysentry;
         public float ScrET;
         public FishableZones[] fishablezonesbyIsland;
 
@@ -348,11 +355,11 @@ namespace DesertIslandFishing.PlayerDir
 
         /// <summary>
         /// Checks run in order, so a later match would override an earlier one. Any other fish
-        /// returns Unassigned.
+        /// returns Nothing.
         /// </summary>
         public Secrets.SecretType  WasThisAsecretExtraBonusFish(CatchCalculator.FishDrop fish, Player player)
         {
-            Secrets.SecretType CaughtSecretFish = Secrets.SecretType.Unassigned;
+            Secrets.SecretType CaughtSecretFish = Secrets.SecretType.Nothing;
 
             if (fish.fish.THisFishIndex == GameFlags.BlueScreenIndex)
             {

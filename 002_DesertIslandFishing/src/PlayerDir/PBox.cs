@@ -1,5 +1,4 @@
 using DesertIslandFishing.Post_Data;
-using DesertIslandFishing.PixBox.MessageTypes;
 using SEngine;
 using BrasaVel;
 using BrasaVel.PixBox.Messages;
@@ -225,7 +224,7 @@ namespace DesertIslandFishing.PlayerDir
                         case PlayerDir.PB.Thing.Pearl:
 
                             par += gps[i].Number;
-                            player.inventory.GvePl(gps[i].Number);
+                            player.inventory.GvePl(gps[i].Number, player.stats.analyticsProgress);
                             Pearly = true;
 
 

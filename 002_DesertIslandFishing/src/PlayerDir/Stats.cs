@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Microsoft.Xna.Framework;
-using DesertIslandFishing.Render;
 using SEngine.Objects;
 using DesertIslandFishing.PlayerDir.SData;
 using DesertIslandFishing.Audio;
@@ -13,6 +12,7 @@ using SpringAdvert;
 using DesertIslandFishing.Tutorials;
 using DesertIslandFishing.GeneralUI;
 using DesertIslandFishing.GeneralUI.GameHUD;
+using CurrentBaitHook = DesertIslandFishing.GeneralUI.GameHUD.CurrentBaitHook;
 
 namespace DesertIslandFishing.PlayerDir
 {
@@ -71,7 +71,7 @@ namespace DesertIslandFishing.PlayerDir
 
             this.gfts = new List<Gft>();
             this.language = SystemLanguage.GetSystemLanguage();
-            TutorialsShownArray = new bool[30];
+            TutorialsShownArray = new bool[35]; // one flag per TutorialType value
             CreateDepthArray();
             this.sa = new List<Sa>();
 

@@ -1,7 +1,5 @@
 using DesertIslandFishing.Post_Data;
-using DesertIslandFishing.Post_Data.HookInventory;
 using DesertIslandFishing.PlayerDir.HeroData;
-using DesertIslandFishing.ResearchPanel;
 
 namespace DesertIslandFishing.PlayerDir
 {

@@ -14,7 +14,7 @@ namespace DesertIslandFishing.PlayerDir
     {
         public List<TradeItem> CurrentTrades;
         /// <summary>
-        /// Indexed by (int)FishSetCategory, sized to FishSetCategory.MAX so every category has an
+        /// Indexed by (int)FishSetCategory, sized to FishSetCategory.Count so every category has an
         /// entry from construction on.
         /// </summary>
         TradeHistoryEntry[] SetsComplete;
@@ -29,7 +29,7 @@ namespace DesertIslandFishing.PlayerDir
         public Trades()
         {
             tC = new SEngine.Objects.NumberObfiscatorV1(Game1.Rnd);
-            SetsComplete = new TradeHistoryEntry[(int)FishSetCategory.MAX];
+            SetsComplete = new TradeHistoryEntry[(int)FishSetCategory.Count];
             for (int i = 0; i < SetsComplete.Length; i++)
             {
                 SetsComplete[i] = new TradeHistoryEntry();

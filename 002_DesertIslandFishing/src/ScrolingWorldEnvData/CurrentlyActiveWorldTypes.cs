@@ -17,6 +17,6 @@ namespace DesertIslandFishing.ScrolingWorldEnvData
         /// Start-up default ocean type; the static is read and replaced at runtime, so the value
         /// here only holds until the first change.
         /// </summary>
-        internal static OceanType CurrentlyActive_OceanType = OceanType.Deep;
+        internal static OceanType CurrentlyActive_OceanType = OceanType.Default_Blue;
     }
 }

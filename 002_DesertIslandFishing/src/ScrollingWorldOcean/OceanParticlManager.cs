@@ -5,16 +5,12 @@ using System.Linq;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
 
-using Microsoft.Xna.Framework.Storage;
 using Microsoft.Xna.Framework.Input.Touch;
 using SEngine.Particles;
-using DesertIslandFishing.ScrollingWorldTiles;
-using DesertIslandFishing.ScrollingWorldCamera;
 namespace DesertIslandFishing.ScrollingWorldOcean
 {
     /// <summary>

@@ -2,6 +2,7 @@ using System;
 
 using SEngine;
 using Spring.Comms;
+using BrasaVel.Server;
 namespace DesertIslandFishing.Server
 {
     /// <summary>
@@ -17,9 +18,9 @@ namespace DesertIslandFishing.Server
         {
             // If the request cannot be sent, the failure is reported straight away with the
             // not-connected packet.
-            if (!AdminCommManager.Instance.SpringCommManager.DoRequest<RESP>(inRequest, CallToDelegate, true))
+            if (!AdminCommManager.Singleton.SpringCommManager.DoRequest<RESP>(inRequest, CallToDelegate, true))
             {
-                OnFailed(AdminCommManager.Instance.NotConnectedPacket);
+                OnFailed(AdminCommManager.Singleton.NotConnectedPacket);
             }
         }
 

@@ -1,12 +1,8 @@
-using DesertIslandFishing.StartScreen.CalmBack;
 using DesertIslandFishing.StartScreen.LocationSPlash;
 using DesertIslandFishing.StartScreen.Logo;
-using DesertIslandFishing.StartScreen.Story;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
-using SEngine.FileInOut.SaveFileStuff;
-using SEngine.ImageEngine;
 
 namespace DesertIslandFishing.StartScreen
 {

@@ -1,15 +1,11 @@
-using DesertIslandFishing.GeneralUI.SliderUI;
 using DesertIslandFishing.Aquarium.Environment.FishTanks;
 using SEngine;
 using DesertIslandFishing.GeneralUI;
-using DesertIslandFishing.UI;
 using DesertIslandFishing.Aquarium.Environment.FishTanks.TankUI.TankViewer.IkeaTankBuy;
 using Microsoft.Xna.Framework;
 using SEngine.Localization;
 using DesertIslandFishing.Tutorials;
 using SEngine.Rendering;
-using DesertIslandFishing.GeneralUI.Menus;
-using DesertIslandFishing.Aquarium.FishSelling;
 
 namespace DesertIslandFishing.Survey
 {

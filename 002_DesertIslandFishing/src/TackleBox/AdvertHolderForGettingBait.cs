@@ -1,15 +1,5 @@
-using DesertIslandFishing.AssetManagement;
-using DesertIslandFishing.ModeHandler;
-using DesertIslandFishing.WorldRenderer.tiledrendering;
-using DesertIslandFishing.PlayerDir.Actions;
-using DesertIslandFishing.GlobalConstants;
-using DesertIslandFishing.GameUILayers.Startscreen.NewHighScore;
 using DesertIslandFishing.Audio;
-using DesertIslandFishing.Localization;
-using DesertIslandFishing.Menu_Classes.Globals;
 using DesertIslandFishing.PlayerDir;
-using DesertIslandFishing.PlayerDir.Inventory;
-using DesertIslandFishing.Misc.CheckSum;
 #if ANDROID_BUILD
     using DesertIslandFishing_Android;
 #endif
@@ -26,34 +16,13 @@ using SEngine;
 using SEngine.Localization;
 
 using SpringAdvert;
-using DesertIslandFishing.Misc.Server;
 using Spring.Comms;
-using DesertIslandFishing.Cloud;
-using DesertIslandFishing.Cloud.Stats;
-using DesertIslandFishing.AdvancedCamera;
 using DesertIslandFishing.Tutorials;
-using DesertIslandFishing.Tutorials.FTUE;
-using DesertIslandFishing.Misc;
-using DesertIslandFishing.DailyBonus;
-using DesertIslandFishing.UI.HUD.StorageBar;
-using DesertIslandFishing.PlayerDir.Stats;
-using static SEngine.DeviceChecks;
-using DesertIslandFishing.PlayerDir.Tools;
 using DesertIslandFishing.Journal;
-using DesertIslandFishing.WorldRenderer.Assets;
-using DesertIslandFishing.PlayerDir.Achieve;
-using DesertIslandFishing.Tutorials.ChallengeTutorials.ChallengeTutorialTools;
 using DesertIslandFishing.WorldRenderer.Island;
 using System.Security.Policy;
-using DesertIslandFishing.TackleBox.Ftue;
-using DesertIslandFishing.TackleBox.Back;
 
-using DesertIslandFishing.GameUILayers;
-using DesertIslandFishing.Menu_Classes.ABTesting;
-using DesertIslandFishing.Challenges;
 using DesertIslandFishing.Secrets;
-using DesertIslandFishing.Storybook;
-using DesertIslandFishing.GameUILayers.Startscreen;
 
 namespace DesertIslandFishing.TackleBox
 {

@@ -2,11 +2,9 @@ using System;
 using System.Collections.Generic;
 using Microsoft.Xna.Framework;
 using SEngine;
-using DesertIslandFishing.Touch;
 using DesertIslandFishing.TackleBox.RowContainer;
 using DesertIslandFishing.TackleBox;
 using DesertIslandFishing.TackleBox.ProductPage;
-using DesertIslandFishing.Fishes;
 using DesertIslandFishing.Utils;
 using DesertIslandFishing.Rods;
 

@@ -6,6 +6,9 @@ using DesertIslandFishing.RadarGuide;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using System;
+using SEngine;
+using DesertIslandFishing.FishingGameMode;
+using Rendering = SEngine.Rendering;
 
 namespace DesertIslandFishing.TindBagel
 {
@@ -42,7 +45,7 @@ namespace DesertIslandFishing.TindBagel
             fish = new TincardFish();
             SwipeRightOnly = false;
             Tick = new TickAndCross(true);
-            Cross = new TickAndCross();
+            Cross = new TickAndCross(false);
             strenthbar = new Strength_Bar();
             foilanimator = new TindFoilAnimator();
             rarityrenderer = new RarityRenderer();

@@ -1,25 +1,16 @@
 using SEngine;
 using SEngine.Localization;
-using SEngine.FPSCounter;
-using SEngine.Scenes;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
 #if MONOMAC || WINDOWS || LINUX
 using DifficultySelection;
 using MidWinter.DiscordRPC;
 #else
-using SocialManager;
 using SpringAdvert;
 using Android.App;
 using Android.Content;
 using Android.OS;
-using Android.Media;
-using Android.Support;
 using Android.Graphics;
-using Android.Hardware;
-using Android.Locations;
-using Android.Net;
-using Android.Provider;
 #endif
 using DesertIslandFishing.HeroSelection.HeroInfo;
 using DesertIslandFishing.Tutorials.Individual;
@@ -70,24 +61,24 @@ namespace DesertIslandFishing.Tutorials
         }
         public static void CheckWatchAdvertTutrial(Player player, bool IsMoneyDrop)
         {
-            if(!player.stats.HasThisTutorialBeenCompleted(global::DesertIslandFishing.TutorialType.WatchedVideoAdvert))
+            if(!player.stats.HasThisTutorialBeenCompleted(global::DesertIslandFishing.Tutorials.TutorialType.WatchedVideoAdvert))
             {
                 if(!IsMoneyDrop)
                 {
-                    ActivateTutorial(global::DesertIslandFishing.TutorialType.WatchedVideoAdvert);
+                    ActivateTutorial(global::DesertIslandFishing.Tutorials.TutorialType.WatchedVideoAdvert);
                 }
             }
         }
-        internal static string GetTutorialForUnlockHint(global::DesertIslandFishing.TutorialType tutorial)
+        internal static string GetTutorialForUnlockHint(global::DesertIslandFishing.Tutorials.TutorialType tutorial)
         {
             string basestring = Localization.GetText(2079);
             switch(tutorial)
             {
-                case global::DesertIslandFishing.TutorialType.CatchingPalmPilot:
+                case global::DesertIslandFishing.Tutorials.TutorialType.CatchingPalmPilot:
                     return string.Format(basestring, Localization.GetText(1628));
-                case global::DesertIslandFishing.TutorialType.ShowFishMap:
+                case global::DesertIslandFishing.Tutorials.TutorialType.ShowFishMap:
                     return string.Format(basestring, Localization.GetText(26));
-                case global::DesertIslandFishing.TutorialType.LevelUp_SetComplete:
+                case global::DesertIslandFishing.Tutorials.TutorialType.LevelUp_SetComplete:
                     return string.Format(basestring, Localization.GetText(2080));
             }
             return "NA";
@@ -101,43 +92,43 @@ namespace DesertIslandFishing.Tutorials
             bool DeactivateThisFrame = true;
             switch(activeTutorial)
             {
-                case global::DesertIslandFishing.TutorialType.CastForTheFirstTime:
+                case global::DesertIslandFishing.Tutorials.TutorialType.CastForTheFirstTime:
                     {
                         DeactivateThisFrame = false;
                         GameFlags.UI_BlockJournalTap = true;
 
-                        ActivateTutorial(global::DesertIslandFishing.TutorialType.TapHookAtRightMoment);
+                        ActivateTutorial(global::DesertIslandFishing.Tutorials.TutorialType.TapHookAtRightMoment);
                     }
                     break;
-                case global::DesertIslandFishing.TutorialType.TapHookAtRightMoment:
+                case global::DesertIslandFishing.Tutorials.TutorialType.TapHookAtRightMoment:
                     {
                         DeactivateThisFrame = false;
                         GameFlags.UI_JournalEnabled    = true;
                         GameFlags.ForceUpdateFishObject = false;
                         GameFlags.ForceRecheckUI        = true;
-                        player.stats.SetTutorialComplete(global::DesertIslandFishing.TutorialType.HasCaughtJournal);    
-                        ActivateTutorial(global::DesertIslandFishing.TutorialType.CatchingPalmPilot);                    
+                        player.stats.SetTutorialComplete(global::DesertIslandFishing.Tutorials.TutorialType.HasCaughtJournal);    
+                        ActivateTutorial(global::DesertIslandFishing.Tutorials.TutorialType.CatchingPalmPilot);                    
                     }
                     break;
-                case global::DesertIslandFishing.TutorialType.CatchingPalmPilot:
+                case global::DesertIslandFishing.Tutorials.TutorialType.CatchingPalmPilot:
                     {
                         GameFlags.ForceUpdateFishObject    = false;
                         GameFlags.UI_PalmPilotEnabled      = true;
                         GameFlags.ObjectiveSummaryIsEnabled = true;
                         GameFlags.ForceCatchAndCoinUpdate   = false;
                         CatchingPalmPilot.IsCatchingPalm = false;
-                        ActivateTutorial(global::DesertIslandFishing.TutorialType.ReelIn_GetLineIntoFishBar);
+                        ActivateTutorial(global::DesertIslandFishing.Tutorials.TutorialType.ReelIn_GetLineIntoFishBar);
                         DeactivateThisFrame = false;
                     }
                     break;
-                case global::DesertIslandFishing.TutorialType.ShowFishMap:
+                case global::DesertIslandFishing.Tutorials.TutorialType.ShowFishMap:
                     {                        
-                        ActivateTutorial(global::DesertIslandFishing.TutorialType.TeachShallowCast);
+                        ActivateTutorial(global::DesertIslandFishing.Tutorials.TutorialType.TeachShallowCast);
                         DeactivateThisFrame = false;
                         
                     }
                     break;
-                case global::DesertIslandFishing.TutorialType.TeachShallowCast:
+                case global::DesertIslandFishing.Tutorials.TutorialType.TeachShallowCast:
                     {
                         GameFlags.UseRefDeltaTimeForHero = false;
                         GameFlags.HackBlockCastDraw  = false;
@@ -146,34 +137,34 @@ namespace DesertIslandFishing.Tutorials
                         GameFlags.UI_BlockJournalTap = false;
                     }
                     break;
-                case global::DesertIslandFishing.TutorialType.ReelIn_GetLineIntoFishBar:
+                case global::DesertIslandFishing.Tutorials.TutorialType.ReelIn_GetLineIntoFishBar:
                     {
-                        player.stats.SetTutorialComplete(DesertIslandFishing.TutorialType.ForceFirstFish);
+                        player.stats.SetTutorialComplete(DesertIslandFishing.Tutorials.TutorialType.ForceFirstFish);
                     }
                     break;
-                case global::DesertIslandFishing.TutorialType.OpenShop:
+                case global::DesertIslandFishing.Tutorials.TutorialType.OpenShop:
                          GameFlags.UI_BlockPalmPilotTap = false;                                                                                                                           
                               
                     break;
-                case global::DesertIslandFishing.TutorialType.PixonaRevealed:
+                case global::DesertIslandFishing.Tutorials.TutorialType.PixonaRevealed:
                         GameFlags.UI_BlockPalmPilotTap = false;  
                     break;
-                case global::DesertIslandFishing.TutorialType.TinderCardIntro:
+                case global::DesertIslandFishing.Tutorials.TutorialType.TinderCardIntro:
                         GameFlags.UI_BlockPalmPilotTap = false; 
                     break;                
-                case global::DesertIslandFishing.TutorialType.HasCaughtJournal:
+                case global::DesertIslandFishing.Tutorials.TutorialType.HasCaughtJournal:
                     break;
-                case global::DesertIslandFishing.TutorialType.HasCaughtPalmPilot:
+                case global::DesertIslandFishing.Tutorials.TutorialType.HasCaughtPalmPilot:
                     break;
-                case global::DesertIslandFishing.TutorialType.TriedToCatchAnchovy:
+                case global::DesertIslandFishing.Tutorials.TutorialType.TriedToCatchAnchovy:
                     break;
-                case global::DesertIslandFishing.TutorialType.LevelUp_SetComplete:
+                case global::DesertIslandFishing.Tutorials.TutorialType.LevelUp_SetComplete:
                     break;
-                case global::DesertIslandFishing.TutorialType.HasCaughtTackleBox:
+                case global::DesertIslandFishing.Tutorials.TutorialType.HasCaughtTackleBox:
                     break;
-                case global::DesertIslandFishing.TutorialType.RevealeBasicBait:
+                case global::DesertIslandFishing.Tutorials.TutorialType.RevealeBasicBait:
                     break;
-                case global::DesertIslandFishing.TutorialType.HasCaughtRadar:
+                case global::DesertIslandFishing.Tutorials.TutorialType.HasCaughtRadar:
                     break;
             }
 
@@ -181,65 +172,65 @@ namespace DesertIslandFishing.Tutorials
             {
                 player.SaveThisPlayer(false, false, false);
                 TutorialIsActive = false;
-                activeTutorial   = global::DesertIslandFishing.TutorialType.None;
+                activeTutorial   = global::DesertIslandFishing.Tutorials.TutorialType.None;
             }
         }
         internal static void CheckShopAndHeroSelect(Player player)
         {           
-            if(!player.stats.HasThisTutorialBeenCompleted(DesertIslandFishing.TutorialType.AllTutorialsComplete))
+            if(!player.stats.HasThisTutorialBeenCompleted(DesertIslandFishing.Tutorials.TutorialType.AllTutorialsComplete))
             {
-                if(!player.stats.HasThisTutorialBeenCompleted(DesertIslandFishing.TutorialType.ShowFishMap))
+                if(!player.stats.HasThisTutorialBeenCompleted(DesertIslandFishing.Tutorials.TutorialType.ShowFishMap))
                 {
                     if(ShowFishMap.CatchingFishMap == true)
                     {
-                        ActivateTutorial(DesertIslandFishing.TutorialType.ShowFishMap);
+                        ActivateTutorial(DesertIslandFishing.Tutorials.TutorialType.ShowFishMap);
                     }
                 }
-                else if(!player.stats.HasThisTutorialBeenCompleted(DesertIslandFishing.TutorialType.LevelUp_SetComplete))
+                else if(!player.stats.HasThisTutorialBeenCompleted(DesertIslandFishing.Tutorials.TutorialType.LevelUp_SetComplete))
                 {
                     if(player.collection.IsHoldingAllFishFromThisSet(FishSetCategory.AngelFish, player))
                     {
-                        ActivateTutorial(DesertIslandFishing.TutorialType.LevelUp_SetComplete);                        
+                        ActivateTutorial(DesertIslandFishing.Tutorials.TutorialType.LevelUp_SetComplete);                        
                     }
                 }                
-                else if(!player.stats.HasThisTutorialBeenCompleted(DesertIslandFishing.TutorialType.OpenShop))
+                else if(!player.stats.HasThisTutorialBeenCompleted(DesertIslandFishing.Tutorials.TutorialType.OpenShop))
                 {
-                    if(player.stats.HasThisTutorialBeenCompleted(DesertIslandFishing.TutorialType.ShowFishMap) 
+                    if(player.stats.HasThisTutorialBeenCompleted(DesertIslandFishing.Tutorials.TutorialType.ShowFishMap) 
                         && player.stats.GetFishCaught() >= FishBeforeShop)
                     {
-                        ActivateTutorial(DesertIslandFishing.TutorialType.OpenShop);
+                        ActivateTutorial(DesertIslandFishing.Tutorials.TutorialType.OpenShop);
                     }
                 }
-                else if(!player.stats.HasThisTutorialBeenCompleted(DesertIslandFishing.TutorialType.TinderCardIntro))
+                else if(!player.stats.HasThisTutorialBeenCompleted(DesertIslandFishing.Tutorials.TutorialType.TinderCardIntro))
                 {
                     if(player.herocontainer.IsThisHeroUnlocked(Hero_Or_FriendName.CoralPerson, player))
                     {
-                        ActivateTutorial(DesertIslandFishing.TutorialType.TinderCardIntro);
+                        ActivateTutorial(DesertIslandFishing.Tutorials.TutorialType.TinderCardIntro);
                     }
                 }
 
-                if(player.stats.HasThisTutorialBeenCompleted(DesertIslandFishing.TutorialType.OpenShop))
+                if(player.stats.HasThisTutorialBeenCompleted(DesertIslandFishing.Tutorials.TutorialType.OpenShop))
                 {
-                    if(!player.stats.HasThisTutorialBeenCompleted(DesertIslandFishing.TutorialType.RevealeBasicBait))
+                    if(!player.stats.HasThisTutorialBeenCompleted(DesertIslandFishing.Tutorials.TutorialType.RevealeBasicBait))
                     {
                         if(player.collection.HasBeenCaughtAtLeastOnce(GameFlags.BaitCataloguIndex))
                         {
-                            ActivateTutorial(DesertIslandFishing.TutorialType.RevealeBasicBait);
+                            ActivateTutorial(DesertIslandFishing.Tutorials.TutorialType.RevealeBasicBait);
                         }
                     }
 
-                    if(!player.stats.HasThisTutorialBeenCompleted(DesertIslandFishing.TutorialType.UnlockHooks))
+                    if(!player.stats.HasThisTutorialBeenCompleted(DesertIslandFishing.Tutorials.TutorialType.UnlockHooks))
                     {
                         if(player.collection.ShouldShowSpecialCaughtButNotHeld(GameFlags.HookCatalogueIndex))
                         {
-                            ActivateTutorial(DesertIslandFishing.TutorialType.UnlockHooks);
+                            ActivateTutorial(DesertIslandFishing.Tutorials.TutorialType.UnlockHooks);
                         }
                     }
-                    if(!player.stats.HasThisTutorialBeenCompleted(DesertIslandFishing.TutorialType.HasUnlockedExpertBait))
+                    if(!player.stats.HasThisTutorialBeenCompleted(DesertIslandFishing.Tutorials.TutorialType.HasUnlockedExpertBait))
                     {
                         if(player.collection.ShouldShowSpecialCaughtButNotHeld(GameFlags.ExpertBaitCatalogue))
                         {
-                            ActivateTutorial(DesertIslandFishing.TutorialType.HasUnlockedExpertBait);
+                            ActivateTutorial(DesertIslandFishing.Tutorials.TutorialType.HasUnlockedExpertBait);
                         }
                     }
                 }
@@ -247,7 +238,7 @@ namespace DesertIslandFishing.Tutorials
         }
         internal static void CheckLevelUpTutorial(Player player)
         {
-            if(!player.stats.HasThisTutorialBeenCompleted(DesertIslandFishing.TutorialType.LevelUp_SetComplete))
+            if(!player.stats.HasThisTutorialBeenCompleted(DesertIslandFishing.Tutorials.TutorialType.LevelUp_SetComplete))
             {
                 player.collection.IsHoldingAllFishFromThisSet(FishSetCategory.AngelFish, player);
             }
@@ -267,109 +258,109 @@ namespace DesertIslandFishing.Tutorials
                 StartNextFrame = false;
                 switch(activeTutorial)
                 {
-                    case global::DesertIslandFishing.TutorialType.CastForTheFirstTime:
+                    case global::DesertIslandFishing.Tutorials.TutorialType.CastForTheFirstTime:
                         {
                             castforfirsttime = new CastForTheFirstTime(player);
                         }
                         break;
-                    case global::DesertIslandFishing.TutorialType.TapHookAtRightMoment:
+                    case global::DesertIslandFishing.Tutorials.TutorialType.TapHookAtRightMoment:
                         {
                             taphook = new TapHookAtRightMoment();
                         }
                         break;
-                    case global::DesertIslandFishing.TutorialType.CatchingPalmPilot:
+                    case global::DesertIslandFishing.Tutorials.TutorialType.CatchingPalmPilot:
                         {
                             castreminder.Activate(player);
                             catchingpalm = new CatchingPalmPilot();
                         }
                         break;
-                    case global::DesertIslandFishing.TutorialType.TeachShallowCast:
+                    case global::DesertIslandFishing.Tutorials.TutorialType.TeachShallowCast:
                         {
                             teachshallowcast = new TeachShallowCast();
                         }
                         break;
-                    case global::DesertIslandFishing.TutorialType.ShowFishMap:
+                    case global::DesertIslandFishing.Tutorials.TutorialType.ShowFishMap:
                         {
                             castreminder.DeActivate();
                             FishMaptutorial = new ShowFishMap(player);
                         }
                         break;
-                    case global::DesertIslandFishing.TutorialType.HasCaughtRadar:
+                    case global::DesertIslandFishing.Tutorials.TutorialType.HasCaughtRadar:
                         {
                             radartutorial = new RadarTutorial();
                         }
                         break;
-                    case global::DesertIslandFishing.TutorialType.IslandCustomization:
+                    case global::DesertIslandFishing.Tutorials.TutorialType.IslandCustomization:
                         {
                             customizationtutorial = new IslandCustomization();
                         }
                         break;
-                    case global::DesertIslandFishing.TutorialType.HasRatedGame:
+                    case global::DesertIslandFishing.Tutorials.TutorialType.HasRatedGame:
                         {
                             rateourgame = new RateOurGame();
                         }
                         break;
-                    case global::DesertIslandFishing.TutorialType.ReelIn_GetLineIntoFishBar:
+                    case global::DesertIslandFishing.Tutorials.TutorialType.ReelIn_GetLineIntoFishBar:
                         {
                             reelIn_GetLineIntoFishBar = new ReelIn_GetLineIntoFishBar();
                         }
                         break;
-                    case global::DesertIslandFishing.TutorialType.HasShown_TensionTutorial:
+                    case global::DesertIslandFishing.Tutorials.TutorialType.HasShown_TensionTutorial:
                         {
                             tensiontutorial = new HasShown_Tension();
                         }
                         break;
-                    case global::DesertIslandFishing.TutorialType.OpenShop:
+                    case global::DesertIslandFishing.Tutorials.TutorialType.OpenShop:
                         {
                             Open_Shop = new OpenShop();
                         }
                         break;
-                    case global::DesertIslandFishing.TutorialType.PixonaRevealed:
+                    case global::DesertIslandFishing.Tutorials.TutorialType.PixonaRevealed:
                         {
                             messagestutorial = new RevealCharacterSelect();
                         }
                         break;
-                    case global::DesertIslandFishing.TutorialType.LevelUp_SetComplete:
+                    case global::DesertIslandFishing.Tutorials.TutorialType.LevelUp_SetComplete:
                         {
                             leveluptutorial = new LevelUpYourself();
                         }
                         break;
-                    case global::DesertIslandFishing.TutorialType.RevealeBasicBait:
+                    case global::DesertIslandFishing.Tutorials.TutorialType.RevealeBasicBait:
                         {
                             unlocmbasicBait = new UnlockBasicBait();
                         }
                         break;
-                    case global::DesertIslandFishing.TutorialType.HasUnlockedExpertBait:
+                    case global::DesertIslandFishing.Tutorials.TutorialType.HasUnlockedExpertBait:
                     {
                         expertbaittutorial =  new ExpertBaitTutorial(player);
                     }
                     break;
-                    case global::DesertIslandFishing.TutorialType.TinderCardIntro:
+                    case global::DesertIslandFishing.Tutorials.TutorialType.TinderCardIntro:
                         {
                             activateTindeCard = new ACtivateTinderCard();
                         }
                         break;
-                    case global::DesertIslandFishing.TutorialType.GotFirstJunkMail:
+                    case global::DesertIslandFishing.Tutorials.TutorialType.GotFirstJunkMail:
                         {
                             junkmail = new JunkMailTutorial();
                         }
                         break;
-                    case global::DesertIslandFishing.TutorialType.WatchedVideoAdvert:
+                    case global::DesertIslandFishing.Tutorials.TutorialType.WatchedVideoAdvert:
                         {
                             videotutorial = new VideoTutorial();
                         }
                         break;
-                    case global::DesertIslandFishing.TutorialType.UnlockHooks:
+                    case global::DesertIslandFishing.Tutorials.TutorialType.UnlockHooks:
                         {
                             hookCatalogue = new HookCatalogue();
                         }
                         break;
-                    case global::DesertIslandFishing.TutorialType.HasRevealedAquarium:
+                    case global::DesertIslandFishing.Tutorials.TutorialType.HasRevealedAquarium:
                         {
                             aquariumintro = new AquariumIntroduction();
                         }
                         break;
-                    case global::DesertIslandFishing.TutorialType.ShopIconTutorial:
+                    case global::DesertIslandFishing.Tutorials.TutorialType.ShopIconTutorial:
                         {
                             shopicontutorial = new ShopIconTutorial();
                         }

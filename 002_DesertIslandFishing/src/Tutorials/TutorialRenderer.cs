@@ -2,7 +2,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using DesertIslandFishing.GeneralUI;
-using DesertIslandFishing.GeneralUI.FeltBoard;
 using DesertIslandFishing.GeneralUI.GameHUD;
 namespace DesertIslandFishing.Tutorials
 {

@@ -26,13 +26,13 @@ namespace DesertIslandFishing.Utils
             if( !HasSent )
             {
                 ///ConnectPlayer era.
-                BrasaVel.Friends.ConnectedPlayer CP = player.socialmanager.GetUser().connectedPlayers.GetConnectedPlayerByID(  Spring.Comms.SocialType.Device, FriendCode, out FoundConnectedPlayer );
+                BrasaVel.Friends.ConnectedPlayer CP = player.socialmanager.GetUser().connectedPlayers.GetConnectedPlayerByID(  Spring.Comms.SocialType.DIF_UID, FriendCode, out FoundConnectedPlayer );
 
                 // Only a connected player whose code matches FriendCode gets the pack.
                 if (FoundConnectedPlayer)
                 {
                     bool GotMyself = false;
-                    BrasaVel.SocialPair SP =  CP.socialdata.GetThisSocialPair(  Spring.Comms.SocialType.Device, out GotMyself);
+                    BrasaVel.SocialPair SP =  CP.socialdata.GetThisSocialPair(  Spring.Comms.SocialType.DIF_UID, out GotMyself);
 
                     if (GotMyself)
                     {

@@ -198,12 +198,12 @@ namespace DesertIslandFishing.Aquarium.Environment {
 
                 case AquaPieceType.SpotLight:
                     AquariumPiece.DrawRect = new Rectangle(0, 402, 110, 315);
-                    AquariumPiece.SetDrawOriginToPoint(DrawOriginPosition.topcentre);
+                    AquariumPiece.SetDrawOriginToPoint(DrawOriginPosition.TopCentre);
                     break;
 
                 case AquaPieceType.SpotLitGround:
                     AquariumPiece.DrawRect = new Rectangle(242, 154, 173, 53);
-                    AquariumPiece.SetDrawOriginToPoint(DrawOriginPosition.bottomcentre);
+                    AquariumPiece.SetDrawOriginToPoint(DrawOriginPosition.BottomCentre);
                     AquariumPiece.DrawOrigin.Y += 14;
                     // This assignment replaces both the bottom-centre origin Y and the 14 added
                     // before it, leaving Y at 400.
@@ -241,7 +241,7 @@ namespace DesertIslandFishing.Aquarium.Environment {
 
                 case AquaPieceType.TicketBooth:
                     AquariumPiece.DrawRect = new Rectangle(824, 461, 72, 94);
-                    AquariumPiece.SetDrawOriginToPoint(DrawOriginPosition.topcentre);
+                    AquariumPiece.SetDrawOriginToPoint(DrawOriginPosition.TopCentre);
                     // Raises the origin by 9 pixels from the top centre.
                     AquariumPiece.DrawOrigin.Y -= 9;
                     break;

@@ -6,7 +6,6 @@ using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Input;
 using SEngine;
 using SEngine.Rendering;
-using SEngine.BoxingGloves;
 
 namespace DesertIslandFishing.Aquarium.Environment
 {
@@ -125,7 +124,7 @@ namespace DesertIslandFishing.Aquarium.Environment
 
 
             Cieling.SetPositionOnRotate();
-            Cieling.SetDrawOriginToPoint(DrawOriginPosition.Left);
+            Cieling.SetDrawOriginToPoint(DrawOriginPosition.CentreLeft);
             Cieling.vLocation.Y = -900;
             if (!Orientation.IsLandscape)
             {

@@ -2,6 +2,7 @@ using DesertIslandFishing.TackleBox.ProductPage;
 using Microsoft.Xna.Framework;
 using SEngine.Rendering;
 using SEngine.Text;
+using SEngine;
 
 namespace DesertIslandFishing.Aquarium.HUD
 {

@@ -16,6 +16,8 @@ using DesertIslandFishing.WorldRenderer.Island;
 using DesertIslandFishing.HeroSelection.HeroInfo;
 using DesertIslandFishing.Tutorials;
 using TaldeVan;
+using Localization = SEngine.Localization;
+using RowContainer = DesertIslandFishing.TackleBox.RowContainer;
 
 namespace DesertIslandFishing.CatchOfTheDay.COD_UI
 {
@@ -142,8 +144,22 @@ namespace DesertIslandFishing.CatchOfTheDay.COD_UI
             return lerper.Value == lerper.TargetValue;
         }
 
+        static CODInfoManager Current;
+
+        /// <summary>
+        /// Shows the fish of the new event on the page in use.
+        /// </summary>
+        internal static void ResetIcon(Player player)
+        {
+            if (Current != null)
+            {
+                Current.fakeicon.DrawRect = player.fishdata.fish[COD_Status.CODid].IconRect;
+            }
+        }
+
         public CODInfoManager(Player player)
 	    {
+            Current = this;
             // Returning from a hand-off keeps showprevday and showEnter so the same overlay
             // reopens; a fresh visit starts on the main view.
             if (BackToCod)
@@ -327,7 +343,7 @@ namespace DesertIslandFishing.CatchOfTheDay.COD_UI
                         previousdaystuff.lerper.SetLerp(true, 1f, 0f, 3f);
                     }
 
-                    if (button.UpdateIconButton(player, DeltaTime))
+                    if (button.UpdateIconButton(player, DeltaTime, Vector2.Zero))
                     {
                             currentdetailid = COD_Status.CODid;
                             FISHSummaryProductPageManager = new ProductPageManager(RowContainer.ProductType.Fish,
@@ -461,7 +477,7 @@ namespace DesertIslandFishing.CatchOfTheDay.COD_UI
 
 
             postcard.vLocation = new Vector2(510f, 260f);
-            postcard.scale = Rendering.OrientationMath.GetScaleToMatchRotation(0.8f);
+            postcard.scale = SEngine.Rendering.OrientationMath.GetScaleToMatchRotation(0.8f);
             postcardticket.SetPositionsOnRotate();
             // The ticket, count, exclaim, postcard text and descriptions chain off the postcard
             // position, so moving the postcard moves them all.
@@ -469,16 +485,16 @@ namespace DesertIslandFishing.CatchOfTheDay.COD_UI
             postcardticket.scale = 2f;
 
             numticketsObj.vLocation = postcardticket.vLocation + new Vector2(80f, -10f);
-            numticketsObj.scale = Rendering.OrientationMath.GetScaleToMatchRotation(4f);
+            numticketsObj.scale = SEngine.Rendering.OrientationMath.GetScaleToMatchRotation(4f);
 
             exclaim.SetPositionsOnRotate();
             exclaimPos = postcardticket.vLocation + new Vector2(60, -10f);
 
             postcardtext.pos = postcard.vLocation + new Vector2(0f, -105f);
-            postcardtext.scale = Rendering.OrientationMath.GetScaleToMatchRotation(7f);
+            postcardtext.scale = SEngine.Rendering.OrientationMath.GetScaleToMatchRotation(7f);
 
             postDesc.pos = postcardtext.pos + new Vector2(0, 25f);
-            postDesc.scale = Rendering.OrientationMath.GetScaleToMatchRotation(2.25f);
+            postDesc.scale = SEngine.Rendering.OrientationMath.GetScaleToMatchRotation(2.25f);
             postDesc2.pos = postDesc.pos + new Vector2(0, 15f);
             postDesc2.scale = postDesc.scale;
 
@@ -488,24 +504,24 @@ namespace DesertIslandFishing.CatchOfTheDay.COD_UI
             // (9, 4).
             fakeicon.vLocation = button.vLocation;
             fakeicon.SetDrawOriginToCentre();
-            fakeicon.scale = Rendering.OrientationMath.GetScaleToMatchRotation(2f);
+            fakeicon.scale = SEngine.Rendering.OrientationMath.GetScaleToMatchRotation(2f);
 
             icoFrame.vLocation = fakeicon.vLocation + new Vector2(9, 4);
             icoFrame.SetDrawOriginToCentre();
-            icoFrame.scale = Rendering.OrientationMath.GetScaleToMatchRotation(2.5f);
+            icoFrame.scale = SEngine.Rendering.OrientationMath.GetScaleToMatchRotation(2.5f);
             codheader.SetPositionsOnRotate();
             codheaderPos = button.vLocation + new Vector2(5, -55);
 
             timeLeftText.SetPositionsOnRotate();
             timeLeftTextPos = button.vLocation + new Vector2(0, 70);
             timeRemaining.vLocation = timeLeftTextPos + new Vector2(0, 20);
-            timeRemaining.scale = Rendering.OrientationMath.GetScaleToMatchRotation(1f);
+            timeRemaining.scale = SEngine.Rendering.OrientationMath.GetScaleToMatchRotation(1f);
             friendsTable.position = new Vector2(220f, 390f);
             friendsTable.SetPositionsOnRotate();
 
             catchAsMany.SetPositionsOnRotate();
             catchAsMany.pos = new Vector2(505, 560f);
-            catchAsMany.SetScale(Rendering.OrientationMath.GetScaleToMatchRotation(2.5f));
+            catchAsMany.SetScale(SEngine.Rendering.OrientationMath.GetScaleToMatchRotation(2.5f));
         }
     }
 }

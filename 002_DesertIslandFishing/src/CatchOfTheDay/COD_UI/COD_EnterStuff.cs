@@ -120,7 +120,7 @@ namespace DesertIslandFishing.CatchOfTheDay.COD_UI {
             join = LongButton.LongJoin("$" + COD_Status.cost + " " + Localization.GetText(1914));
             // Grey means the player cannot afford entry; pressing it still goes to the shop in
             // Update.
-            if (player.inventory.GetCoins() < COD_Status.cost)
+            if (player.inventory.GetCoins(true) < COD_Status.cost)
                 join.SetGray();else
                 join.SetOrange();
 

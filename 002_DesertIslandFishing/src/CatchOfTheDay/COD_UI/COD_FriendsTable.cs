@@ -1,6 +1,5 @@
 using DesertIslandFishing;
 using DesertIslandFishing.CatchOfTheDay.COD_UI;
-using DesertIslandFishing.GeneralUI.DeviceScreens;
 using DesertIslandFishing.GeneralUI.DeviceStuff;
 using DesertIslandFishing.GeneralUI.GameHUD;
 using DesertIslandFishing.PalmPilot.FreindDisplayManager;
@@ -11,6 +10,7 @@ using SEngine;
 using SEngine.Rendering;
 using SEngine.Text;
 using System.Collections.Generic;
+using TextJustification = Spring.UI.Cell.TextJustification;
 
 namespace DesertIslandFishing.CatchOfTheDay.COD_UI {
     /// <summary>

@@ -13,6 +13,7 @@ using SEngine.Rendering;
 using SEngine.Text;
 using System;
 using System.Collections.Generic;
+using TextJustification = Spring.UI.Cell.TextJustification;
 
 namespace DesertIslandFishing.CatchOfTheDay.COD_UI {
     /// <summary>

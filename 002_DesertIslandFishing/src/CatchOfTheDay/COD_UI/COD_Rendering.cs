@@ -5,8 +5,6 @@ using Microsoft.Xna.Framework;
 using SEngine;
 using SEngine.Rendering;
 using SEngine.Text;
-using BrasaVel.Datas;
-using BrasaVel.User.U_Events;
 using System.Linq;
 
 namespace DesertIslandFishing.CatchOfTheDay.COD_UI
@@ -134,15 +132,15 @@ namespace DesertIslandFishing.CatchOfTheDay.COD_UI
             if (COD_Status.rankYesterday == 0)
             {
                 cellinfo.Add(new Spring.UI.Cell.CellInfo("-", Spring.UI.Cell.TextJustification.Left));
-                cellinfo.Add(new Spring.UI.Cell.CellInfo(SEngine.Localization.Localization.GetText(1523) ?? "", Spring.UI.Cell.TextJustification.Center));
+                cellinfo.Add(new Spring.UI.Cell.CellInfo(SEngine.Localization.Localization.GetText(1523) ?? "", Spring.UI.Cell.TextJustification.Centre));
                 cellinfo.Last().WillAlphaCycle = true;
-                cellinfo.Add(new Spring.UI.Cell.CellInfo("-", Spring.UI.Cell.TextJustification.Center));
+                cellinfo.Add(new Spring.UI.Cell.CellInfo("-", Spring.UI.Cell.TextJustification.Centre));
             }
             else
             {
                 cellinfo.Add(new Spring.UI.Cell.CellInfo(COD_Status.rankYesterday.ToString() ?? "", Spring.UI.Cell.TextJustification.Left));
-                cellinfo.Add(new Spring.UI.Cell.CellInfo(COD_Status.teamName ?? "", Spring.UI.Cell.TextJustification.Center));
-                cellinfo.Add(new Spring.UI.Cell.CellInfo(COD_Status.Yesterdaysteamscore.ToString() ?? "", Spring.UI.Cell.TextJustification.Center));
+                cellinfo.Add(new Spring.UI.Cell.CellInfo(COD_Status.teamName ?? "", Spring.UI.Cell.TextJustification.Centre));
+                cellinfo.Add(new Spring.UI.Cell.CellInfo(COD_Status.Yesterdaysteamscore.ToString() ?? "", Spring.UI.Cell.TextJustification.Centre));
             }
             COD_PreviousDayManager.anotherTable.AddRow_callAFterSettingUpColumns(cellinfo, "anothertable", false, Game1.WHitePixelRect);
 
@@ -151,8 +149,8 @@ namespace DesertIslandFishing.CatchOfTheDay.COD_UI
             {
                 var cellinfo3 = new System.Collections.Generic.List<Spring.UI.Cell.CellInfo>();
                 cellinfo3.Add(new Spring.UI.Cell.CellInfo((i + 1).ToString() ?? "", Spring.UI.Cell.TextJustification.Left));
-                cellinfo3.Add(new Spring.UI.Cell.CellInfo(COD_Status.top5yesterday[i].name ?? "", Spring.UI.Cell.TextJustification.Center));
-                cellinfo3.Add(new Spring.UI.Cell.CellInfo(COD_Status.top5yesterday[i].score.ToString() ?? "", Spring.UI.Cell.TextJustification.Center));
+                cellinfo3.Add(new Spring.UI.Cell.CellInfo(COD_Status.top5yesterday[i].name ?? "", Spring.UI.Cell.TextJustification.Centre));
+                cellinfo3.Add(new Spring.UI.Cell.CellInfo(COD_Status.top5yesterday[i].score.ToString() ?? "", Spring.UI.Cell.TextJustification.Centre));
                 COD_PreviousDayManager.Table_YesterdaysBest.AddRow_callAFterSettingUpColumns(cellinfo3, "codtable" + i.ToString(), false, Game1.WHitePixelRect);
             }
         }
@@ -249,7 +247,7 @@ namespace DesertIslandFishing.CatchOfTheDay.COD_UI
                 AssetContainer.SpriteSheet, AssetContainer.springFont, AssetContainer.pointspritebatch);
 
 
-            friendTable.DrawFriendTable(drawingposition,
+            friendTable.Draw(drawingposition +
                 new Vector2(1024 / 4 - GeneralUI.DeviceStuff.MobileDeviceFrame.LeftSpace * 1.5f, 0));
 
         }

@@ -3,16 +3,11 @@ using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using SEngine.Rendering;
 using SEngine.Localization;
-using DesertIslandFishing.GeneralUI.MenuPages.BaseClasses;
 using DesertIslandFishing.CatchOfTheDay.Rendering;
-using SEngine.Pooling;
 using TaldeVan;
-using SEngine.Sound;
 using Spring.Comms;
 using Spring.Comms.Core.GameEvents;
-using DesertIslandFishing.UI.WinnersSiteButton;
 using DesertIslandFishing.GeneralUI.DeviceStuff;
-using DesertIslandFishing.GeneralUI.MenuPages.Base;
 
 namespace DesertIslandFishing.CatchOfTheDay.COD_UI
 {

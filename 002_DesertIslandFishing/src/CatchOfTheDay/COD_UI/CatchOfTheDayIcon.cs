@@ -2,10 +2,10 @@ using System;
 using Microsoft.Xna.Framework;
 using DesertIslandFishing.GeneralUI.GameHUD;
 using SEngine;
-using DesertIslandFishing.GeneralUI.ScreenTransitionSystem;
 using DesertIslandFishing.FishingGameMode.GameController.CatchingMechanic.CatchCalculator;
 using DesertIslandFishing.Tutorials;
 using DesertIslandFishing.WorldRenderer;
+using Localization = SEngine.Localization;
 
 namespace DesertIslandFishing.CatchOfTheDay.COD_UI
 {
@@ -39,7 +39,21 @@ namespace DesertIslandFishing.CatchOfTheDay.COD_UI
 
         bool tisland;
 
+        static CatchOfTheDayIcon Current;
+
+        /// <summary>
+        /// Shows the fish of the new event on the icon in use.
+        /// </summary>
+        internal static void ResetIcon(Player player)
+        {
+            if (Current != null)
+            {
+                Current.fakeicon.DrawRect = player.fishdata.fish[COD_Status.CODid].IconRect;
+            }
+        }
+
         public CatchOfTheDayIcon(Player player) {
+            Current = this;
 
             lerper = new LerpHandler_Float();
             // The lerp runs from 0 to 1, so CurrentVerticalOffset grows from 0 to 70 as the icon
@@ -107,11 +121,11 @@ namespace DesertIslandFishing.CatchOfTheDay.COD_UI
             // Entering Treasure Island collapses the offset to 0 and returns early. Leaving it
             // restores the offset from the current lerp value. tisland makes each transition fire
             // only once.
-            if (!tisland && GameFlags.GetIslandName() == Island.IslandName.TreasureIsland) {
+            if (!tisland && GameFlags.GetIslandName() == WorldRenderer.Island.IslandName.TreasureIsland) {
                 tisland = true;
                 CurrentVerticalOffset = 0;
                 refreshOtherUI = true; return;
-            } else if (tisland && GameFlags.GetIslandName() != Island.IslandName.TreasureIsland) {
+            } else if (tisland && GameFlags.GetIslandName() != WorldRenderer.Island.IslandName.TreasureIsland) {
                     tisland = false;
                     CurrentVerticalOffset = lerper.Value * VertOffset;
                     refreshOtherUI = true;
@@ -126,7 +140,7 @@ namespace DesertIslandFishing.CatchOfTheDay.COD_UI
             {
                 // Nothing is drawn on Treasure Island, which matches the zero offset set in
                 // UpdateCOD.
-                if (GameFlags.GetIslandName() == Island.IslandName.TreasureIsland) { return; }
+                if (GameFlags.GetIslandName() == WorldRenderer.Island.IslandName.TreasureIsland) { return; }
                 // The frame, fish and text are drawn in portrait only.
                 if ( !Orientation.IsLandscape )
                 {
@@ -157,7 +171,7 @@ namespace DesertIslandFishing.CatchOfTheDay.COD_UI
 
         public void SetPositionsOnRotate() {
             icon.SetPositionsOnRotate();
-            TextObject.scale = Rendering.OrientationMath.GetScaleToMatchRotation(1.2f, false);
+            TextObject.scale = SEngine.Rendering.OrientationMath.GetScaleToMatchRotation(1.2f, false);
 
             icoFrame.DrawRect = new Rectangle(631, 0, 52, 51);
 
@@ -172,13 +186,13 @@ namespace DesertIslandFishing.CatchOfTheDay.COD_UI
             icon.vLocation = new Vector2((64 + LLerpOffset) * Sengine.DifferenceInXWidthWhenInPortrait_UpwardsMultiplierEquivilant, -30 + CurrentVerticalOffset);
             fakeicon.vLocation = icon.vLocation;
             fakeicon.SetDrawOriginToCentre();
-            fakeicon.scale = Rendering.OrientationMath.GetScaleToMatchRotation(1.5f, false);
+            fakeicon.scale = SEngine.Rendering.OrientationMath.GetScaleToMatchRotation(1.5f, false);
 
             // The frame is nudged (9, 5) off the fish centre, and its scale (2) is larger than the
             // fish's (1.5) so it surrounds it.
             icoFrame.vLocation = fakeicon.vLocation + new Vector2(9f, 5f);
             icoFrame.SetDrawOriginToCentre();
-            icoFrame.scale = Rendering.OrientationMath.GetScaleToMatchRotation(2f, false);
+            icoFrame.scale = SEngine.Rendering.OrientationMath.GetScaleToMatchRotation(2f, false);
 
             TextObject.vLocation = new Vector2(85 * Sengine.DifferenceInXWidthWhenInPortrait_UpwardsMultiplierEquivilant, -8);
 

@@ -1,4 +1,3 @@
-using SpringEngine;
 
 namespace DesertIslandFishing.CatchOfTheDay.COD_UI
 {

@@ -1,5 +1,4 @@
 using DesertIslandFishing.Events;
-using BrasaVel.User.U_Events;
 
 namespace DesertIslandFishing.CatchOfTheDay.Rendering
 {
@@ -33,11 +32,11 @@ namespace DesertIslandFishing.CatchOfTheDay.Rendering
             {
                 bool hadanyresults = false;
                 // Only the out flag matters here; the returned pair is discarded.
-                player.socialmanager.GetUser().socialpaircontainer.GetThisSocialPair(Spring.Comms.SocialType.fb, out hadanyresults);
+                player.socialmanager.GetUser().socialpaircontainer.GetThisSocialPair(Spring.Comms.SocialType.Facebook, out hadanyresults);
                 if(hadanyresults)
                 {
-                    player.socialmanager.GetClanMembersIndivdualScoresFromServer(player.livestats.currentEvent_ConstructedFromSocialManager.UID,Spring.Comms.PartyType.Clan);
-                    player.socialmanager.GetClanScoresFromServer(player.livestats.currentEvent_ConstructedFromSocialManager.UID, Spring.Comms.PartyType.Clan);
+                    player.socialmanager.GetClanMembersIndivdualScoresFromServer(player.livestats.currentEvent_ConstructedFromSocialManager.UID,Spring.Comms.PartyType.DIF_Clan);
+                    player.socialmanager.GetClanScoresFromServer(player.livestats.currentEvent_ConstructedFromSocialManager.UID, Spring.Comms.PartyType.DIF_Clan);
                 }
             }
         }
@@ -60,12 +59,12 @@ namespace DesertIslandFishing.CatchOfTheDay.Rendering
                 {
                     bool hadanyresults = false;
                     BrasaVel.UserData data = player.socialmanager.GetUser();
-                    data.socialpaircontainer.GetThisSocialPair(Spring.Comms.SocialType.fb, out hadanyresults);
+                    data.socialpaircontainer.GetThisSocialPair(Spring.Comms.SocialType.Facebook, out hadanyresults);
                     // The requests below pass today's event UID, not yesterday's.
                     if (hadanyresults)
                     {
-                        player.socialmanager.GetClanMembersIndivdualScoresFromServer(player.livestats.currentEvent_ConstructedFromSocialManager.UID, Spring.Comms.PartyType.Clan);
-                        player.socialmanager.GetMyClanScoreFromServer(player.livestats.currentEvent_ConstructedFromSocialManager.UID, data, Spring.Comms.PartyType.Clan, 0);
+                        player.socialmanager.GetClanMembersIndivdualScoresFromServer(player.livestats.currentEvent_ConstructedFromSocialManager.UID, Spring.Comms.PartyType.DIF_Clan);
+                        player.socialmanager.GetMyClanScoreFromServer(player.livestats.currentEvent_ConstructedFromSocialManager.UID, data, Spring.Comms.PartyType.DIF_Clan, 0);
                         player.socialmanager.GetClanScoreByRank(player.livestats.currentEvent_ConstructedFromSocialManager.UID, 1, 0);
                     }
                 }

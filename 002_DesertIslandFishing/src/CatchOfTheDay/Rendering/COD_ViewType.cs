@@ -3,8 +3,6 @@ using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using SEngine.Rendering;
 using SEngine.Localization;
-using DesertIslandFishing.GeneralUI.MenuPages.BaseClasses;
-using SEngine.Pooling;
 
 namespace DesertIslandFishing.CatchOfTheDay.Rendering
 {
@@ -17,6 +15,7 @@ namespace DesertIslandFishing.CatchOfTheDay.Rendering
         ViewCurrentLeaderBoard,
         ViewYesterdaysLeaderboard,
         About,
+        Summary,
         /// <summary>
         /// The server must build the previous day's leaderboard before it can be shown, so this
         /// waits for it.

@@ -2,9 +2,7 @@ using DesertIslandFishing.PlayerDir;
 
 using SEngine.Objects;
 
-using SpringPixel;
 using BrasaVel.ServerQuery;
-using SpringTime;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -121,7 +119,7 @@ namespace DesertIslandFishing.CatchOfTheDay.Srvr
 
         internal void svrResponse(int FishIndex, DateTime datewillend, BrasaVel.Server.ServerRequestErrorType _error,string _CSX, string EventUID)
         {
-            if(_error != BrasaVel.Server.ServerRequestErrorType.NONE)
+            if(_error != BrasaVel.Server.ServerRequestErrorType.NoError_EverythingIsGreat)
             {
                 RunningServerQuery=false;
                 return;

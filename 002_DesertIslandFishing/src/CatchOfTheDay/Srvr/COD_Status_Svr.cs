@@ -114,7 +114,7 @@ namespace DesertIslandFishing.CatchOfTheDay.Srvr
         public void svrResponse(int FishIndex, DateTime datewillend, ServerRequestErrorType _error, string _CSX, string EventUID)
         {
             // On error the query flag clears so UpdateCOD_Status can retry after its 5 minute gap.
-            if(_error != ServerRequestErrorType.none)
+            if(_error != ServerRequestErrorType.NoError_EverythingIsGreat)
             {
                 this.RunningServerQuery = false;
                 return;

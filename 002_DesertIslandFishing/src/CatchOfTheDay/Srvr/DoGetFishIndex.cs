@@ -32,7 +32,7 @@ namespace DesertIslandFishing.CatchOfTheDay.Srvr
 		private void DoMosckServerCall(DEL_InServerResponseGetFishIndex outdelegate)
 		{
 			// Always answers with index -1, a default date and NoConnection.
-			outdelegate(-1, new DateTime(), ServerRequestErrorType.NoConnection, "", "");
+			outdelegate(-1, new DateTime(), ServerRequestErrorType.NoInternet, "", "");
 		}
 
 		public void InServerResponseGetFishIndex(int FishIndex, DateTime datewillend, ServerRequestErrorType _error, string _CSX, string _EventUID)

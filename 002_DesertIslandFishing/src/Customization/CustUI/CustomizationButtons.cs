@@ -4,8 +4,9 @@ using Microsoft.Xna.Framework;
 using DesertIslandFishing.GeneralUI.DeviceStuff;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
-using DesertIslandFishing.WorldRenderer.GUI.ButtonTemplates;
 using DesertIslandFishing.TackleBox;
+using ProductPage = DesertIslandFishing.TackleBox.ProductPage;
+using Localization = SEngine.Localization;
 
 namespace DesertIslandFishing.Customization.CustUI
 {

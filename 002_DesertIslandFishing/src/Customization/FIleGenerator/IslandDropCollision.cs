@@ -1,7 +1,6 @@
 using Microsoft.Xna.Framework;
 using SEngine;
 using SEngine.Buttons;
-using SEngine.Core;
 using System.Collections.Generic;
 using DesertIslandFishing.WorldRenderer.Island;
 

@@ -2,13 +2,9 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Media;
 
-using DesertIslandFishing.GeneralUI.Menus;
-using DesertIslandFishing.GeneralUI.Menus.MainMenus;
-using DesertIslandFishing.Player;
 using DesertIslandFishing.ExtraTerrestrial.ETgame;
 using SEngine;
 

@@ -5,10 +5,8 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Media;
-using DesertIslandFishing.Player;
 using SEngine;
 namespace DesertIslandFishing.ExtraTerrestrial.ETWorld
 {
@@ -79,7 +77,7 @@ namespace DesertIslandFishing.ExtraTerrestrial.ETWorld
             vLocation.X = Xpos + Game1.Rnd.Next(30, 130);
 
             Xpos = vLocation.X;
-            SetDrawOriginToPoint(DrawOriginPosition.BottomMiddle);
+            SetDrawOriginToPoint(DrawOriginPosition.BottomCentre);
 
             SetAllColours(0.28235295f, 0.23137255f, 0.047058824f);
 

@@ -5,13 +5,9 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Media;
 
-using DesertIslandFishing.GeneralUI.Menus;
-using DesertIslandFishing.GeneralUI.Menus.MainMenus;
-using DesertIslandFishing.Player;
 using SEngine;
 
 namespace DesertIslandFishing.ExtraTerrestrial.ETgame
@@ -164,7 +160,7 @@ namespace DesertIslandFishing.ExtraTerrestrial.ETgame
             DrawRect = Game1.WHitePixelRect;
 
 
-            SetDrawOriginToPoint(DrawOriginPosition.TopMiddle);
+            SetDrawOriginToPoint(DrawOriginPosition.TopCentre);
 
 
             vLocation.Y = ETData.FloorHeight;

@@ -25,7 +25,7 @@ namespace DesertIslandFishing.ExtraTerrestrial.ETgame
 			bActive = false;
 			ProjectileSpeed = 300;
 			DrawRect = new Rectangle(0, 86, 7, 5);
-			SetDrawOriginToPoint(DrawOriginPosition.Left);
+			SetDrawOriginToPoint(DrawOriginPosition.CentreLeft);
 		}
 
 		/// <summary>

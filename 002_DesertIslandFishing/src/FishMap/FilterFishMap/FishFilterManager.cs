@@ -4,7 +4,6 @@ using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using Microsoft.Xna.Framework.Input.Touch;
 using DesertIslandFishing.GeneralUI.MultiBox;
-using SEngine.Inputs;
 using SEngine.Rendering;
 using DesertIslandFishing.GeneralUI.DeviceStuff;
 using DesertIslandFishing;

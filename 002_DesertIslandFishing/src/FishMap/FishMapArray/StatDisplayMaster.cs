@@ -1,7 +1,6 @@
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework;
 using SEngine.Rendering;
-using DesertIslandFishing.Weather;
 
 using SEngine;
 using DesertIslandFishing.GeneralUI.GameHUD.Gold;

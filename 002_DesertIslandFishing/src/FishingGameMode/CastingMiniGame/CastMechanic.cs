@@ -3,7 +3,6 @@ using Microsoft.Xna.Framework;
 
 using SEngine.Localization;
 using SEngine.Rendering;
-using SEngine.Animation;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Graphics;
 

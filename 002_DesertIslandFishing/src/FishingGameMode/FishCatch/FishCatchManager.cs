@@ -3,6 +3,7 @@ using Microsoft.Xna.Framework.Graphics;
 using DesertIslandFishing.FishingGameMode.GameController.CatchingMechanic;
 using SEngine;
 using DesertIslandFishing.Heroes;
+using CatchCalculator = DesertIslandFishing.FishingGameMode.GameController.CatchingMechanic.CatchCalculator;
 
 namespace DesertIslandFishing.FishingGameMode.FishCatch
 {

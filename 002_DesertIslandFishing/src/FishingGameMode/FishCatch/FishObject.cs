@@ -7,6 +7,7 @@ using SEngine;
 using DesertIslandFishing.FishingGameMode.GameController.CatchingMechanic.CatchCalculator;
 using DesertIslandFishing.GeneralUI;
 using DesertIslandFishing.GeneralUI.GameHUD;
+using ObjectiveSystem = DesertIslandFishing.GeneralUI.ObjectiveSystem;
 
 namespace DesertIslandFishing.FishingGameMode.FishCatch
 {

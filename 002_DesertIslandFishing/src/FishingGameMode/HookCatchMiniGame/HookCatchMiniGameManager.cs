@@ -1,6 +1,5 @@
 using SEngine;
 using Microsoft.Xna.Framework;
-using GameStatsNamespace;
 using DesertIslandFishing.FishingGameMode.HookCatchMiniGame.HookV2;
 
 namespace DesertIslandFishing.FishingGameMode.HookCatchMiniGame

@@ -1,9 +1,9 @@
-using DesertIslandFishing.Places.Map;
 using SEngine;
 using SEngine.Rendering;
 using Microsoft.Xna.Framework;
 using DesertIslandFishing.FishingGameMode.GameController.CatchingMechanic;
 using DesertIslandFishing.FishingGameMode.HookCatchMiniGame.HookV2.HookBalancer;
+using CatchCalculator = DesertIslandFishing.FishingGameMode.GameController.CatchingMechanic.CatchCalculator;
 
 namespace DesertIslandFishing.FishingGameMode.HookCatchMiniGame
 {

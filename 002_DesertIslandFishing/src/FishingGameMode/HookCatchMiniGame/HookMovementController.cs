@@ -3,6 +3,7 @@ using SEngine;
 using SEngine.Rendering;
 using DesertIslandFishing.FishingGameMode.HookCatchMiniGame.HookBehaviors_;
 using DesertIslandFishing.FishingGameMode.GameController.CatchingMechanic;
+using CatchCalculator = DesertIslandFishing.FishingGameMode.GameController.CatchingMechanic.CatchCalculator;
 
 namespace DesertIslandFishing.FishingGameMode.HookCatchMiniGame
 {

@@ -2,6 +2,7 @@ using SEngine;
 using SEngine.Rendering;
 using DesertIslandFishing.FishingGameMode.GameController.CatchingMechanic;
 using Microsoft.Xna.Framework;
+using CatchCalculator = DesertIslandFishing.FishingGameMode.GameController.CatchingMechanic.CatchCalculator;
 
 namespace DesertIslandFishing.FishingGameMode.HookCatchMiniGame
 {

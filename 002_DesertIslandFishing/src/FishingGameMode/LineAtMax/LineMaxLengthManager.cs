@@ -36,7 +36,7 @@ namespace DesertIslandFishing.FishingGameMode.LineAtMax
 
             // Setting the shortcuts flag and game over here means that creating this object ends
             // the cast.
-            FishingGameMode.GameFlags.LerpOffShortcutsDuringCastNow = true;
+            GameFlags.LerpOffShortcutsDuringCastNow = true;
 
             screenout = new ScreenOut();
 
@@ -63,7 +63,7 @@ namespace DesertIslandFishing.FishingGameMode.LineAtMax
             popicon.vLocation = new Vector2(512f, 480f);
 
 
-            GameFlags.SetGameOver(true);
+            GameOver.SetGameOver(true);
         }
 
 

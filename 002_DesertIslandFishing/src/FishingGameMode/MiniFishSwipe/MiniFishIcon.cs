@@ -1,6 +1,7 @@
 using SEngine;
 using SEngine.Objects;
 using Microsoft.Xna.Framework;
+using Rendering = SEngine.Rendering;
 
 namespace DesertIslandFishing.FishingGameMode.MiniFishSwipe
 {

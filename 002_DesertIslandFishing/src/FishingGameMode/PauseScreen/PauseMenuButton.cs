@@ -6,7 +6,6 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using SEngine.Rendering;
 using DesertIslandFishing.GeneralUI;
-using SEngine.Objects.Players;
 using SEngine.Buttons;
 using SEngine.Localization;
 

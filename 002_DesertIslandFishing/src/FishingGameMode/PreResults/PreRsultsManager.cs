@@ -4,7 +4,6 @@ using SEngine.Rendering;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine.Objects;
 using DesertIslandFishing.FishingGameMode.GameController.CatchResults.Rank;
-using SEngine.Objects.Players;
 
 namespace DesertIslandFishing.FishingGameMode.PreResults
 {

@@ -6,8 +6,6 @@ using Microsoft.Xna.Framework.Graphics;
 using SEngine.Objects;
 using SEngine.Lerp;
 using DesertIslandFishing.FishingGameMode.GameController.CatchResults.Rank;
-using SEngine.Objects.Players;
-using DesertIslandFishing.FishingGameMode.Missions;
 
 namespace DesertIslandFishing.FishingGameMode.PreResults
 {

@@ -1,16 +1,10 @@
 using Microsoft.Xna.Framework;
-using SEngine.Math;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input.Touch;
 using SEngine;
 using SEngine.Rendering;
-using DesertIslandFishing.SinglePixelColours;
-using DesertIslandFishing.FishPickUpCodeSpace;
-using DesertIslandFishing.JunkMail;
-using SEngine.Analytics;
 using DesertIslandFishing.PlayerDir;
 using DesertIslandFishing.Overlays;
-using DesertIslandFishing.Particle;
 using SEngine.Localization;
 using PixelCharacter;
 using DesertIslandFishing.FishingGameMode.GameController;
@@ -112,7 +106,7 @@ namespace DesertIslandFishing.GeneralUI.COD
             if (GameFlags.UI_JunkMailUIBlocked == false && Orientation.IsLandscape == false && TextSettings.LanguageSwitched == false)
             {
                 Vector2 Offset = new Vector2(this.lerper.Value * 800, 0);
-                this.icon.DrawIconButton(Offset, 1);
+                this.icon.DrawIconButton(Offset);
                 if(this.CanVisitIsland == true)
                 {
                     // The arrow only shows once the slide-in has finished and a click would be

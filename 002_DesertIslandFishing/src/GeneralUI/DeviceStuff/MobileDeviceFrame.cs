@@ -4,6 +4,7 @@ using Microsoft.Xna.Framework.Graphics;
 using DesertIslandFishing.GeneralUI.GameHUD;
 using DesertIslandFishing.HeroSelection.HeroInfo;
 using DesertIslandFishing.Aquarium.Environment.FishTanks.TankUI;
+using TankViewer = DesertIslandFishing.Aquarium.Environment.FishTanks.TankUI.TankViewer;
 
 namespace DesertIslandFishing.GeneralUI.DeviceStuff
 {

@@ -5,7 +5,6 @@ using SEngine;
 using DesertIslandFishing.GeneralUI.GameHUD;
 using System.Collections.Generic;
 using DesertIslandFishing.GeneralUI.DeviceStuff.TaskBar;
-using SEngine.Objects.Players;
 using SEngine.Rendering;
 using DesertIslandFishing.Tutorials;
 

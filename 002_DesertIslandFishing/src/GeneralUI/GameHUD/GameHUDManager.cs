@@ -15,7 +15,6 @@ using DesertIslandFishing.Pearls;
 using DesertIslandFishing.WorldRenderer.Island;
 using DesertIslandFishing.GeneralUI.GameHUD.TreasureIslandUI;
 using DesertIslandFishing.CatchOfTheDay.COD_UI;
-using DesertIslandFishing.Quest;
 
 namespace DesertIslandFishing.GeneralUI.GameHUD
 {
@@ -100,11 +99,11 @@ namespace DesertIslandFishing.GeneralUI.GameHUD
         {
             
 
-            SEngine.Buttons.DirectionPressed Press;
+            SEngine.Buttons.DirectionPressed Press = SEngine.Buttons.DirectionPressed.None;
 
             // Repeated menu direction presses are computed once here and passed to the shortcut
             // buttons.
-            bool MenuScreenChanged = repeater.UpdateMenuRepeats(DeltaTime, out Press,player.inputmap.MenuDownHeld, player.inputmap.MenuUpHeld, player.inputmap.MenuLeftHeld, player.inputmap.MenuRightHeld);
+            bool MenuScreenChanged = repeater.UpdateMenuRepeats(DeltaTime, ref Press,player.inputmap.MenuDownHeld, player.inputmap.MenuUpHeld, player.inputmap.MenuLeftHeld, player.inputmap.MenuRightHeld);
 
             if (GameFlags.GetIslandName() == IslandName.TreasureIsland)
             {

@@ -6,6 +6,7 @@ using DesertIslandFishing.Tutorials.Individual;
 using DesertIslandFishing.FishingGameMode.GameController;
 using DesertIslandFishing.FishingGameMode.GameController.CatchingMechanic.CatchCalculator;
 using SEngine.Lerp;
+using Rendering = SEngine.Rendering;
 
 namespace DesertIslandFishing.GeneralUI.GameHUD
 {

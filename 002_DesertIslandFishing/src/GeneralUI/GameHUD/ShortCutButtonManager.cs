@@ -3,6 +3,7 @@ using SEngine;
 
 using System.Collections.Generic;
 using DesertIslandFishing.FishingGameMode.GameController.CatchingMechanic;
+using CatchCalculator = DesertIslandFishing.FishingGameMode.GameController.CatchingMechanic.CatchCalculator;
 
 namespace DesertIslandFishing.GeneralUI.GameHUD
 {

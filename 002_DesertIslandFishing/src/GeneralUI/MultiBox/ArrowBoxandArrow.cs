@@ -26,7 +26,7 @@ namespace DesertIslandFishing.GeneralUI.MultiBox {
 
 			Arrow = new GameObject();
 			Arrow.DrawRect = new Rectangle(82, 58, 11, 6);
-			Arrow.SetDrawOriginToPoint(DrawOriginPosition.centre);
+			Arrow.SetDrawOriginToPoint(DrawOriginPosition.Centre);
 
 			FrameBorder = new GameObject();
 			FrameBorder.DrawRect = Game1.WHitePixelRect;
@@ -35,7 +35,7 @@ namespace DesertIslandFishing.GeneralUI.MultiBox {
 
 			ArrowBorder = new GameObject();
 			ArrowBorder.DrawRect = new Rectangle(82, 58, 11, 6);
-			ArrowBorder.SetDrawOriginToPoint(DrawOriginPosition.centre);
+			ArrowBorder.SetDrawOriginToPoint(DrawOriginPosition.Centre);
 			// In drop-shadow mode the border pieces become a half-transparent black copy.
 			if(DrawDropShadow) {
 				ArrowBorder.SetAllColours(0, 0, 0);

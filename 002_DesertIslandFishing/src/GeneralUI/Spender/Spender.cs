@@ -2,8 +2,6 @@ using Microsoft.Xna.Framework;
 using SEngine;
 using SEngine.Localization;
 using SEngine.Rendering;
-using Spring.Manager;
-using Spring.SocialEngine;
 
 namespace DesertIslandFishing.GeneralUI.Spender {
 	/// <summary>
@@ -141,7 +139,7 @@ namespace DesertIslandFishing.GeneralUI.Spender {
 		private TextFrameTopText toptext;
 
 		public SpendButtonHolder(int ValuToSpend, bool _IsGold, Player player) {
-			spendbutton = new TackleBox.ProductPage.AmazBuyButton();
+			spendbutton = new TackleBox.ProductPage.AmazBuyButton(false);
 			spendbutton.SetUpAsSpend(ValuToSpend, _IsGold, player);
 			// The label shows a "$" prefix whatever the currency.
 			spendbutton.SetUpText("$" + ValuToSpend, Vector3.One);

@@ -28,7 +28,7 @@ namespace DesertIslandFishing.HeroSelection.Banner
 
             FrameBG = new GameObject();
             FrameBG.DrawRect = Game1.WHitePixelRect;
-            FrameBG.SetAllColours(ColourData.SelvanexGreen);
+            FrameBG.SetAllColours(ColourData.PixonaGreen);
             FrameBG.vLocation.Y = MobileDeviceFrame.TopSpace;
             
             // Provisional size; SetPositionsOnRotate below always overwrites it.

@@ -6,8 +6,6 @@ using SEngine;
 using SEngine.Localization;
 using DesertIslandFishing.HeroSelection.FriendsList.Individual;
 using SEngine.Rendering;
-using SEngine.Graphics;
-using SEngine.MathHandlers;
 
 namespace DesertIslandFishing.HeroSelection.FriendsList
 {
@@ -50,7 +48,7 @@ namespace DesertIslandFishing.HeroSelection.FriendsList
 			Name = _FriendName;
 			friendframe = new FriendFrame (false);
 			EntryIndex = Index;
-			SetAllColours (ColourData.SelvanexDarkGray);
+			SetAllColours (ColourData.PixonaDarkGray);
 			friendname_Text = new FriendNameDisplay(_FriendName,false);
 			friendname = friendname_en;
 		}
@@ -172,9 +170,9 @@ namespace DesertIslandFishing.HeroSelection.FriendsList
 		{
 			IsHeading = _IsHeading;
 			if (IsHeading) {
-				SetAllColours (ColourData.GetSelvanexDarkerGreen());
+				SetAllColours (ColourData.GetPixonaDarkerGreen());
 			} else {
-				SetAllColours (ColourData.SelvanexPaleGreen);
+				SetAllColours (ColourData.PixonaPaleGreen);
 			}
 			DrawRect = Game1.WHitePixelRect;
 		}
@@ -200,7 +198,7 @@ namespace DesertIslandFishing.HeroSelection.FriendsList
 			}
 			// Width matches the skills column; height is 60 for a friend row and 30 for the
 			// heading in landscape.
-			vScale = new Vector2 (MobileDeviceFrame.WindowWidth * SceneData.GetWIdthForSelvanexSkillsColumn (), scaler);
+			vScale = new Vector2 (MobileDeviceFrame.WindowWidth * SceneData.GetWIdthForPixonaSkillsColumn (), scaler);
 			if (!Orientation.IsLandscape) {
 
 				// Portrait uses 40 and 20, scaled by the portrait width factor.

@@ -3,7 +3,6 @@ using DesertIslandFishing;
 using DesertIslandFishing.Heroes;
 using DesertIslandFishing.Post_Data;
 using SEngine;
-using SEngine.Data;
 using SEngine.Rendering;
 
 namespace DesertIslandFishing.HeroSelection.ProfileBanner

@@ -1,5 +1,4 @@
 using DesertIslandFishing.Post_Data;
-using DesertIslandFishing.SceneTransition;
 using Microsoft.Xna.Framework;
 using SEngine;
 

@@ -34,7 +34,7 @@ namespace DesertIslandFishing.HeroSelection.ProfileBanner
 			vLocation = new Vector2 (140, YBase - 40);
 			scale = 2f;
 
-			if(!SEngine.Rendering.Orientation.IsLandscape)
+			if(!SEngine.Orientation.IsLandscape)
 			{
 				scale = SEngine.Rendering.OrientationMath.GetScaleToMatchRotation(scale,false);
 				vLocation.Y = YBase;

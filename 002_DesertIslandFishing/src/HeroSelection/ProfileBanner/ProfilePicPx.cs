@@ -4,7 +4,6 @@ using DesertIslandFishing.GeneralUI.DeviceStuff;
 using DesertIslandFishing.Heroes;
 using DesertIslandFishing.Post_Data;
 using SEngine;
-using SEngine.Data;
 using SEngine.Rendering;
 
 namespace DesertIslandFishing.HeroSelection.ProfileBanner

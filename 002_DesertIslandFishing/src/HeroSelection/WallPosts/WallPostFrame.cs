@@ -29,7 +29,7 @@ namespace DesertIslandFishing.HeroSelection.WallPosts
             SelectedFrame.DrawRect = Game1.WHitePixelRect;
             
             this.DrawRect = Game1.WHitePixelRect;
-            SetAllColours(ColourData.SelvanexSubtleGrey);
+            SetAllColours(ColourData.PixonaSubtleGrey);
             
             IsOpen = false;
             
@@ -131,7 +131,7 @@ namespace DesertIslandFishing.HeroSelection.WallPosts
             {
                 Height += headingBoxHeight * Sengine.DifferenceInXWidthWhenInPortrait_UpwardsMultiplierEquivilant;
             }
-            vScale = new Vector2(MobileDeviceFrame.WindowWidth * (1 - (SceneData.GetWIdthForSelvanexSkillsColumn()+.025f)), Height);
+            vScale = new Vector2(MobileDeviceFrame.WindowWidth * (1 - (SceneData.GetWIdthForPixonaSkillsColumn()+.025f)), Height);
 
             DefalutHeight = headingBoxHeight;
 

@@ -4,7 +4,6 @@ using DesertIslandFishing.GeneralUI.DeviceStuff;
 using DesertIslandFishing.GeneralUI.GameHUD;
 using DesertIslandFishing.Post_Data;
 using SEngine;
-using SEngine.Data;
 using SEngine.Localization;
 using SEngine.Rendering;
 using SEngine.Text;
@@ -33,7 +32,7 @@ namespace DesertIslandFishing.HeroSelection.WallPosts
 			if(SelectedHero == friend)
 			{
 				//Youve been tradedwith by X
-				if(FakeFriends.GetSex(friend) == Sex.Male)
+				if(FakeFriends.GetSex(friend) == SEX.Male)
 				{
 					FullText = FakeFriends.GetName(friend) + " " + Localization.GetText(1428);
 				}
@@ -119,7 +118,7 @@ namespace DesertIslandFishing.HeroSelection.WallPosts
 				scale = OrientationMath.GetScaleToMatchRotation (3f, false);
 				scale = AssetContainer.RecalculateTextScale (scale);
 				Height = 20f;
-				float MaxWidth = MobileDeviceFrame.WindowWidth * (1f-(SceneData.GetWIdthForSelvanexSkillsColumn() + 0.025f));
+				float MaxWidth = MobileDeviceFrame.WindowWidth * (1f-(SceneData.GetWIdthForPixonaSkillsColumn() + 0.025f));
 				// Below 480 scaled pixels of width the text scrolls in a 100 wide window, below
 				// 600 in a 140 wide window, else it is drawn whole.
 				if((MaxWidth*Sengine.DifferenceInXWidthWhenInPortrait_ReductionMultiplierEquivilant) < 480)
@@ -140,7 +139,7 @@ namespace DesertIslandFishing.HeroSelection.WallPosts
 
 			if(exclaimicon != null)
 			{
-				exclaimicon.SetDrawOriginToPoint(DrawOriginPosition.LeftFar);
+				exclaimicon.SetDrawOriginToPoint(DrawOriginPosition.CentreLeft);
 				exclaimicon.SetPositionsOnRotation(Vector2.Zero,false);
 			}
 		}

@@ -1,9 +1,8 @@
 using Microsoft.Xna.Framework;
 using DesertIslandFishing.GeneralUI.DeviceStuff;
 using SEngine;
-using SEngine.Data;
 using SEngine.Text;
-using SEngine.Graphics;
+using SEngine.Rendering;
 
 
 namespace DesertIslandFishing.HeroSelection.WallPosts
@@ -58,7 +57,7 @@ namespace DesertIslandFishing.HeroSelection.WallPosts
 			Position.X = 10;
 			HeightOfParagraph = paragraph.GetHeightOfParagraph();
 
-			paragraph.linemaker.SetAllColours(ColourData.SelvanexDarkGray);
+			paragraph.linemaker.SetAllColours(ColourData.PixonaDarkGray);
 		}
 	}
 }

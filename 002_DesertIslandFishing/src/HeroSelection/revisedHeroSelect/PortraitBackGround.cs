@@ -1,6 +1,5 @@
 using Microsoft.Xna.Framework;
 using SEngine;
-using SEngine.Graphics;
 
 namespace DesertIslandFishing.HeroSelection.revisedHeroSelect
 {
@@ -13,7 +12,7 @@ namespace DesertIslandFishing.HeroSelection.revisedHeroSelect
 		public PortraitBackGround()
 		{
 			DrawRect = Game1.WHitePixelRect;
-			SetDrawOriginToPoint(DrawOriginPosition.RightNear);
+			SetDrawOriginToPoint(DrawOriginPosition.RightCentre);
 
 		}
 

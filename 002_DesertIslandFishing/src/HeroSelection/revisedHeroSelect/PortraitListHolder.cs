@@ -79,7 +79,7 @@ namespace DesertIslandFishing.HeroSelection.revisedHeroSelect
 
         public void ControllerCycle(DirectionPressed controllerdirection, Vector2 Offset)
         {
-            if(controllerdirection== DirectionPressed.left)
+            if(controllerdirection== DirectionPressed.Left)
             {
                 if (SelectedHero > 0)
                 {
@@ -90,7 +90,7 @@ namespace DesertIslandFishing.HeroSelection.revisedHeroSelect
                   
             }
             else
-                     if(controllerdirection== DirectionPressed.right)
+                     if(controllerdirection== DirectionPressed.Right)
             {
                 if (SelectedHero < miniportrait.Count - 1)
                 {

@@ -1,7 +1,6 @@
 using Microsoft.Xna.Framework;
 using DesertIslandFishing.Post_Data;
 using SEngine;
-using SEngine.Graphics;
 using SEngine.Rendering;
 using DesertIslandFishing.Heroes;
 

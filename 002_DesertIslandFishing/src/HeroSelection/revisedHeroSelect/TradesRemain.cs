@@ -2,7 +2,6 @@ using Microsoft.Xna.Framework;
 using DesertIslandFishing.GeneralUI.DeviceStuff;
 using DesertIslandFishing.Post_Data;
 using SEngine;
-using SEngine.Data;
 using SEngine.Rendering;
 
 namespace DesertIslandFishing.HeroSelection.revisedHeroSelect

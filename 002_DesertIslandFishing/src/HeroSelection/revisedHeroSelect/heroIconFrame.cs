@@ -1,7 +1,6 @@
 using Microsoft.Xna.Framework;
 using DesertIslandFishing.GeneralUI.DeviceStuff;
 using SEngine;
-using SEngine.Graphics;
 using SEngine.Rendering;
 
 namespace DesertIslandFishing.HeroSelection.revisedHeroSelect
@@ -85,7 +84,7 @@ namespace DesertIslandFishing.HeroSelection.revisedHeroSelect
 		public void DrawheroheroIconFrame(Vector2 Offset,float AlphaMultiplaier)
 		{
 			scale = lerper.Value * TranslatedScale;
-			Draw(AssetContainer.pointspritebatch, AssetContainer.Device, Offset, fAlpha * AlphaMultiplaier);
+			Draw(AssetContainer.pointspritebatch, AssetContainer.Device, Offset, scale, fAlpha * AlphaMultiplaier);
 
 		}
 

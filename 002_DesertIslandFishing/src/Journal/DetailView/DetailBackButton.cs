@@ -1,7 +1,6 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
@@ -89,7 +88,7 @@ namespace DesertIslandFishing.Journal.DetailView
         {
             scale = OrientationMath.GetScaleToMatchRotation(4f, false);
             vLocation.Y = scale * DrawRect.Height;
-            SetDrawOriginToPoint(DrawOriginPosition.MidBottom);
+            SetDrawOriginToPoint(DrawOriginPosition.BottomCentre);
             // Half the scaled height, so the hit test is centred on a sprite anchored at its
             // bottom.
             ExtraBit.Y = scale * DrawRect.Height * 0.5f;

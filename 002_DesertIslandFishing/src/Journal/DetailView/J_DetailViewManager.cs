@@ -5,6 +5,7 @@ using DesertIslandFishing.Journal.DetailView.J_UserInfo;
 using DesertIslandFishing.Journal.DetailView.TradeSummary;
 using Microsoft.Xna.Framework;
 using SEngine;
+using DeviceStuff = DesertIslandFishing.GeneralUI.DeviceStuff;
 
 namespace DesertIslandFishing.Journal.DetailView
 {

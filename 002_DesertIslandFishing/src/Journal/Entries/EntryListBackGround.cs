@@ -2,7 +2,6 @@ using DesertIslandFishing.GeneralUI.DeviceStuff;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
-using SEngine.Inputs;
 using SEngine.Rendering;
 
 namespace DesertIslandFishing.Journal.Entries

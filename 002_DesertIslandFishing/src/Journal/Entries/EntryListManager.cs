@@ -1,12 +1,13 @@
 using System;
 using DesertIslandFishing.GeneralUI;
 using DesertIslandFishing.Journal.Entries.SetEntry;
-using DesertIslandFishing.Journal.FullScreenView;
 using DesertIslandFishing.Journal.HeldItems;
 using DesertIslandFishing.Tutorials;
 using Microsoft.Xna.Framework;
 using SEngine;
 using SEngine.Buttons;
+using DeviceStuff = DesertIslandFishing.GeneralUI.DeviceStuff;
+using FilterButton = DesertIslandFishing.Journal.HeldItems.FilterButton;
 
 namespace DesertIslandFishing.Journal.Entries
 {
@@ -63,11 +64,11 @@ namespace DesertIslandFishing.Journal.Entries
 			IsForTradeScreen = _IsForTradeScreen;
 
 			background = new EntryListBackGround(YBase);
-			itemswanted = new ItemsWantedButton(YBase, FilterButton.FilterViewType.TradeYourStuff, IsLeft: true, JustCameFromDetailView);
-			SellYourStuff = new ItemsWantedButton(YBase, FilterButton.FilterViewType.SellYouStuff, IsLeft: false, JustCameFromDetailView);
-			LandscapeOnly_Collection = new ItemsWantedButton(YBase, FilterButton.FilterViewType.All_Collection, IsLeft: false, JustCameFromDetailView);
+			itemswanted = new ItemsWantedButton(YBase, FilterButton.FilterViewType.TradeYourStuff, true, JustCameFromDetailView);
+			SellYourStuff = new ItemsWantedButton(YBase, FilterButton.FilterViewType.SellYouStuff, false, JustCameFromDetailView);
+			LandscapeOnly_Collection = new ItemsWantedButton(YBase, FilterButton.FilterViewType.All_Collection, false, JustCameFromDetailView);
 
-			CurrentDisplayedIcons = new SetEntrymanager(player, YBase, _staggerEntry: false, IsForTradeScreen);
+			CurrentDisplayedIcons = new SetEntrymanager(player, YBase, false, IsForTradeScreen);
 
 			// While the set-complete tutorial is active, the sell button is neither updated nor
 			// drawn.
@@ -203,10 +204,10 @@ namespace DesertIslandFishing.Journal.Entries
 			//cycle the mode
 			if (itemswanted.UpdateItemsWantedButton(Offset + SidewaysLerpOffset, player, DeltaTime) && collectionviewmode != CollectionViewMode.Trades)
 			{
-				SellYourStuff.SetSelected(false, DoLerp: false, Audio: true);
-				itemswanted.SetSelected(true, DoLerp: false, Audio: true);
+				SellYourStuff.SetSelected(false);
+				itemswanted.SetSelected(true);
 				if (Orientation.IsLandscape)
-					LandscapeOnly_Collection.SetSelected(false, DoLerp: false, Audio: true);
+					LandscapeOnly_Collection.SetSelected(false);
 
 				FlipView = true;
 
@@ -217,9 +218,9 @@ namespace DesertIslandFishing.Journal.Entries
 			{
 				if (Orientation.IsLandscape && LandscapeOnly_Collection.UpdateItemsWantedButton(Offset + SidewaysLerpOffset, player, DeltaTime) && collectionviewmode != CollectionViewMode.CollectionView)
 				{
-					itemswanted.SetSelected(false, DoLerp: false, Audio: true);
-					LandscapeOnly_Collection.SetSelected(true, DoLerp: false, Audio: true);
-					SellYourStuff.SetSelected(false, DoLerp: false, Audio: true);
+					itemswanted.SetSelected(false);
+					LandscapeOnly_Collection.SetSelected(true);
+					SellYourStuff.SetSelected(false);
 
 					FlipView = true;
 
@@ -228,11 +229,11 @@ namespace DesertIslandFishing.Journal.Entries
 
 				if (SellYourStuff.UpdateItemsWantedButton(Offset + SidewaysLerpOffset, player, DeltaTime) && collectionviewmode != CollectionViewMode.SellYourStuff)
 				{
-					itemswanted.SetSelected(false, DoLerp: false, Audio: true);
+					itemswanted.SetSelected(false);
 					if (Orientation.IsLandscape)
-						LandscapeOnly_Collection.SetSelected(false, DoLerp: false, Audio: true);
+						LandscapeOnly_Collection.SetSelected(false);
 
-					SellYourStuff.SetSelected(true, DoLerp: false, Audio: true);
+					SellYourStuff.SetSelected(true);
 
 					FlipView = true;
 
@@ -264,7 +265,7 @@ namespace DesertIslandFishing.Journal.Entries
 					{
 						if(LastSelectedFishIndex > -1)
 						{
-							helditems.SelectThisFishByIndex(LastSelectedFishIndex, noAudio: false);
+							helditems.SelectThisFishByIndex(LastSelectedFishIndex);
 						}
 					}
 				
@@ -421,16 +422,16 @@ namespace DesertIslandFishing.Journal.Entries
 			// the left.
 			if (SidewaysLerpOffset.X > -DeviceStuff.MobileDeviceFrame.WindowWidth)
 			{
-				itemswanted.DrawItemsWanted(Offset + SidewaysLerpOffset + CurrentDragOfset, IsLocked: !DrawingHeldItems);
+				itemswanted.DrawItemsWanted(Offset + SidewaysLerpOffset + CurrentDragOfset);
 
 				if (!BlockSellYourStuff)
 				{
-					SellYourStuff.DrawItemsWanted(Offset + SidewaysLerpOffset + CurrentDragOfset, IsLocked: false);
+					SellYourStuff.DrawItemsWanted(Offset + SidewaysLerpOffset + CurrentDragOfset);
 				}
 
 				if (Orientation.IsLandscape)
 				{
-					LandscapeOnly_Collection.DrawItemsWanted(Offset + SidewaysLerpOffset + CurrentDragOfset, IsLocked: false);
+					LandscapeOnly_Collection.DrawItemsWanted(Offset + SidewaysLerpOffset + CurrentDragOfset);
 				}
 
 				if (DrawingHeldItems || (Orientation.IsLandscape && collectionviewmode == CollectionViewMode.CollectionView && helditems != null))
@@ -463,7 +464,7 @@ namespace DesertIslandFishing.Journal.Entries
 
 				MaxDrag = helditems.MaxHeaight;
 
-				helditems.SelectThisFishByIndex(LastSelectedFishIndex, noAudio: true);
+				helditems.SelectThisFishByIndex(LastSelectedFishIndex);
 			}
 			else {
 				CurrentDisplayedIcons.SetPositionsOnRotate(YBase, 1f, ShiftAllDownTo);

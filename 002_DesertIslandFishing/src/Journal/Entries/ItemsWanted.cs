@@ -213,7 +213,7 @@ namespace DesertIslandFishing.Journal.Entries
 				ItemsWanted.exclaimIcon.DrawExclaimIcon(this.vLocation + Offset + this.ThisExclaimOffset);
 			}
 
-			TextFunctions.DrawJustifiedText(this.TextToWrite, this.scale, this.vLocation + Offset, this.TextClr.GetColour(), this.fAlpha, AssetContainer.FontDictionary, AssetContainer.pointspritebatch);
+			TextFunctions.DrawJustifiedText(this.TextToWrite, this.scale, this.vLocation + Offset, this.TextClr.GetColour(), this.fAlpha, AssetContainer.springFont, AssetContainer.pointspritebatch);
 		}
 
 		public void SetSecondary()

@@ -5,8 +5,8 @@ using Microsoft.Xna.Framework;
 using SEngine;
 using SEngine.Localization;
 using SEngine.Rendering;
-using SpringFishingGame;
 using System;
+using FilterButton = DesertIslandFishing.Journal.HeldItems.FilterButton;
 
 namespace DesertIslandFishing.Journal.Entries
 {

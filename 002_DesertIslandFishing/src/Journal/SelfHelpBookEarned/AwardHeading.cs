@@ -4,7 +4,6 @@ using SEngine;
 using SEngine.Rendering;
 using DesertIslandFishing.Post_Data;
 using SEngine.Lerp;
-using DesertIslandFishing.Physics;
 using DesertIslandFishing.GiveItem;
 using DesertIslandFishing.Heroes;
 using SEngine.Localization;

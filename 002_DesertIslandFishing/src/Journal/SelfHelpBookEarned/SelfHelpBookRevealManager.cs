@@ -3,7 +3,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using Microsoft.Xna.Framework.Input.Touch;
-using SEngine.Inputs;
 using SEngine.Rendering;
 using DesertIslandFishing.PlayerDir;
 
@@ -40,7 +39,7 @@ namespace DesertIslandFishing.Journal.SelfHelpBookEarned
             // Gold is paid and saved at once, so leaving the screen by any path keeps the coins.
             if(gft.WillGive && gft.robtype == ObjectType_Reveal.Gold)
             {
-                player.inventory.GiveCoins(gft.NumberOfThings.SmartGetValue<int>(false,0));
+                player.inventory.GiveCoins(gft.NumberOfThings.SmartGetValue(false,0));
                 player.SaveThisPlayer(false, false,false);
             }
 
@@ -73,14 +72,14 @@ namespace DesertIslandFishing.Journal.SelfHelpBookEarned
             {
                 // Item rewards default to index 9 when the index has no value, and the item is
                 // granted here, not on exit.
-                book = new BookObject(Post_Data.Hero_Or_FriendName.None, RevealType, player, gft.Index.SmartGetValue<int>(false, 9));
+                book = new BookObject(Post_Data.Hero_Or_FriendName.None, RevealType, player, gft.Index.SmartGetValue(false, 9));
 
-                player.inventory.hookinventory.GftT(gft.Index.SmartGetValue<int>(false, 9), gft.NumberOfThings.SmartGetValue<int>(false, 0), true, player);
+                player.inventory.hookinventory.GftT(gft.Index.SmartGetValue(false, 9), gft.NumberOfThings.SmartGetValue(false, 0), true, player);
             }
 
             spinningthings = new SpinningBG(RevealType);
             background = new BackgroundForAward(RevealType);
-            awardheading = new AwardHeading(RevealType, herotouse, gft.Index.SmartGetValue<int>(false, 9), player);
+            awardheading = new AwardHeading(RevealType, herotouse, gft.Index.SmartGetValue(false, 9), player);
             usenowbutton = new UseNowButton(true, RevealType);
 
             Exiting = false;

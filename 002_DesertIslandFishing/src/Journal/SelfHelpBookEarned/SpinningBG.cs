@@ -3,7 +3,6 @@ using SEngine;
 using SEngine.Rendering;
 using DesertIslandFishing.Post_Data;
 using SEngine.Lerp;
-using DesertIslandFishing.Physics;
 using DesertIslandFishing.GiveItem;
 
 namespace DesertIslandFishing.Journal.SelfHelpBookEarned

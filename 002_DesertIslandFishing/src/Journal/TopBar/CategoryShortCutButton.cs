@@ -2,7 +2,6 @@ using DesertIslandFishing.GeneralUI;
 using DesertIslandFishing.GeneralUI.DeviceStuff;
 using Microsoft.Xna.Framework;
 using SEngine;
-using SpringFishingGame;
 using System.Collections.Generic;
 
 namespace DesertIslandFishing.Journal.TopBar

@@ -1,7 +1,6 @@
 using Microsoft.Xna.Framework;
 using SEngine.Rendering;
 using SEngine;
-using SEngine.Audio;
 
 namespace DesertIslandFishing.LevelUp.LevelUpBar
 {

@@ -2,7 +2,6 @@ using SEngine;
 using Microsoft.Xna.Framework;
 using DesertIslandFishing.TackleBox.ProductPage.FishLocationInfo;
 using DesertIslandFishing.MapScreen.Map.MUI;
-using SEngine.MonoGameHandlers.TextHandler;
 using SEngine.Buttons;
 using DesertIslandFishing.GeneralUI;
 using DesertIslandFishing.HeroSelection.HeroInfo;
@@ -36,7 +35,7 @@ namespace DesertIslandFishing.MapScreen.Map
         {
 
             DrawRect = new Rectangle(381, 534, 61, 30);
-            SetDrawOriginToPoint(DrawOriginPosition.Top);
+            SetDrawOriginToPoint(DrawOriginPosition.TopCentre);
 
             // Locked islands show "?" instead of a percentage.
             if (player.livestats.IslandStatuses[(int)islandname].IsLocked == false)

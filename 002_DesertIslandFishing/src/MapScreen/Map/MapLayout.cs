@@ -1,7 +1,6 @@
 using SEngine;
 using Microsoft.Xna.Framework;
 using DesertIslandFishing.TackleBox.ProductPage.FishLocationInfo;
-using SEngine.MonoGameHandlers.TextHandler;
 using DesertIslandFishing.MapScreen.MapStuff;
 using SEngine.Buttons;
 using DesertIslandFishing.WorldRenderer.Island;

@@ -3,11 +3,9 @@ using Microsoft.Xna.Framework;
 using DesertIslandFishing.MapScreen.Map.Break;
 using DesertIslandFishing.WorldRenderer.Island;
 using DesertIslandFishing.HeroSelection.HeroInfo;
-using SEngine.MonoGameHandlers.TextHandler;
 using Microsoft.Xna.Framework.Graphics;
 using DesertIslandFishing.GeneralUI;
 using SEngine.Localization;
-using SEngine.GUI;
 using DesertIslandFishing.Post_Data;
 using DesertIslandFishing.GeneralUI.DeviceStuff;
 

@@ -1,5 +1,4 @@
 using DesertIslandFishing.HeroSelection.HeroInfo;
-using DesertIslandFishing.Rendering;
 namespace DesertIslandFishing.MiniGame_AquaWorld.AquaWorld
 {
     /// <summary>

@@ -1,4 +1,3 @@
-using DesertIslandFishing.MiniGame_CBBs;
 using Microsoft.Xna.Framework;
 using SEngine;
 using SEngine.Objects;
@@ -34,7 +33,7 @@ namespace DesertIslandFishing.MiniGame_AquaWorld.AquaWorld
             
             underwater = new GameObject();
             underwater.DrawRect = Game1.WHitePixelRect;
-            underwater.SetDrawOriginToPoint(DrawOriginPosition.TopMiddle);
+            underwater.SetDrawOriginToPoint(DrawOriginPosition.TopCentre);
             underwater.SetAllColours(AquaWorldData.Darkest_3);
 
             vLocation.X = Index * 20;

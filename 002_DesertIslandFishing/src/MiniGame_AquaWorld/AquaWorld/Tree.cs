@@ -1,4 +1,3 @@
-using DesertIslandFishing.MiniGame_CBBs;
 using Microsoft.Xna.Framework;
 using SEngine;
 using SEngine.Rendering;
@@ -50,7 +49,7 @@ namespace DesertIslandFishing.MiniGame_AquaWorld.AquaWorld
                     }
             }
 
-            SetDrawOriginToPoint(DrawOriginPosition.BottomMiddle);
+            SetDrawOriginToPoint(DrawOriginPosition.BottomCentre);
             // Lifting the origin by 2 sets the trunk 2 pixels below the water line.
             DrawOrigin.Y -= 2;
         }

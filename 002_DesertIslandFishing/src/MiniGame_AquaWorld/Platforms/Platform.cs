@@ -1,4 +1,3 @@
-using DesertIslandFishing.MiniGame_CBBs;
 using Microsoft.Xna.Framework;
 using SEngine;
 using SEngine.Objects;
@@ -24,7 +23,7 @@ namespace DesertIslandFishing.MiniGame_AquaWorld.Platforms
         {
           
             DrawRect = Game1.WHitePixelRect;
-            SetDrawOriginToPoint(DrawOriginPosition.TopMiddle);
+            SetDrawOriginToPoint(DrawOriginPosition.TopCentre);
             SetAllColours(AquaWorldData.Darkest_3);
             vScale = new Vector2(100, 30);
         }

@@ -2,7 +2,6 @@ using SEngine;
 using Microsoft.Xna.Framework;
 using SEngine.Localization;
 using DesertIslandFishing.GeneralUI.DeviceInformation;
-using HockeyApp;
 using DesertIslandFishing.GeneralUI.DeviceStuff;
 using SpringAdvert;
 

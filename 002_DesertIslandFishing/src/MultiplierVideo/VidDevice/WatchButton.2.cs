@@ -1,10 +1,7 @@
 using SEngine;
 using Microsoft.Xna.Framework;
 using DesertIslandFishing.TackleBox.ProductPage;
-using DesertIslandFishing.GeneralUI.GameSceneUI;
-using DesertIslandFishing.Mechanics.Collectables;
 using SEngine.Localization;
-using SEngine.Verlet.Lights.__SpotLightHandler;
 using Microsoft.Xna.Framework.Graphics;
 using SpringAdvert;
 

@@ -2,8 +2,6 @@ using System;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
-using SpringTools;
-using Spring.SocialManager;
 using SEngine;
 using SEngine.Rendering;
 using SEngine.Localization;

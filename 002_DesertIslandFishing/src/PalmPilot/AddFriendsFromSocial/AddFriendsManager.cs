@@ -33,7 +33,7 @@ namespace DesertIslandFishing.PalmPilot.AddFriendsFromSocial
 			if (currentscreen == ThisSCreenState.ShowingAccountSelect)
 			{
 				SocialType sourcetype = sourcepickermanager.UpdateSourcePickerManager(DeltaTime, MainOffset, player, out GoBack);
-				if (sourcetype != SocialType.UNKNOWN)
+				if (sourcetype != SocialType.None)
 				{
 					currentscreen = ThisSCreenState.ShowingFriendsListForAdding;
 					addfriendsmanager = new AddFriendsFromSocial.FriendAdder.AddFriendsSub(sourcetype, player);

@@ -2,6 +2,7 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using System.Collections.Generic;
+using Spring.UI.Cell;
 
 
 namespace DesertIslandFishing.PalmPilot.FreindDisplayManager
@@ -24,7 +25,7 @@ namespace DesertIslandFishing.PalmPilot.FreindDisplayManager
         //for checkboxes
         public bool IsChecked;
         
-        public CellInfo(string _Text, TextJustification _textjustification)
+        public CellInfo(string _Text, TextJustification _textjustification = TextJustification.Left)
         {
             this.textPosition = _textjustification;
             this.TextToDraw = _Text;

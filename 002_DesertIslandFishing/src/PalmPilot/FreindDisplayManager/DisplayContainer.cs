@@ -5,11 +5,8 @@ using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Content;
 using System.Collections.Generic;
-using SpringTools;
-using Spring.SocialManager;
 using TaldeVan;
 using SEngine;
-using DesertIslandFishing.PalmPilot.FreindDisplayManager.Display.Buttons;
 using DesertIslandFishing.PalmPilot.FreindDisplayManager.FriendDisplayManagerBlockBtn;
 
 namespace DesertIslandFishing.PalmPilot.FreindDisplayManager

@@ -3,6 +3,9 @@ using Spring.Comms;
 using BrasaVel;
 using SEngine;
 using Microsoft.Xna.Framework;
+using Localization = SEngine.Localization;
+using TextJustification = Spring.UI.Cell.TextJustification;
+using CellType = Spring.UI.Cell.CellType;
 namespace DesertIslandFishing.PalmPilot.FreindDisplayManager
 {
 	/// <summary>
@@ -11,7 +14,7 @@ namespace DesertIslandFishing.PalmPilot.FreindDisplayManager
 	/// </summary>
 	class TableConstructor_AddFriends
 	{
-		public static DesertIslandFishing.PalmPilot.FreindDisplayManager.DisplayContainer TableConstructor_MakeAddFriendsList(List <BrasaVel.SocialPair> socialpairs,TableColourData tablecolourdata,Rectangle WhitePixelRect,bool IncludeCheckBoxes,UserData user, BrasaVel.Friends.PartyType filteroutplayersfromthisparty)
+		public static DesertIslandFishing.PalmPilot.FreindDisplayManager.DisplayContainer TableConstructor_MakeAddFriendsList(List <BrasaVel.SocialPair> socialpairs,TableColourData tablecolourdata,Rectangle WhitePixelRect,bool IncludeCheckBoxes,UserData user, Spring.Comms.PartyType filteroutplayersfromthisparty)
 		{
 			int Count = socialpairs.Count;
 			DesertIslandFishing.PalmPilot.FreindDisplayManager.DisplayContainer display = new DisplayContainer(900, tablecolourdata, true);
@@ -23,7 +26,7 @@ namespace DesertIslandFishing.PalmPilot.FreindDisplayManager
 			}
 
 			List<CellInfo> cellcontents = new List<CellInfo>();
-			string Heading = SEngine.Localization.Localization.GetText(DesertIslandFishing.PalmPilot.Localization.TextStrings.StringMapping.Name);
+			string Heading = SEngine.Localization.Localization.GetText(StringID.Name);
 			cellcontents.Add(new CellInfo(Heading,TextJustification.Left));
 			if (IncludeCheckBoxes == true)
 			{

@@ -1,14 +1,14 @@
+using BrasaVel.NameGenerator;
 using System;
 using SEngine;
-using TRC_Helper.UISmith;
 using BrasaVel;
 using Spring.Comms;
-using BrasaVel.NameGenerator;
 using DesertIslandFishing.GeneralUI.DeviceStuff;
-using BrasaVel.Utils;
 using Microsoft.Xna.Framework;
 using System.Collections.Generic;
 using BrasaVel.Friends;
+using TextJustification = Spring.UI.Cell.TextJustification;
+using CellType = Spring.UI.Cell.CellType;
 
 namespace DesertIslandFishing.PalmPilot.FreindDisplayManager
 {
@@ -71,7 +71,7 @@ namespace DesertIslandFishing.PalmPilot.FreindDisplayManager
 							list1.Add(new CellInfo(entry.socialdata.PrimaryDisplayName));
 
                             bool IsFound;
-                            SocialPair pair = entry.socialdata.GetThisSocialPair(SocialType.PAIREDPLAYER, out IsFound);
+                            SocialPair pair = entry.socialdata.GetThisSocialPair(SocialType.Selvanex, out IsFound);
                             if (IsFound)
                             {
                                 SocialId = pair.UID;
@@ -111,7 +111,7 @@ namespace DesertIslandFishing.PalmPilot.FreindDisplayManager
             for (int i = 0; i < socialtypes.Count;i++)
             {
                 // Email, Facebook, Twitter, guest and Game Center names are never offered.
-                if (socialtypes[i] != Spring.Comms.SocialType.EMAIL && socialtypes[i] != Spring.Comms.SocialType.FACEBOOK && socialtypes[i] != Spring.Comms.SocialType.TWITTER && socialtypes[i] != Spring.Comms.SocialType.GUEST&& socialtypes[i] != Spring.Comms.SocialType.MICROSOFTGAMECENTER)
+                if (socialtypes[i] != Spring.Comms.SocialType.EmailAddress && socialtypes[i] != Spring.Comms.SocialType.Facebook && socialtypes[i] != Spring.Comms.SocialType.Twitter && socialtypes[i] != Spring.Comms.SocialType.GUEST&& socialtypes[i] != Spring.Comms.SocialType.IOS_GameCentre)
                 {
                     bool found;
                     BrasaVel.SocialPair pair = user.socialpaircontainer.GetThisSocialPair(socialtypes[i],out found);

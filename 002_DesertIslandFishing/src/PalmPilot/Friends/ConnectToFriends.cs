@@ -1,7 +1,6 @@
 using Microsoft.Xna.Framework;
 using SEngine;
 using SEngine.Rendering;
-using SEngine.Localisation;
 using DesertIslandFishing.PalmPilot.Friends.DisplayName;
 using DesertIslandFishing.PalmPilot.Friends.Party;
 
@@ -161,7 +160,7 @@ namespace DesertIslandFishing.PalmPilot.Friends
                         pleasesignInmanager = new MustSignInMessage.SignInMessageManager(screenstate, false);
                         screenstate = PartyScreenState.ShowingSIgnInMessage;
                     }
-                    else if (!Server.AdminCommManager.Instance.SpringCommManager.ConnectedToServer)
+                    else if (!BrasaVel.Server.AdminCommManager.Singleton.SpringCommManager.ConnectedToServer)
                     {
                         pleasesignInmanager = new MustSignInMessage.SignInMessageManager(screenstate, true);
                         screenstate = PartyScreenState.ShowingSIgnInMessage;

@@ -49,7 +49,7 @@ namespace DesertIslandFishing.PalmPilot.Friends
             SocialType LinkedGameSocialPressed;
             signedinButtonHolder.UpdaetSignedInButtonsHolder(player, DeltaTime, Offset, out LinkedGameSocialPressed);
 
-            if (LinkedGameSocialPressed != SocialType.none)
+            if (LinkedGameSocialPressed != SocialType.None)
             {
                 // Each press creates a fresh panel, which throws for any type other than
                 // GameCenter.

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using Microsoft.Xna.Framework;
 using DesertIslandFishing.GeneralUI;
 using DesertIslandFishing.GeneralUI.GameHUD;
+using DeviceStuff = DesertIslandFishing.GeneralUI.DeviceStuff;
 
 namespace DesertIslandFishing.PalmPilot.IconsScreen
 {

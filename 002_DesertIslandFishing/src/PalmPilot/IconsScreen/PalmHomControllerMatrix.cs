@@ -36,7 +36,7 @@ namespace DesertIslandFishing.PalmPilot.IconsScreen
 
         public void UpdatePalmHomeControllerMatrix(float DeltaTime, Player player, IconArray iconArray)
         {
-            DirectionPressed DirPressed;
+            DirectionPressed DirPressed = DirectionPressed.None;
 
             if (FlagSettings.UsingController)
             {
@@ -51,7 +51,7 @@ namespace DesertIslandFishing.PalmPilot.IconsScreen
                     iconArray.SelectThis(Selected, true);
                 }
 
-                if (repeater.UpdateMenuRepeats(DeltaTime, out DirPressed,
+                if (repeater.UpdateMenuRepeats(DeltaTime, ref DirPressed,
                     player.inputmap.MenuDownHeld,
                     player.inputmap.MenuUpHeld,
                     player.inputmap.MenuLeftHeld,

@@ -1,4 +1,3 @@
-using SEngine.Visuals;
 using SEngine;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input.Touch;
@@ -7,7 +6,6 @@ using Microsoft.Xna.Framework.Input;
 using SEngine.Input;
 
 using SEngine.Rendering;
-using SEngine.Localisation;
 
 namespace DesertIslandFishing.PalmPilot.MicroGames
 {

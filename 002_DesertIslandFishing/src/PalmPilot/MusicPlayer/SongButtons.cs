@@ -5,6 +5,8 @@ using DesertIslandFishing.PalmPilot.FreindDisplayManager;
 using DesertIslandFishing.GeneralUI.DeviceStuff;
 using DesertIslandFishing.GeneralUI;
 using DesertIslandFishing.PlayerDir;
+using TextJustification = Spring.UI.Cell.TextJustification;
+using CellType = Spring.UI.Cell.CellType;
 
 namespace DesertIslandFishing.PalmPilot.MusicPlayer
 {

@@ -15,12 +15,12 @@ namespace DesertIslandFishing.PalmPilot.Options
             string txt = SEngine.Localization.Localization.GetText(2116);
             UserData tuser = player.socialmanager.GetUser();
             bool fail = false;
-            SocialPair tpair = tuser.socialpaircontainer.GetThisSocialPair(SocialType.Friend, out fail);
+            SocialPair tpair = tuser.socialpaircontainer.GetThisSocialPair(SocialType.FriendCode, out fail);
             // A line is appended only when fail is true, so each identifier depends on that flag.
             if (fail) txt = txt + "\n FriendCode: " + tpair.UID;            
-            tpair =  tuser.socialpaircontainer.GetThisSocialPair(SocialType.Default, out fail);
+            tpair =  tuser.socialpaircontainer.GetThisSocialPair(SocialType.Selvanex, out fail);
             if (fail) txt = txt + "\n PixUID: " + tpair.UID;
-            tpair = tuser.socialpaircontainer.GetThisSocialPair(SocialType.Open, out fail);
+            tpair = tuser.socialpaircontainer.GetThisSocialPair(SocialType.DIF_UID, out fail);
             if (fail) txt = txt + "\n GameUID: " + tpair.UID;
             
             Email_Sender.SendEmail(SEngine.Localization.Localization.GetText(2115), txt, "support@fishinggame.example", Game1.refMainActivity);

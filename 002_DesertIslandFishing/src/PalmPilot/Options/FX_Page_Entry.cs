@@ -164,7 +164,7 @@ namespace DesertIslandFishing.PalmPilot.Options
         {
             EntryIndex = _EntryIndex;
             DrawRect = Game1.WHitePixelRect;
-            SetDrawOriginToPoint(DrawOriginPosition.CenterRight);
+            SetDrawOriginToPoint(DrawOriginPosition.RightCentre);
             SetAllColours(0,0,0);            
         }
 
@@ -214,7 +214,7 @@ namespace DesertIslandFishing.PalmPilot.Options
                 SetRect(true);
             else
                 SetRect(false);
-            SetDrawOriginToPoint(DrawOriginPosition.Center);
+            SetDrawOriginToPoint(DrawOriginPosition.Centre);
         }
 
         void SetRect(bool Mute)

@@ -1,7 +1,6 @@
 using Microsoft.Xna.Framework;
 using SEngine;
 using SEngine.Rendering;
-using SEngine.Localisation;
 using DesertIslandFishing.PalmPilot.Options.LanguageSelect;
 using DesertIslandFishing.PalmPilot.Options.DebugThings;
 using DesertIslandFishing.PalmPilot.Options.Credits;

@@ -1,4 +1,5 @@
 using System;
+using SEngine.Localization;
 
 namespace DesertIslandFishing.PalmPilot.Shop
 {
@@ -139,7 +140,7 @@ namespace DesertIslandFishing.PalmPilot.Shop
                             // Passing true here records the claim, which starts the next daily
                             // wait before the 5 pearls are granted.
                             player.tp.tpFM24.HasOneDayPassedForThisPlayer(Game1.timemanager, out onedaiframes, true);
-                            Text = SEngine.Localization.Localization.GetText(DesertIslandFishing.Localization.Text.PEARL_Watched);
+                            Text = SEngine.Localization.Localization.GetText(SEngine.Localization.Localization.Text.PEARL_Watched);
                             int pl = 1;
                             // 1 * 5 gives a grant of 5 pearls for this result.
                             pl *= 5;
@@ -147,7 +148,7 @@ namespace DesertIslandFishing.PalmPilot.Shop
                         }
                         else if (SpringAdvert.AdvertManager.GetAdvertResult(false) == SpringAdvert.AdvertResult.ErrorConnection)
                         {
-                            Text = SEngine.Localization.Localization.GetText(DesertIslandFishing.Localization.Text.PEARL_NOINTERNET);
+                            Text = SEngine.Localization.Localization.GetText(SEngine.Localization.Localization.Text.PEARL_NOINTERNET);
                         }
                         else
                         {
@@ -164,7 +165,7 @@ namespace DesertIslandFishing.PalmPilot.Shop
                 {
                     // For pearl trades the amount shown comes from sda.GetCnt(), the same stored
                     // value DooThis uses.
-                    Text = Text + String.Format(SEngine.Localization.Localization.GetText(DesertIslandFishing.Localization.Text.Local_Buy_With_Pearl), sda.GetCnt());
+                    Text = Text + String.Format(SEngine.Localization.Localization.GetText(SEngine.Localization.Localization.Text.Local_Buy_With_Pearl), sda.GetCnt());
                 }
 
 

@@ -1,6 +1,7 @@
 using System;
 using DesertIslandFishing.PalmPilot.Options.LanguageSelect;
 using TaldeVan.Purchase;
+using SEngine.Localization;
 
 namespace DesertIslandFishing.PalmPilot.Shop
 {
@@ -82,7 +83,7 @@ namespace DesertIslandFishing.PalmPilot.Shop
                                 WaitRendere.SetError();
                                 break;
                             case PurchaseState.InitError:
-                                WaitRendere.SetNewText(SEngine.Localization.Localization.GetText(DesertIslandFishing.Localization.Text.NOINTERNET).ToUpper());
+                                WaitRendere.SetNewText(SEngine.Localization.Localization.GetText(SEngine.Localization.Localization.Text.NOINTERNET).ToUpper());
                                 WaitRendere.SetError();
                                 break;
 

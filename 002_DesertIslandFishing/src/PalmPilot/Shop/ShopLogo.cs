@@ -1,6 +1,7 @@
 using System;
 using Microsoft.Xna.Framework;
 using SEngine;
+using SEngine.Localization;
 
 namespace DesertIslandFishing.PalmPilot.Shop
 {

@@ -3,15 +3,9 @@ using System.Collections.Generic;
 using BrasaVel;
 using SEngine;
 using SEngine.Objects;
-using DesertIslandFishing.Aquarium.BoundingEnvironment;
-using DesertIslandFishing.Aquarium.Environment.Backgrounds.Island_BackGrounds;
 using System.Linq;
 using DesertIslandFishing.Aquarium.Environment.FishTanks;
 using DesertIslandFishing.Post_Data;
-using DesertIslandFishing.Aquarium.Environment.ExtraItems;
-using DesertIslandFishing.Aquarium.Environment.FishTanks.FishClasses;
-using DesertIslandFishing.Aquarium.BackgroundObjects.Backgrounds;
-using DesertIslandFishing.Aquarium.BackgroundObjects.Fish;
 using DesertIslandFishing.WorldRenderer.Island;
 
 namespace DesertIslandFishing.PlayerDir.AquariumState

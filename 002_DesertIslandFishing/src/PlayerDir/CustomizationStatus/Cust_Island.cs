@@ -86,7 +86,7 @@ namespace DesertIslandFishing.PlayerDir.CustomizationStatus
 
             string str = "";
 
-            SEngine.Vector3Int vector = new SEngine.Vector3Int();
+            SEngine.Vector3Int vector = new SEngine.Vector3Int(0, 0, 0);
             int i = 0;
 
             for (int j = 0; j < CloudText.Length; j++)
@@ -111,7 +111,7 @@ namespace DesertIslandFishing.PlayerDir.CustomizationStatus
                     vector.Z = Convert.ToInt32(str);
                     str = "";
                     X_Y_ObjectIndex.Add(vector);
-                    vector = new SEngine.Vector3Int();
+                    vector = new SEngine.Vector3Int(0, 0, 0);
                 }
                 else
                 {
@@ -166,7 +166,7 @@ namespace DesertIslandFishing.PlayerDir.CustomizationStatus
 
             for (int i = 0; i < Counter; i++)
             {
-                SEngine.Vector3Int vector = new Vector3Int();
+                SEngine.Vector3Int vector = new Vector3Int(0, 0, 0);
                 vector.LoadVector3Int(reader);
                 X_Y_ObjectIndex.Add(vector);
             }

@@ -1,22 +1,10 @@
 using BrasaVel;
 using SEngine;
-using DesertIslandFishing.Aquarium.BoundingEnvironment;
-using DesertIslandFishing.Aquarium.Environment.Backgrounds.Island_BackGrounds;
 using DesertIslandFishing.Aquarium.Environment.FishTanks;
 using DesertIslandFishing.Post_Data;
-using DesertIslandFishing.Aquarium.Environment.ExtraItems;
-using DesertIslandFishing.Aquarium.Environment.FishTanks.FishClasses;
-using DesertIslandFishing.Aquarium.BackgroundObjects.Backgrounds;
-using DesertIslandFishing.Aquarium.BackgroundObjects.Fish;
-using DesertIslandFishing.Island_StyleObjects.Backgrounds;
-using DesertIslandFishing.IslandFish;
-using SEngine.MathExtensions;
-using DesertIslandFishing.Island_StyleObjects.GroundLife;
 using DesertIslandFishing.WorldRenderer.Island;
 using DesertIslandFishing.Utils;
 using SEngine.Particles;
-using SEngine.Maths;
-using DesertIslandFishing.WorldRenderer.IslandSpawnGround;
 
 namespace DesertIslandFishing.PlayerDir.CustomizationStatus
 {

@@ -5,6 +5,7 @@ using DesertIslandFishing.Rods;
 using DesertIslandFishing.Utils.Analytics_Folder;
 using SEngine;
 using System;
+using ObjectiveIcon = DesertIslandFishing.GeneralUI.ObjectiveSystem.ObjectiveIcon;
 
 namespace DesertIslandFishing.PlayerDir.HeroData
 {

@@ -1,5 +1,4 @@
 using System;
-using DesertIslandFishing.Fishes;
 using DesertIslandFishing.Utils;
 using System.IO.Compression; 
 

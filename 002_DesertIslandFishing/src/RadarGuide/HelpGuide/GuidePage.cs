@@ -1,7 +1,6 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using DesertIslandFishing.Aquarium.Environment.FishTanks.TankUI.TankViewer.IkeaTankBuy;
-using DesertIslandFishing.TackleBox.EasyOptions;
 using SEngine;
 using SEngine.Localization;
 using SEngine.Objects;

@@ -6,7 +6,6 @@ using DesertIslandFishing.WorldRenderer.Island;
 using Microsoft.Xna.Framework;
 using SEngine;
 using SEngine.Localization;
-using SEngine.Scripting.TextBox;
 
 namespace DesertIslandFishing.RadarGuide.HelpGuide
 {

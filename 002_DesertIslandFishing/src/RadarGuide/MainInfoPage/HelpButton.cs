@@ -6,7 +6,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Content;
 using SEngine;
 using SEngine.Rendering;
-using SEngine.TouchInput;
 
 namespace DesertIslandFishing.RadarGuide.MainInfoPage
 {

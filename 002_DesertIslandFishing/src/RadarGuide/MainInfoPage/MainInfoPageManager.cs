@@ -11,14 +11,11 @@ using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Input.Touch;
-using NinjaBackup;
 using SEngine;
 using SEngine.Localization;
 using SEngine.Rendering;
-using SEngine.Scripting.TextBox;
-using SEngine.TouchInput;
-using SEngine.Utils.Algorithms;
 using System.Collections.Generic;
+using CatchCalculator = DesertIslandFishing.FishingGameMode.GameController.CatchingMechanic.CatchCalculator;
 
 namespace DesertIslandFishing.RadarGuide.MainInfoPage
 {

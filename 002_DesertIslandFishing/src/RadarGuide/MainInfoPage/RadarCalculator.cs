@@ -1,3 +1,4 @@
+using DesertIslandFishing.FishingGameMode;
 namespace DesertIslandFishing.RadarGuide.MainInfoPage
 {
     internal class RadarCalculator

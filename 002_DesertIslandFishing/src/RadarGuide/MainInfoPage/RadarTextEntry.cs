@@ -5,8 +5,6 @@ using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using SEngine.Rendering;
-using SEngine.Scripting.TextBox;
-using SEngine.Utils.Algorithms;
 using System;
 using static DesertIslandFishing.Aquarium.Environment.FishTanks.TankUI.TankViewer.IkeaTankBuy.BuyDes;
 

@@ -2,6 +2,7 @@ using DesertIslandFishing.WorldRenderer.Island;
 using System;
 using System.Collections.Generic;
 using Localization = SEngine.Localization;
+using DesertIslandFishing.FishingGameMode;
 
 namespace DesertIslandFishing.RadarGuide.MainInfoPage
 {

@@ -6,9 +6,9 @@ using DesertIslandFishing.Post_Data;
 using DesertIslandFishing.Rods;
 using DesertIslandFishing.GeneralUI.GameHUD;
 using DesertIslandFishing.TackleBox;
-using DesertIslandFishing.TackleBox.EquippedHeroes;
 using SEngine.Localization;
 using DesertIslandFishing.GeneralUI.DeviceStuff;
+using RowContainer = DesertIslandFishing.TackleBox.RowContainer;
 
 
 namespace DesertIslandFishing.RadarGuide.MainInfoPage
@@ -29,7 +29,7 @@ namespace DesertIslandFishing.RadarGuide.MainInfoPage
         {
             // Fills the rod index, the equipped, owned and depth flags, and the hero whose rod
             // slot applies on the fish's island.
-            RadarCalculator.CheckIsRightRod(player, FishIndex, out RodIndex, out RodIsEquipped, out RodIsOwned, out RodGoesDeepEnough, out heroForTargetIsland);
+            RadarCalculator.CheckIsRightRod(player, FishIndex, ref RodIndex, ref RodIsEquipped, ref RodIsOwned, ref RodGoesDeepEnough, ref heroForTargetIsland);
 
 
             simpleimage = new SimplePortraitObject();

@@ -6,6 +6,7 @@ using Microsoft.Xna.Framework.Input;
 using SEngine.Text;
 using SEngine.Rendering;
 using SEngine.Objects;
+using Localization = SEngine.Localization;
 namespace DesertIslandFishing.Secrets.BlueScreen
 {
     /// <summary>

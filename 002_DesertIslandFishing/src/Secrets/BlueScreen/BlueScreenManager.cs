@@ -1,5 +1,4 @@
 using DesertIslandFishing.Audio;
-using DesertIslandFishing.PlayerDir.Layer;
 using Microsoft.Xna.Framework;
 using SEngine;
 using SEngine.Rendering;

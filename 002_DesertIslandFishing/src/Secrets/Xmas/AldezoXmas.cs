@@ -1,19 +1,12 @@
-using DesertIslandFishing.AssetManagement;
 using DesertIslandFishing.Audio;
-using DesertIslandFishing.Cloud;
-using DesertIslandFishing.Cloud.Classes;
-
-using DesertIslandFishing.Menu_Classes;
-using DesertIslandFishing.Menu_Classes.Globals;
 
 
-using DesertIslandFishing.Structures;
+
 
 
 
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Input.Touch;
@@ -22,7 +15,6 @@ using SEngine;
 using SEngine.Localization;
 using SEngine.Lerp;
 using SEngine.Rendering;
-using DesertIslandFishing.PlayerDir.Layer;
 
 namespace DesertIslandFishing.Secrets.Xmas
 {

@@ -2,8 +2,6 @@ using SEngine.Rendering;
 using SEngine.Lerp;
 
 
-using DesertIslandFishing.AssetManagement;
-using DesertIslandFishing.Menu_Classes.Globals;
 
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
@@ -13,10 +11,8 @@ using Microsoft.Xna.Framework.Input.Touch;
 
 using SEngine;
 using SEngine.Localization;
-using DesertIslandFishing.ModeHandler;
 
 
-using DesertIslandFishing.GlobalConstants;
 using DesertIslandFishing.PlayerDir;
 
 namespace DesertIslandFishing.StartScreen.LocationSPlash

@@ -1,5 +1,3 @@
-using DesertIslandFishing.AssetManagement;
-using DesertIslandFishing.Menu_Classes.Globals;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Graphics;

@@ -1,4 +1,3 @@
-using DesertIslandFishing.Touch;
 using Microsoft.Xna.Framework;
 using SEngine;
 

@@ -2,8 +2,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Content;
-using SpringTools;
-using Spring.SocialManager;
 using SEngine;
 using SEngine.Rendering;
 

@@ -1,7 +1,6 @@
 using System;
 using SEngine;
 using Microsoft.Xna.Framework;
-using SEngine.Audio;
 using SEngine.Rendering;
 using SEngine.Localization;
 using Microsoft.Xna.Framework.Input.Touch;
@@ -885,7 +884,7 @@ namespace DesertIslandFishing.TackleBox.ProductPage
 
 			if (ButtonTextObj != null) {
 				ButtonTextObj.scale = OrientationMath.GetScaleToMatchRotation (3, false);
-				ButtonTextObj.SetDrawOriginToPoint (DrawOriginPosition.cenre);
+				ButtonTextObj.SetDrawOriginToPoint (DrawOriginPosition.Centre);
 
 				if (Orientation.IsLandscape) {
 					ButtonTextObj.scale *= FlagSettings.ScaleFactorForSteam;

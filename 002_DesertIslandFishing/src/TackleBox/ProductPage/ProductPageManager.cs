@@ -3,7 +3,6 @@ using System;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
@@ -21,6 +20,8 @@ using DesertIslandFishing.FishingGameMode.GameController.CatchResults;
 using DesertIslandFishing.Tutorials.Individual;
 using DesertIslandFishing.TackleBox.RowContainer;
 using DesertIslandFishing.Tutorials;
+using SEngine.Buttons;
+using Localization = SEngine.Localization;
 namespace DesertIslandFishing.TackleBox.ProductPage
 {
     /// <summary>
@@ -55,6 +56,7 @@ namespace DesertIslandFishing.TackleBox.ProductPage
         AmaBackButton backbutton;
 
         int ProductArrayIndex;
+        int theFish;
 
         bool ShowingCloseUp;
         ProductCloseUp.CloseUpManager closeupManager;

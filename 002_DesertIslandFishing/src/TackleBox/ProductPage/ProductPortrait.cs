@@ -4,9 +4,7 @@ using Microsoft.Xna.Framework.Graphics;
 using DesertIslandFishing;
 using DesertIslandFishing.Rods;
 using DesertIslandFishing.TackleBox.RowContainer;
-using DesertIslandFishing.TackleBox.RowContainer.Shelves;
 using DesertIslandFishing.TackleBox.RowContainer.Products;
-using DesertIslandFishing.TackleBox.RowContainer.Display_Products;
 using SEngine;
 
 namespace DesertIslandFishing.TackleBox.ProductPage

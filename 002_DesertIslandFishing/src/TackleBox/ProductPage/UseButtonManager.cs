@@ -1,7 +1,6 @@
 using System;
 using SEngine;
 using DesertIslandFishing.TackleBox.RowContainer;
-using DesertIslandFishing.FishData;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 

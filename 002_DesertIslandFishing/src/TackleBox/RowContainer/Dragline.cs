@@ -1,7 +1,6 @@
 using SEngine;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
-using SEngine.DeviceInput;
 using Microsoft.Xna.Framework.Input.Touch;
 using Microsoft.Xna.Framework.Graphics;
 using DesertIslandFishing.GeneralUI.DeviceStuff;

@@ -3,7 +3,6 @@ using SEngine;
 using SEngine.Localization;
 using SEngine.Rendering;
 using TRC_Helper_Andriod;
-using ColourFuncs;
 
 namespace DesertIslandFishing.TackleBox.RowContainer
 {
@@ -24,7 +23,7 @@ namespace DesertIslandFishing.TackleBox.RowContainer
 
 			if (IsExpertBait)
 			{
-				if (producttype == ProductType.Baits)
+				if (producttype == ProductType.Bait)
 				{
 					TextToWrite = Localization.GetText(1542);
                 }

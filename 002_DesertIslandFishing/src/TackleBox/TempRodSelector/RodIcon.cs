@@ -45,7 +45,7 @@ namespace DesertIslandFishing.TackleBox.TempRodSelector
 
         public void DrawRodIcon(Vector2 Offset)
         {
-            base.Draw(AssetContainer.pointspritebatch, AssetContainer.RodSheet_StartigRod, vLocation + Offset,scale * poplerper.CurrentValue);
+            base.Draw(AssetContainer.pointspritebatch, AssetContainer.RodSheet_StartigRod, vLocation + Offset,scale * poplerper.CurrentValue, Rotation, true);
         }
 
         /// <summary>

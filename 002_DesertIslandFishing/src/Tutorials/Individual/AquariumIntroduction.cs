@@ -1,11 +1,6 @@
-using DesertIslandFishing.FishingGameMode.FishingGameHUD.Aquarium;
-using DesertIslandFishing.FishingGameMode.FishingGameHUD.CatchResults;
 using DesertIslandFishing.FishingGameMode.GameController;
 using DesertIslandFishing.GeneralUI.DeviceStuff;
-using DesertIslandFishing.GeneralUI.FeltBoard;
 using DesertIslandFishing.GeneralUI.GameHUD;
-using DesertIslandFishing.GeneralUI.PlanetArtFakes;
-using DesertIslandFishing.Inventory;
 using DesertIslandFishing.WorldRenderer;
 using DesertIslandFishing.WorldRenderer.Island;
 using Microsoft.Xna.Framework;

@@ -1,14 +1,10 @@
 using DesertIslandFishing.FishingGameMode.GameController;
 using DesertIslandFishing.GeneralUI.DeviceStuff;
-using DesertIslandFishing.GeneralUI.FeltBoard;
 using DesertIslandFishing.GeneralUI.GameHUD;
 using DesertIslandFishing.GeneralUI.GameHUD.CurrentBaitHook;
-using DesertIslandFishing.GeneralUI.PlanetArtFakes;
-using DesertIslandFishing.Inventory;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
-using SEngine.Data;
 
 namespace DesertIslandFishing.Tutorials.Individual
 {

@@ -1,13 +1,9 @@
 using DesertIslandFishing.FishingGameMode.GameController;
 using DesertIslandFishing.GeneralUI.DeviceStuff;
-using DesertIslandFishing.GeneralUI.FeltBoard;
 using DesertIslandFishing.GeneralUI.GameHUD;
-using DesertIslandFishing.GeneralUI.PlanetArtFakes;
-using DesertIslandFishing.Inventory;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
-using SEngine.Data;
 
 namespace DesertIslandFishing.Tutorials.Individual
 {
@@ -73,7 +69,7 @@ namespace DesertIslandFishing.Tutorials.Individual
             }
             if (Step == 2)
             {
-                if (player.inventory.hookinventory.GetSelectedHook() == HookType.BasicHook)
+                if (player.inventory.hookinventory.GetSelectedHook() == HookBait.HookBaitData.BasicHook)
                 {
                     MobileDeviceFrame.DrawBlackOut = true;
                     Step = 3;

@@ -1,17 +1,11 @@
 using System;
-using DesertIslandFishing.Inventory;
 using DesertIslandFishing.GeneralUI.GameHUD;
 using DesertIslandFishing.FishingGameMode.GameController;
 using DesertIslandFishing.FishingGameMode.GameController.CatchResults;
-using DesertIslandFishing.FishingGameMode.FishingGameHUD;
 using DesertIslandFishing.WorldRenderer.Island;
-using DesertIslandFishing.FishingGameMode.FishingGameHUD.CatchResults;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
-using DesertIslandFishing.FishingGameMode.FishingGameHUD.CatchResults.SummitClaim;
-using DesertIslandFishing.GeneralUI.Fonts;
 using SEngine;
-using SEngine.Data;
 using DesertIslandFishing.FishingGameMode;
 
 namespace DesertIslandFishing.Tutorials.Individual

@@ -1,4 +1,3 @@
-using SEngine.GameSaveState;
 
 namespace DesertIslandFishing.Tutorials.Individual
 {

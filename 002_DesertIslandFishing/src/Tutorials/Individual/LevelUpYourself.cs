@@ -1,7 +1,6 @@
 using DesertIslandFishing.FishingGameMode.GameController;
 using DesertIslandFishing.GeneralUI.DeviceStuff;
 using SEngine.Localization;
-using Spring.System;
 using System;
 
 namespace DesertIslandFishing.Tutorials.Individual

@@ -1,5 +1,4 @@
 using System;
-using SEngine.Helper;
 using SEngine;
 using Microsoft.Xna.Framework;
 using DesertIslandFishing.FishingGameMode.GameController;

@@ -1,6 +1,7 @@
 using DesertIslandFishing.GeneralUI.DeviceStuff;
 using DesertIslandFishing.GeneralUI.GameHUD;
 using SEngine.Localization;
+using CurrentBaitHook = DesertIslandFishing.GeneralUI.GameHUD.CurrentBaitHook;
 
 namespace DesertIslandFishing.Tutorials.Individual
 {

@@ -2,10 +2,6 @@ using System;
 using Microsoft.Xna.Framework;
 using DesertIslandFishing.GeneralUI.GameHUD;
 using DesertIslandFishing.FishingGameMode.GameController;
-using DesertIslandFishing.FishingGameMode.FishingGameHUD.TVScreen;
-using DesertIslandFishing.Inventory;
-using DesertIslandFishing.GeneralUI.FeltBoard;
-using SEngine.Orientation_;
 using SEngine;
 
 namespace DesertIslandFishing.Tutorials.Individual

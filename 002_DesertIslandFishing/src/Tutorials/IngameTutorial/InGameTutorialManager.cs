@@ -1,5 +1,4 @@
 using Microsoft.Xna.Framework;
-using SEngine.GameSaveState;
 using SEngine.Localization;
 using SEngine;
 

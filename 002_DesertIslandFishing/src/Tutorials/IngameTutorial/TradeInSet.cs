@@ -1,6 +1,5 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
-using SEngine.GameSaveState;
 using SEngine.Localization;
 using SEngine;
 using SEngine.Rendering;

@@ -1,8 +1,7 @@
 using DesertIslandFishing.FishingGameMode.GameController.CatchingMechanic.CatchCalculator;
 using DesertIslandFishing.Tutorials;
 using Microsoft.Xna.Framework;
-using SEngine.BetterFilePath;
-using SEngine.HookDataLoad;
+using DesertIslandFishing.FishingGameMode;
 
 namespace DesertIslandFishing.Tutorials.PlayerBehaviourTracker
 {

@@ -3,7 +3,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using SEngine.Rendering;
-using SEngine.SScreen_Section;
 
 namespace DesertIslandFishing.WorldRenderer.Sky
 {

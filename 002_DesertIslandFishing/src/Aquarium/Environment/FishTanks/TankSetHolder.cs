@@ -1,11 +1,9 @@
 using DesertIslandFishing.Aquarium.Environment.FishTanks.Tank;
 using DesertIslandFishing.GeneralUI.DeviceStuff;
-using DesertIslandFishing.GeneralUI.PopUpItem.Pages;
 using DesertIslandFishing.PlayerDir.AquariumState;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input.Touch;
 using SEngine;
-using SEngine.GameCode;
 using SEngine.Localization;
 using SEngine.Rendering;
 using System.Collections.Generic;

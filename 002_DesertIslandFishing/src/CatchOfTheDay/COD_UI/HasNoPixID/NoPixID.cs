@@ -3,17 +3,11 @@ using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using SEngine.Rendering;
 using SEngine.Localization;
-using DesertIslandFishing.GeneralUI.MenuPages.BaseClasses;
 using DesertIslandFishing.GeneralUI.DeviceInformation;
 using DesertIslandFishing.Post_Data;
 using DesertIslandFishing.GeneralUI.DeviceStuff;
-using SEngine.Maths;
-using SEngine.Pooling;
-using SEngine.Slider;
 using TaldeVan;
 using Spring.Comms;
-using DesertIslandFishing.UI.WinnersSiteButton;
-using DesertIslandFishing.GeneralUI.MenuPages.Base;
 using DesertIslandFishing.CatchOfTheDay.COD_UI.TodaysEvent;
 
 namespace DesertIslandFishing.CatchOfTheDay.COD_UI.HasNoPixID

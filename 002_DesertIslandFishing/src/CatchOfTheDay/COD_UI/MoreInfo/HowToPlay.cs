@@ -3,13 +3,9 @@ using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using SEngine.Rendering;
 using SEngine.Localization;
-using DesertIslandFishing.GeneralUI.MenuPages.BaseClasses;
 using DesertIslandFishing.GeneralUI.DeviceInformation;
 using DesertIslandFishing.Post_Data;
 using DesertIslandFishing.GeneralUI.DeviceStuff;
-using SEngine.Maths;
-using SEngine.Pooling;
-using SEngine.Slider;
 
 namespace DesertIslandFishing.CatchOfTheDay.COD_UI.MoreInfo
 {

@@ -28,7 +28,7 @@ namespace DesertIslandFishing.CatchOfTheDay.COD_UI.TodaysEvent
         /// </summary>
         public COD_MainPageButtons(bool HasEnterButton, bool HasInfoButton, bool IsGoToFriendsPageScreen = false)
         {
-            this.previousDayButton = new AmazBuyButton();
+            this.previousDayButton = new AmazBuyButton(false);
             this.previousDayButton.SetWatchInterstitial();
             var stringtouse = SEngine.Localization.Localization.GetText(1923);
             if(IsGoToFriendsPageScreen)
@@ -39,12 +39,12 @@ namespace DesertIslandFishing.CatchOfTheDay.COD_UI.TodaysEvent
 
             if(HasInfoButton)
             {
-                this.InfoButton = new AmazBuyButton();
+                this.InfoButton = new AmazBuyButton(false);
                 this.InfoButton.SetToSHow();
             }
             if(HasEnterButton)
             {
-                this.enterButton = new AmazBuyButton();
+                this.enterButton = new AmazBuyButton(false);
                 this.enterButton.SetUpAsMoreInfo();
                 this.enterText = new GeneralUI.DeviceInformation.SimpleParagraphManager(SEngine.Localization.Localization.GetText(1922));
             }

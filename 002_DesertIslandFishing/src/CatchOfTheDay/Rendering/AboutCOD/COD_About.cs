@@ -33,7 +33,7 @@ class COD_About
         }
         public void DrawCOD_About(Vector2 Offset)
         {
-            this.frame.DrawDFram(Offset);
+            this.frame.DrawDFram(Offset, false);
             // paragraph is only assigned outside this class, so it must be set before drawing or
             // rotating.
             this.paragraph.DrawParagraphTeletext(AssetContainer.springFont, AssetContainer.pointspritebatch, Offset + this.ExtraOffsetForParagraph, true);

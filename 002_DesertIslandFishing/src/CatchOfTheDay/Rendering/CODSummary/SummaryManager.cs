@@ -1,5 +1,4 @@
 using DesertIslandFishing.TackleBox.ProductPage.FishList;
-using DesertIslandFishing.TackleBox.ProductPage.FishList.FishStrengthBar;
 using Microsoft.Xna.Framework;
 using SEngine;
 

@@ -4,6 +4,7 @@ using SEngine;
 using SEngine.Rendering;
 using SEngine.Localization;
 using DesertIslandFishing.Tutorials;
+using Objects = SEngine.Objects;
 
 namespace DesertIslandFishing.FishMap.FishMapArray.FishDepthEntry
 {
@@ -38,7 +39,7 @@ namespace DesertIslandFishing.FishMap.FishMapArray.FishDepthEntry
 				IsSpecialTutorialFish = true;
 				SpecialArrow = new GameObject();
 				SpecialArrow.DrawRect = new Rectangle(379, 129, 8, 13);
-				SpecialArrow.SetDrawOriginToPoint(DrawOriginPosition.TopMiddle);
+				SpecialArrow.SetDrawOriginToPoint(DrawOriginPosition.TopCentre);
 				SpecialArrow.DrawOrigin.X += 15;
 			}
 

@@ -1,6 +1,7 @@
 using Microsoft.Xna.Framework;
 using SEngine;
 using SEngine.Rendering;
+using DesertIslandFishing.FishingGameMode;
 
 namespace DesertIslandFishing.FishMap.FishMapArray.FishDepthEntry
 {

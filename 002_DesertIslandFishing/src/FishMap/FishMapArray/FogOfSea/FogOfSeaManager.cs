@@ -25,7 +25,7 @@ namespace DesertIslandFishing.FishMap.FishMapArray.FogOfSea
     {
       this.DrawRect = Game1.WHitePixelRect;
       this.SetAllColours(ColourData.FishMap_BannerDark);
-      this.SetDrawOriginToPoint(DrawOriginPosition.MiddleLeft);
+      this.SetDrawOriginToPoint(DrawOriginPosition.CentreLeft);
       // The icon is told whether the reached depth equals the full line length.
       fogicon = new FogIcon(MaxDeptReached == MaxLineLength, MaxDeptReached, player);
       this.DepthStart = MaxDeptReached;
@@ -33,7 +33,7 @@ namespace DesertIslandFishing.FishMap.FishMapArray.FogOfSea
       this.DropOutGradient = new GameObject();
       this.DropOutGradient.DrawRect = new Rectangle(343,0,1,32);
       this.DropOutGradient.SetAllColours(0,.1f,.2f);
-      this.DropOutGradient.SetDrawOriginToPoint(DrawOriginPosition.MiddleLeft);
+      this.DropOutGradient.SetDrawOriginToPoint(DrawOriginPosition.CentreLeft);
 
       this.SetAllColours(0, .1f, .2f);
     }

@@ -4,7 +4,6 @@ using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine.Localization;
 using SEngine.Rendering;
-using SEngine.Animation;
 
 using DesertIslandFishing.GeneralUI;
 

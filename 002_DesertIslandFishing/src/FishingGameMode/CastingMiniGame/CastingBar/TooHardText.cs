@@ -4,7 +4,6 @@ using Microsoft.Xna.Framework;
 
 using SEngine.Localization;
 using SEngine.Rendering;
-using SEngine.Animation;
 using SEngine.Lerp;
 
 namespace DesertIslandFishing.FishingGameMode.CastingMiniGame.CastingBar

@@ -8,6 +8,7 @@ using DesertIslandFishing.Tutorials;
 using DesertIslandFishing.Tutorials.Individual;
 using DesertIslandFishing.GeneralUI;
 using DesertIslandFishing.WorldRenderer;
+using CatchCalculator = DesertIslandFishing.FishingGameMode.GameController.CatchingMechanic.CatchCalculator;
 
 namespace DesertIslandFishing.FishingGameMode.GameController.CatchResults
 {
@@ -75,7 +76,7 @@ namespace DesertIslandFishing.FishingGameMode.GameController.CatchResults
             }
             else
             {
-                if (GameFlags.GetIslandName() == Island.IslandName.TreasureIsland)
+                if (GameFlags.GetIslandName() == WorldRenderer.Island.IslandName.TreasureIsland)
                 {
                     RightButton = new AmazBuyButton(false);
                     RightButton.SetToSmash();

@@ -17,6 +17,8 @@ using DesertIslandFishing.FishingGameMode.PreResults;
 using DesertIslandFishing.FishingGameMode.GameController.CatchResults.WantedForTrade;
 using DesertIslandFishing.FishingGameMode.GameController.CatchResults.WatchForCash;
 using DesertIslandFishing.WorldRenderer.Island;
+using CatchCalculator = DesertIslandFishing.FishingGameMode.GameController.CatchingMechanic.CatchCalculator;
+using ObjectiveIcon = DesertIslandFishing.GeneralUI.ObjectiveSystem.ObjectiveIcon;
 
 namespace DesertIslandFishing.FishingGameMode.GameController.CatchResults
 {
@@ -262,7 +264,7 @@ namespace DesertIslandFishing.FishingGameMode.GameController.CatchResults
                 // rank of Fourth or higher by enum order. Unranked and Count are excluded
                 // explicitly.
                 if (fishdrop.specialdrop == CatchCalculator.SpecialDrop.None & IsTIsland == false &
-                    (NewCollectionComplete == true | player.fishdata.fish[fishdrop.fish.THisFishIndex].GetRarity() != FishRarity.common
+                    (NewCollectionComplete == true | player.fishdata.fish[fishdrop.fish.THisFishIndex].GetRarity() != FishRarity.Common
                     | ((int)Rank >= (int)FishRank.Fourth && ActualNumberSet == true && Rank != FishRank.Unranked
                     && Rank != FishRank.Count)))
                 {
@@ -609,7 +611,7 @@ namespace DesertIslandFishing.FishingGameMode.GameController.CatchResults
 
                     // Non-bait rewards show a count, e.g. "x3". Bait shows the bait name instead.
                     Bottom = "x"+ player.livestats.TI_Cnt;
-                    if(player.livestats.TI_ptype==ProductTypeContainers.ProductType.bait)
+                    if(player.livestats.TI_ptype==TackleBox.RowContainer.ProductType.Bait)
                     {
                         Bottom = player.livestats.hookbaitdata.Baits[player.livestats.TI_Index].GetName();
                         Bottom = Bottom + " " + SEngine.Localization.Localization.GetText(1684);

@@ -36,7 +36,7 @@ namespace DesertIslandFishing.FishingGameMode.GameController.CatchResults
                 fishdrop.fish.THisFishIndex == GameFlags.JournalIndex ||
                 fishdrop.fish.THisFishIndex == GameFlags.BaitCataloguIndex ||
                 fishdrop.fish.THisFishIndex == GameFlags.PDAIndex ||
-                fishdrop.fish.THisFishIndex == GameFlags.PixonaIndex ||
+                fishdrop.fish.THisFishIndex == GameFlags.SelvanexIndex ||
                 fishdrop.fish.THisFishIndex == GameFlags.TackleBoxCatchIndex ||
                 fishdrop.fish.THisFishIndex == GameFlags.AquariumCatchIndex ||
                 fishdrop.fish.THisFishIndex == GameFlags.ShopIconCatchIndex ||

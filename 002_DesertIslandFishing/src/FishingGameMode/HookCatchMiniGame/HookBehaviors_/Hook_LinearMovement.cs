@@ -4,8 +4,6 @@ using DesertIslandFishing.Tutorials;
 using DesertIslandFishing.FishingGameMode.GameController.CatchingMechanic.CatchCalculator;
 using DesertIslandFishing.Tutorials.Individual;
 using SEngine;
-using SEngine.BetterFilePath;
-using SEngine.HookDataLoad;
 
 namespace DesertIslandFishing.FishingGameMode.HookCatchMiniGame.HookBehaviors_
 {

@@ -3,7 +3,6 @@ using SEngine;
 using Microsoft.Xna.Framework;
 using SEngine.Localization;
 using SEngine.Rendering;
-using SEngine.Animation;
 
 namespace DesertIslandFishing.FishingGameMode.HookCatchMiniGame.HookV2
 {

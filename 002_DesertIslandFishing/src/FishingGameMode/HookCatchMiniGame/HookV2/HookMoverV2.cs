@@ -1,7 +1,6 @@
 using Microsoft.Xna.Framework;
 using SEngine;
 using SEngine.Rendering;
-using SEngine.Maths;
 using DesertIslandFishing.FishingGameMode.GameController.CatchingMechanic;
 using DesertIslandFishing.FishingGameMode.HookCatchMiniGame.HookV2.HookBalancer;
 using DesertIslandFishing.Tutorials;

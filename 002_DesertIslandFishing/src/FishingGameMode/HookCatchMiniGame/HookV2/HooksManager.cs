@@ -2,10 +2,10 @@ using System.Collections.Generic;
 using Microsoft.Xna.Framework;
 using SEngine;
 using SEngine.Rendering;
-using SEngine.Maths;
 using DesertIslandFishing.FishingGameMode.GameController.CatchingMechanic;
 using DesertIslandFishing.FishingGameMode.HookCatchMiniGame.HookV2.HookBalancer;
 using DesertIslandFishing.Tutorials.Individual;
+using CatchCalculator = DesertIslandFishing.FishingGameMode.GameController.CatchingMechanic.CatchCalculator;
 
 namespace DesertIslandFishing.FishingGameMode.HookCatchMiniGame.HookV2
 {

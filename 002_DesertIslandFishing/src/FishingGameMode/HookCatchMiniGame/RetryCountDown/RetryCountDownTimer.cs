@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using SEngine;
-using SEngine.Loading;
 using SEngine.Rendering;
 using Microsoft.Xna.Framework;
 

@@ -1,6 +1,4 @@
 using DesertIslandFishing.FishingGameMode.GameController.CatchingMechanic.CatchCalculator;
-using DesertIslandFishing.FishingGameMode.GameController.CatchText;
-using DesertIslandFishing.TackleBox.productpage;
 using DesertIslandFishing.TackleBox.ProductPage.FishSecrets;
 using Microsoft.Xna.Framework;
 

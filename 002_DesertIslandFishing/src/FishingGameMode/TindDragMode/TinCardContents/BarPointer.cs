@@ -1,4 +1,5 @@
 using SEngine;
+using Rendering = SEngine.Rendering;
 
 
 namespace DesertIslandFishing.FishingGameMode.TindDragMode.TinCardContents

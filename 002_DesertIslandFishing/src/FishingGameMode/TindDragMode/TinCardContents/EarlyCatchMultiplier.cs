@@ -1,10 +1,6 @@
 using DesertIslandFishing.FishingGameMode.GameController.CatchResults;
-using DesertIslandFishing.FishingGameMode.GameController.CatchText;
 using DesertIslandFishing.TackleBox.ProductPage.FishSecrets;
-using DesertIslandFishing.TackleBox.productpage;
-using DesertIslandFishing.UI;
 using Microsoft.Xna.Framework;
-using Spring.Helper;
 
 namespace DesertIslandFishing.FishingGameMode.TindDragMode.TinCardContents
 {

@@ -53,7 +53,7 @@ namespace DesertIslandFishing.FishingGameMode.TindDragMode.TinCardContents
 		public void SetPositionsOnRotate(float ParentScale)
 		{
 			this.scale = ParentScale;
-			base.SetDrawOriginToPoint(SEngine.DrawOriginPosition.Right);
+			base.SetDrawOriginToPoint(SEngine.DrawOriginPosition.RightCentre);
 			DrawOrigin.Y += 17f;
 			DrawOrigin.X -= 70f;
 			if (!SEngine.Orientation.IsLandscape)

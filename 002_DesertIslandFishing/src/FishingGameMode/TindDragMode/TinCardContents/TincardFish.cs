@@ -1,5 +1,6 @@
 using Microsoft.Xna.Framework;
 using SEngine;
+using Rendering = SEngine.Rendering;
 
 namespace DesertIslandFishing.FishingGameMode.TindDragMode.TinCardContents
 {

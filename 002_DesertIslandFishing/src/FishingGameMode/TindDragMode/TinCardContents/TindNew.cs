@@ -1,7 +1,5 @@
 using DesertIslandFishing.FishingGameMode.GameController;
 using DesertIslandFishing.FishingGameMode.GameController.CatchingMechanic.CatchCalculator;
-using DesertIslandFishing.FishingGameMode.GameController.CatchText;
-using DesertIslandFishing.Objects.FishingBaits;
 using DesertIslandFishing.Tutorials;
 using DesertIslandFishing.Tutorials.Individual;
 using Microsoft.Xna.Framework;

@@ -1,14 +1,10 @@
 using Microsoft.Xna.Framework;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
 using DesertIslandFishing.ScrolingWorldEnvData;
 using SEngine;
-using DesertIslandFishing.FingerTap;
-using SEngine.SoundSystem;
 using System.Xml.Serialization;
-using SEngine.Framework.GameSpace;
 using DesertIslandFishing.WorldRenderer.Island;
 
 namespace DesertIslandFishing.Game.World.Ocean

@@ -3,7 +3,6 @@ using SEngine.Rendering;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using DesertIslandFishing.GeneralUI.GameHUD;
-using SEngine.Objects.Players;
 
 
 namespace DesertIslandFishing.GeneralUI.DeviceStuff.TaskBar

@@ -6,13 +6,8 @@ using Microsoft.Xna.Framework.Graphics;
 using DesertIslandFishing.Rods;
 using DesertIslandFishing.FishingGameMode.GameController;
 using DesertIslandFishing.FishingGameMode.CastingMiniGame;
-using DesertIslandFishing.FishingGameMode.ReelingGameMode;
 using DesertIslandFishing.FishingGameMode.GameController.CatchingMechanic;
-using DesertIslandFishing.FishingGameMode.GameController.WaterTraversingSpecial;
-using DesertIslandFishing.FishingGameMode.CastingMiniGame.CastingWind;
-using DesertIslandFishing.SinglePixelColours;
 using DesertIslandFishing.Overlays;
-using DesertIslandFishing.DifSound;
 using DesertIslandFishing.GeneralUI.GameHUD.CasualMode.DepthGuage;
 namespace DesertIslandFishing.GeneralUI.GameHUD.CasualMode
 {

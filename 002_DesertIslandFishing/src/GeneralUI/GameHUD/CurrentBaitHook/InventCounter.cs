@@ -2,6 +2,7 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
+using Rendering = SEngine.Rendering;
 
 namespace DesertIslandFishing.GeneralUI.GameHUD.CurrentBaitHook
 {

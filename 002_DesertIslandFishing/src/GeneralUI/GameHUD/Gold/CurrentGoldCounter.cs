@@ -4,6 +4,7 @@ using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using SEngine.Lerp;
 using System;
+using Rendering = SEngine.Rendering;
 
 namespace DesertIslandFishing.GeneralUI.GameHUD.Gold
 {

@@ -1,6 +1,5 @@
 using SEngine;
 using SEngine.Rendering;
-using SEngine.Animation;
 using Microsoft.Xna.Framework;
 using DesertIslandFishing.GeneralUI.DeviceStuff;
 using DesertIslandFishing.CatchOfTheDay.COD_UI;

@@ -2,6 +2,7 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
+using Rendering = SEngine.Rendering;
 
 namespace DesertIslandFishing.GeneralUI.GameHUD.TinyTV
 {
@@ -15,7 +16,7 @@ namespace DesertIslandFishing.GeneralUI.GameHUD.TinyTV
         {
             DrawRect = new Microsoft.Xna.Framework.Rectangle(342, 171, 22, 27);
 
-            base.SetDrawOriginToPoint(DrawOriginPosition.UpperCentre);
+            base.SetDrawOriginToPoint(DrawOriginPosition.TopCentre);
         }
 
         public void UpdateTinyTVIcon()
@@ -37,7 +38,7 @@ namespace DesertIslandFishing.GeneralUI.GameHUD.TinyTV
 
         public void SetPositionsOnRotate()
         {
-            base.SetDrawOriginToPoint(DrawOriginPosition.UpperCentre);
+            base.SetDrawOriginToPoint(DrawOriginPosition.TopCentre);
             // Moves the origin 8 units below the top centre, which shifts the drawn sprite up by
             // the same amount.
             DrawOrigin.Y += 8;

@@ -3,6 +3,7 @@ using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using SEngine.Lerp;
+using Rendering = SEngine.Rendering;
 
 namespace DesertIslandFishing.GeneralUI.GameHUD.TreasureIslandUI
 {

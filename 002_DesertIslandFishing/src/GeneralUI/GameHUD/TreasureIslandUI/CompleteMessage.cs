@@ -3,6 +3,7 @@ using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using DesertIslandFishing.Tutorials;
+using Localization = SEngine.Localization;
 
 namespace DesertIslandFishing.GeneralUI.GameHUD.TreasureIslandUI
 {

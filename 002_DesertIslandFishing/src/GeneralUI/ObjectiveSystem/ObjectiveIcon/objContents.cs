@@ -2,13 +2,12 @@ using System;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
-using Microsoft.Xna.Framework.Storage;
 using SEngine;
 using SEngine.Lerp;
 using DesertIslandFishing.RadarGuide;
+using MainInfoPage = DesertIslandFishing.RadarGuide.MainInfoPage;
 
 namespace DesertIslandFishing.GeneralUI.ObjectiveSystem.ObjectiveIcon
 {

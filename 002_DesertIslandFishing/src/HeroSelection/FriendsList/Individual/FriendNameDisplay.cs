@@ -1,7 +1,6 @@
 using Microsoft.Xna.Framework;
 using DesertIslandFishing.GeneralUI.DeviceStuff;
 using SEngine;
-using SEngine.Graphics;
 using SEngine.Rendering;
 using SEngine.Text;
 
@@ -19,7 +18,7 @@ namespace DesertIslandFishing.HeroSelection.FriendsList.Individual
 			NameToDraw = NameDr;
 
 			if (IsHeading) {
-				SetAllColours (ColourData.SelvanexDarkGray);
+				SetAllColours (ColourData.PixonaDarkGray);
 			}
 		}
 

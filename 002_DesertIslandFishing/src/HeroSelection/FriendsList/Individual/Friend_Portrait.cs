@@ -29,7 +29,7 @@ namespace DesertIslandFishing.HeroSelection.FriendsList.Individual
         {
             // The origin moves to the top centre so vLocation.Y is the gap below the top of the
             // frame.
-            SetDrawOriginToPoint(DrawOriginPosition.DrawOriginPosition_Top_Centre);
+            SetDrawOriginToPoint(DrawOriginPosition.TopCentre);
             scale = SEngine.Rendering.OrientationMath.GetScaleToMatchRotation(3f);
 
             if (Orientation.IsLandscape)

@@ -1,7 +1,6 @@
 using PixelCharacter;
 using Microsoft.Xna.Framework;
 using DesertIslandFishing.Post_Data;
-using DesertIslandFishing.FishingGameMode.TalkingAndConversation;
 
 namespace DesertIslandFishing.HeroSelection.HeroInfo.ChatPanel
 {

@@ -20,7 +20,7 @@ namespace DesertIslandFishing.HeroSelection.HeroInfo.SkillPanel
 
             this.DrawRect = Game1.WHitePixelRect;
             this.SetDrawOriginToCentre();
-            this.SetAllColours(ColourData.SelvanexPaleGreen);
+            this.SetAllColours(ColourData.PixonaPaleGreen);
         }
         /// <summary>
         /// Always returns false. The tap collision result and the confirm press are not acted on.
@@ -50,7 +50,7 @@ namespace DesertIslandFishing.HeroSelection.HeroInfo.SkillPanel
         {
             // The height is 170 plus the button height in landscape. In portrait the 130 base is
             // scaled by the portrait width reduction.
-            vScale = new Vector2(DesertIslandFishing.GeneralUI.DeviceStuff.MobileDeviceFrame.WindowWidth * SceneData.GetWIdthForSelvanexSkillsColumn(), 170 + SkippBoxButton.GetHeightForButton());
+            vScale = new Vector2(DesertIslandFishing.GeneralUI.DeviceStuff.MobileDeviceFrame.WindowWidth * SceneData.GetWIdthForPixonaSkillsColumn(), 170 + SkippBoxButton.GetHeightForButton());
             if (!SEngine.Orientation.IsLandscape)
             {
                 vScale.Y = 130 * Sengine.DifferenceInXWidthWhenInPortrait_ReductionMultiplierEquivilant  + SkippBoxButton.GetHeightForButton();

@@ -3,6 +3,7 @@ using Microsoft.Xna.Framework;
 using SEngine;
 using SEngine.Rendering;
 using Microsoft.Xna.Framework.Graphics;
+using Localization = SEngine.Localization;
 
 namespace DesertIslandFishing.HeroSelection.HeroInfo.SkillPanel
 {
@@ -24,7 +25,7 @@ namespace DesertIslandFishing.HeroSelection.HeroInfo.SkillPanel
         public SkillsHeading(Player player, DesertIslandFishing.Post_Data.Hero_Or_FriendName hero)
         {
             this.vLocation = new Vector2(10, 15);
-            this.SetAllColours(ColourData.SelvanexDarkGray);
+            this.SetAllColours(ColourData.PixonaDarkGray);
 
             // The TreasureHunter shows every stat out of 1 instead of GameFlags.MaxLevel.
             int MaxLevel = GameFlags.MaxLevel;

@@ -69,7 +69,7 @@ namespace DesertIslandFishing.HeroSelection.HeroInfo.SkillPanel
             // Centres the box vertically below YBase with a 10 px gap.
             Position.Y = YBase + skillbox.vScale.Y * .5f + 10;
 
-            Position.X = MobileDeviceFrame.LeftSpace + MobileDeviceFrame.WindowWidth * SceneData.GetWIdthForSelvanexSkillsColumn()*.5f;
+            Position.X = MobileDeviceFrame.LeftSpace + MobileDeviceFrame.WindowWidth * SceneData.GetWIdthForPixonaSkillsColumn()*.5f;
 
             TopLeftPosition = new Vector2(MobileDeviceFrame.LeftSpace+3, YBase);
             skillsheading.SetPositionsOnRotate();

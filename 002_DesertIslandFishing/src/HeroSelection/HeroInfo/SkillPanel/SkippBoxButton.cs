@@ -3,6 +3,7 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using SEngine.Rendering;
+using Localization = SEngine.Localization;
 
 namespace DesertIslandFishing.HeroSelection.HeroInfo.SkillPanel
 {
@@ -36,7 +37,7 @@ namespace DesertIslandFishing.HeroSelection.HeroInfo.SkillPanel
         public SkippBoxButton(bool canUse)
         {
             this.DrawRect = Game1.WHitePixelRect;
-            this.SetDrawOriginToPoint(DrawOriginPosition.CentreBottom);
+            this.SetDrawOriginToPoint(DrawOriginPosition.BottomCentre);
             HasSomeBooks = canUse;
             if (canUse)
             {
@@ -53,7 +54,7 @@ namespace DesertIslandFishing.HeroSelection.HeroInfo.SkillPanel
             ControllerSelectedFrame = new GameObject();
             ControllerSelectedFrame.DrawRect = Game1.WHitePixelRect;
 
-            ControllerSelectedFrame.SetDrawOriginToPoint(DrawOriginPosition.CentreBottom);
+            ControllerSelectedFrame.SetDrawOriginToPoint(DrawOriginPosition.BottomCentre);
             ControllerSelectedFrame.SetAllColours(0f,0f,0f);
         }
 

@@ -156,7 +156,7 @@ namespace DesertIslandFishing.HeroSelection.HeroInfo.WallPosts
         /// </summary>
         public void SetPositionsOnRotate(ref float YBaseForTop)
         {
-            this.Location.X = DesertIslandFishing.GeneralUI.DeviceStuff.MobileDeviceFrame.WindowWidth * (SceneData.GetWIdthForSelvanexSkillsColumn() + 0.05f);
+            this.Location.X = DesertIslandFishing.GeneralUI.DeviceStuff.MobileDeviceFrame.WindowWidth * (SceneData.GetWIdthForPixonaSkillsColumn() + 0.05f);
             this.Location.Y = YBaseForTop;
            
             heading.SetPositionsOnRotate();

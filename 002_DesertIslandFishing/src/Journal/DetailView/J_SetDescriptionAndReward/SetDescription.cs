@@ -8,7 +8,6 @@ using SEngine.Rendering;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
@@ -216,7 +215,7 @@ namespace DesertIslandFishing.Journal.DetailView.J_SetDescriptionAndReward
             {
                 friend.SetPositionsOnRotate();
                 FriendPortraitLocation = new Vector2(10, 20);
-                friend.SetDrawOriginToPoint(DrawOriginPosition.CentreLeftCentre);
+                friend.SetDrawOriginToPoint(DrawOriginPosition.CentreLeft);
                 // Replaces the (10, 20) set two lines above.
                 FriendPortraitLocation = new Vector2(40, 0);
 

@@ -82,7 +82,7 @@ namespace DesertIslandFishing.Journal.DetailView.J_SetIcons
             if (Category == FishSetCategory.Inventory_BuyNewSlot)
             {
                 ProgressTextString = SEngine.Localization.Localization.GetText(SEngine.Localization.ID.Shop_BuyNowButon);
-                ProgressText.SetAllColours(ColourData.SelvanexGreen);
+                ProgressText.SetAllColours(ColourData.PixonaGreen);
             }
             else
             if (Category == FishSetCategory.Inventory_EmptySlot)

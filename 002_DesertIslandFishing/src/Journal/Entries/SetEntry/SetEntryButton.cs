@@ -8,7 +8,6 @@ using SEngine;
 using SEngine.Buttons;
 using SEngine.Localization;
 using SEngine.Rendering;
-using SpringFishingGame;
 
 namespace DesertIslandFishing.Journal.Entries.SetEntry
 {

@@ -6,14 +6,11 @@ using DesertIslandFishing.Journal.HeldItems;
 using DesertIslandFishing.GeneralUI;
 using SEngine.Buttons;
 using Microsoft.Xna.Framework.Graphics;
-using Android.Media;
 using Android.App;
 using Android.Content;
 using Android.OS;
 using Android.Runtime;
 using Android.Views;
-using Android.Widget;
-using DesertIslandFishing.Journal.J_Trade;
 using DesertIslandFishing.Post_Data;
 
 

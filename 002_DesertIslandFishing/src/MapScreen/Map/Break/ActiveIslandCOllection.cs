@@ -11,7 +11,7 @@ namespace DesertIslandFishing.MapScreen.Map.Break
     class ActiveIslandCOllection
     {
         MessagesIcon messageicon;
-        public ActiveIslandCOllection(Player player, Island.IslandName islandname)
+        public ActiveIslandCOllection(Player player, WorldRenderer.Island.IslandName islandname)
         {
 
             messageicon = new MessagesIcon(player);

@@ -16,7 +16,7 @@ namespace DesertIslandFishing.MapScreen.Map.Break
         public BreakOutFrame()
         {
             DrawRect = Game1.WHitePixelRect;
-            SetDrawOriginToPoint(DrawOriginPosition.CenterTop);
+            SetDrawOriginToPoint(DrawOriginPosition.TopCentre);
         }
 
         public void DrawBreakOutFrame(Vector2 Offset)

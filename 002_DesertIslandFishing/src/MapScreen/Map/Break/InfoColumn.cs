@@ -18,7 +18,7 @@ namespace DesertIslandFishing.MapScreen.Map.Break
     {
         FRank fishrank;
         LocIcon icon; IslandNameText islandnametext;
-        public InfoColumn(Island.IslandName island, Player player, bool IsUnlocked, bool HasStartedTrades)
+        public InfoColumn(WorldRenderer.Island.IslandName island, Player player, bool IsUnlocked, bool HasStartedTrades)
         {
             if (IsUnlocked)
             {
@@ -30,7 +30,7 @@ namespace DesertIslandFishing.MapScreen.Map.Break
             {
                 // Locked islands pass Count, used here as a placeholder icon, and fishrank stays
                 // null.
-                icon = new DesertIslandFishing.TackleBox.ProductPage.FishLocationInfo.LocIcon(Island.IslandName.Count);
+                icon = new DesertIslandFishing.TackleBox.ProductPage.FishLocationInfo.LocIcon(WorldRenderer.Island.IslandName.Count);
                 // The real island name is shown before unlocking once trades have started;
                 // otherwise the placeholder name is used.
                 if (HasStartedTrades == true)
@@ -39,7 +39,7 @@ namespace DesertIslandFishing.MapScreen.Map.Break
                 }
                 else
                 {
-                    islandnametext = new DesertIslandFishing.TackleBox.ProductPage.FishLocationInfo.IslandNameText(Island.IslandName.Count);
+                    islandnametext = new DesertIslandFishing.TackleBox.ProductPage.FishLocationInfo.IslandNameText(WorldRenderer.Island.IslandName.Count);
                 }
             }
         }
@@ -74,7 +74,7 @@ namespace DesertIslandFishing.MapScreen.Map.Break
            // multiply icon sizes by it.
            icon.scale = OrientationMath.GetScaleToMatchRotation(2, false);
              
-                icon.SetDrawOriginToPoint(DrawOriginPosition.CenterRight);
+                icon.SetDrawOriginToPoint(DrawOriginPosition.RightCentre);
                 icon.vLocation.Y = 20;
      
                 icon.SetPositionsOnRotate();

@@ -6,7 +6,6 @@ using Microsoft.Xna.Framework.Input.Touch;
 using Microsoft.Xna.Framework.Input;
 using DesertIslandFishing.WorldRenderer.Island;
 using DesertIslandFishing.HeroSelection.revisedHeroSelect;
-using Localization;
 using SEngine;
 using SEngine.Rendering;
 using DesertIslandFishing.Post_Data;

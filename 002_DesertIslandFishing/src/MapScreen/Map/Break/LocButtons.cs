@@ -26,9 +26,9 @@ namespace DesertIslandFishing.MapScreen.Map.Break
         int IndexForExclaim;
         Vector2 HackyVector2ForIcon;
 
-        Island.IslandName island;
+        WorldRenderer.Island.IslandName island;
 
-        public LocButtons(bool IsLocked, Island.IslandName _island, bool ThisIslandIsCurrentlyActive, Player player)
+        public LocButtons(bool IsLocked, WorldRenderer.Island.IslandName _island, bool ThisIslandIsCurrentlyActive, Player player)
         {
             island = _island;
 
@@ -43,7 +43,7 @@ namespace DesertIslandFishing.MapScreen.Map.Break
                 exclaim = new DesertIslandFishing.GeneralUI.GameHUD.ExclaimIcon();
             }
 
-            if (island == Island.IslandName.TreasureIsland)
+            if (island == WorldRenderer.Island.IslandName.TreasureIsland)
             {
                 // Once the first junk mail tutorial is done, Treasure Island only offers mail, so
                 // it is treated as unlocked with no visit button.

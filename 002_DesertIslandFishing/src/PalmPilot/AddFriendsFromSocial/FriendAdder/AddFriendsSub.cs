@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Microsoft.Xna.Framework;
 
 using Spring.Comms;
+using Localization = SEngine.Localization;
 
 namespace DesertIslandFishing.PalmPilot.AddFriendsFromSocial.FriendAdder
 {
@@ -29,21 +30,21 @@ namespace DesertIslandFishing.PalmPilot.AddFriendsFromSocial.FriendAdder
 			// RequestMade false.
 			switch (socialtype)
 			{
-				case SocialType.FACEBOOK:
+				case SocialType.Facebook:
 					{
-						friendstypes.Add(SocialType.FACEBOOK);
+						friendstypes.Add(SocialType.Facebook);
 						player.socialmanager.GetFriendsFromSocialPlatform(friendstypes, out RequestMade);
 					}
 					break;
-				case SocialType.GameCenter:
+				case SocialType.IOS_GameCentre:
 					{
-						friendstypes.Add(SocialType.GameCenter);
+						friendstypes.Add(SocialType.IOS_GameCentre);
 						player.socialmanager.GetFriendsFromSocialPlatform(friendstypes, out RequestMade);
 					}
 					break;
-				case SocialType.GooglePlayGames:
+				case SocialType.GooglePlayServices:
 					{
-						friendstypes.Add(SocialType.GooglePlayGames);
+						friendstypes.Add(SocialType.GooglePlayServices);
 						player.socialmanager.GetFriendsFromSocialPlatform(friendstypes, out RequestMade);
 					}
 					break;
@@ -95,7 +96,7 @@ namespace DesertIslandFishing.PalmPilot.AddFriendsFromSocial.FriendAdder
 							}
 						}
 					}
-					user.AddFriend(socialpairtobeadded, BrasaVel.Friends.PartyType.friend, true);
+					user.AddFriend(socialpairtobeadded, Spring.Comms.PartyType.FriendsList, true);
 					// Walks backwards so RemoveAt does not shift entries still to be checked; the
 					// count guard covers rows removed earlier in the same pass.
 					for (int i = returnedfriends.Count - 1; i > -1; i--)
@@ -150,10 +151,10 @@ namespace DesertIslandFishing.PalmPilot.AddFriendsFromSocial.FriendAdder
 			// Cleared first, so Update and Draw use the table from this frame on.
 			WaitingForSoacialsToBeReturned = false;
 			PalmPilot.FreindDisplayManager.TableColourData TableColourData = GameFlags.GetTableColourData();
-			display = PalmPilot.FreindDisplayManager.TableConstructor_AddFriends.TableConstructor_MakeAddFriendsList(returnedfriends, TableColourData, Game1.WHitePixelRect, true, player.socialmanager.GetUser(), BrasaVel.Friends.PartyType.friend);
+			display = PalmPilot.FreindDisplayManager.TableConstructor_AddFriends.TableConstructor_MakeAddFriendsList(returnedfriends, TableColourData, Game1.WHitePixelRect, true, player.socialmanager.GetUser(), Spring.Comms.PartyType.FriendsList);
 			display.SetUpTableColourData(TableColourData.HeadingCellColour, 900);
 
-			display.displayblockbtnmanager.AddButton(TableColourData.RowCellColour, 700, SEngine.Localization.Localization.GetText(DesertIslandFishing.PalmPilot.Localization.TextStrings.StringMapping.AddFriend), TableColourData.HeadingTextColour);
+			display.displayblockbtnmanager.AddButton(TableColourData.RowCellColour, 700, SEngine.Localization.Localization.GetText(StringID.AddFriend), TableColourData.HeadingTextColour);
 			SetPositionsOnRotate();
 		}
 		public void DrawAddFriendsManager(Vector2 Offset)

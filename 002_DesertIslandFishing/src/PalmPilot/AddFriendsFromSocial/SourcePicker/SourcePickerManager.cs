@@ -26,10 +26,10 @@ namespace DesertIslandFishing.PalmPilot.AddFriendsFromSocial.SourcePicker
 			// right until the lerp ends.
 			lerper.SetLerp(true, 1, 0, 3, false);
 			icons = new List<Friends.SocialSigninSTatuses.SocialIcon>();
-			if (player.socialmanager.HasThisSocialType(SocialType.FACEBOOK))
+			if (player.socialmanager.HasThisSocialType(SocialType.Facebook))
 			{
 				HasFaceBook = true;
-				icons.Add(new PalmPilot.Friends.SocialSigninSTatuses.SocialIcon(SocialType.FACEBOOK, player));
+				icons.Add(new PalmPilot.Friends.SocialSigninSTatuses.SocialIcon(SocialType.Facebook, player));
 			}
 			if (player.socialmanager.HasThisSocialType(BrasaVel.SocialManagerMain.GetBestSocialTypeForThisPlatform()))
 			{
@@ -41,7 +41,7 @@ namespace DesertIslandFishing.PalmPilot.AddFriendsFromSocial.SourcePicker
 		}
 		public SocialType UpdateSourcePickerManager(float DeltaTime, Vector2 Offset, Player player, out bool	GoBack)
 		{
-			SocialType sourcetype = SocialType.UNKNOWN;
+			SocialType sourcetype = SocialType.None;
 			lerper.UpdateLerpHandler(DeltaTime);
 			// The first 1024 puts this screen one page right of the main offset; the lerp adds up
 			// to another 1024 while sliding in.

@@ -21,7 +21,7 @@ namespace DesertIslandFishing.PalmPilot.FreindDisplayManager.FriendDisplayManage
 			VScale.X = Width;
 			this.DrawRect = Game1.WHitePixelRect;
 			SetAllColours(Clr);
-			SetDrawOriginToPoint(DrawOriginPosition.MiddleTop);
+			SetDrawOriginToPoint(DrawOriginPosition.TopCentre);
 			lerper = new LerpHandler_Float();
 			// Starts at 1, so the bar is hidden until LerpOn.
 			lerper.SetLerp(true, 1, 1, 3, false);

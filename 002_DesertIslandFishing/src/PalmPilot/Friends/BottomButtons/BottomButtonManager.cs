@@ -4,7 +4,6 @@ using SEngine;
 using SEngine.Localization;
 using SEngine.Rendering;
 using Microsoft.Xna.Framework;
-using SE_LerpObject;
 using DesertIslandFishing.GeneralUI.DeviceStuff;
 
 namespace DesertIslandFishing.PalmPilot.Friends.BottomButtons

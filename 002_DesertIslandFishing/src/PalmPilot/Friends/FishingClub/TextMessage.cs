@@ -4,7 +4,6 @@ using SEngine.Rendering;
 using BrasaVel;
 using Spring.Comms;
 using DesertIslandFishing;
-using BrasaVel.NameGenerator;
 using DesertIslandFishing.Aquarium.Environment.FishTanks.TankUI.TankViewer.IkeaTankBuy;
 using Microsoft.Xna.Framework;
 

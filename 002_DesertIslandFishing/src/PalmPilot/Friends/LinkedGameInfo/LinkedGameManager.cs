@@ -18,7 +18,7 @@ namespace DesertIslandFishing.PalmPilot.Friends.LinkedGameInfo
 
         internal static Vector2 Offset;
 
-        SigninInfo.SigninInfoManager signininfomanager;
+        SignInInfo.SigninInfoManager signininfomanager;
 
         LerpHandler_Float lerper;
         Vector2 LocalOffset;
@@ -30,9 +30,9 @@ namespace DesertIslandFishing.PalmPilot.Friends.LinkedGameInfo
 
             Offset = Vector2.Zero;
             LinkedGameManagerActive = true;
-            signininfomanager = new SigninInfo.SigninInfoManager(typepressed, player);
+            signininfomanager = new SignInInfo.SigninInfoManager(typepressed, player);
 
-            if (typepressed != SocialType.GameCenter)
+            if (typepressed != SocialType.IOS_GameCentre)
             {
                 // Only GameCenter is supported. The static active flag has already been set true
                 // before this throws.

@@ -6,6 +6,7 @@ using SEngine;
 using BrasaVel;
 using BrasaVel.Friends;
 using System.Collections.Generic;
+using Spring.Comms;
 
 namespace DesertIslandFishing.PalmPilot.Friends.Party
 {
@@ -28,7 +29,7 @@ namespace DesertIslandFishing.PalmPilot.Friends.Party
         public PartyScreen(Player player, FriendButtonType ViewPartyButton)
         {
             backbuttonheading = new BackButtonAndHeading(PartyScreenState.ShowingFriends);
-            display = TableConstructor_FriendsList.TableConstructor_MakeFriendsList(player.socialmanager.GetUser(), PartyType.Friends,
+            display = TableConstructor_FriendsList.TableConstructor_MakeFriendsList(player.socialmanager.GetUser(), PartyType.FriendsList,
                 GameFlags.GetTableColourData(), Game1.WHitePixelRect, true);
             butombuttons = new BottomButtonManager(PartyScreenState.ShowingFriends);
         }
@@ -112,7 +113,7 @@ namespace DesertIslandFishing.PalmPilot.Friends.Party
             {
                 // Removed reports whether the friend was actually dropped. Only those removals are
                 // counted.
-                user.RemoveFriendByUID(ListOfUIDs[i], BrasaVel.Friends.PartyType.Friends, out Removed, true);
+                user.RemoveFriendByUID(ListOfUIDs[i], Spring.Comms.PartyType.FriendsList, out Removed, true);
                 if (Removed)
                 {
                     DeleteYou++;

@@ -1,4 +1,3 @@
-using DesertIslandFishing.GeneralUI.Text;
 using DesertIslandFishing.Post_Data;
 using Microsoft.Xna.Framework;
 using SEngine;
@@ -20,7 +19,7 @@ namespace DesertIslandFishing.PalmPilot.Friends.SignInInfo
         public SigninInfoManager( SocialType typepressed,Player player)
         {
             // The icon is always GameCenter, whatever type was pressed.
-            Icon = new SocialSigninSTatuses.SocialIcon(SocialType.GameCenter, player);
+            Icon = new SocialSigninSTatuses.SocialIcon(SocialType.IOS_GameCentre, player);
             Icon.SetlIGHT();
             textstuff = new TextStuff(player);
             

@@ -5,7 +5,6 @@ using SEngine.Rendering;
 using BrasaVel;
 using Spring.Comms;
 using DesertIslandFishing;
-using BrasaVel.NameGenerator;
 using DesertIslandFishing.Aquarium.Environment.FishTanks.TankUI.TankViewer.IkeaTankBuy;
 using Microsoft.Xna.Framework;
 
@@ -33,7 +32,7 @@ namespace DesertIslandFishing.PalmPilot.Friends.SignInInfo
             SignIn = Localization.GetText(1505).ToUpper();
 
             bool IsGamecenterEnabled = false;
-            BrasaVel.SocialPair gpair2 = user.socialpaircontainer.GetThisSocialPair(SocialType.MICROSOFTGAMECENTER, out IsGamecenterEnabled);
+            BrasaVel.SocialPair gpair2 = user.socialpaircontainer.GetThisSocialPair(SocialType.IOS_GameCentre, out IsGamecenterEnabled);
 
             string adesc = Localization.GetText(2127);
             // Three cases: linked with Eric still locked (button, ready to unlock), linked with

@@ -25,22 +25,22 @@ namespace DesertIslandFishing.PalmPilot.Friends.SocialSigninSTatuses
 			// Types not listed keep the default sprite rectangle.
 			switch (socialtype)
 			{
-				case SocialType.FACEBOOK:
+				case SocialType.Facebook:
 					DrawRect = new Rectangle(408, 40, 32, 32);
 					break;
-				case SocialType.GameCenter:
+				case SocialType.IOS_GameCentre:
 					DrawRect = new Rectangle(342, 40, 32, 32);
 					break;
-				case SocialType.GooglePlayGames:
+				case SocialType.GooglePlayServices:
 					DrawRect = new Rectangle(375, 40, 32, 32);
 					break;
-				case SocialType.TWITTER:
+				case SocialType.Twitter:
 					DrawRect = new Rectangle(441, 40, 32, 32);
 					break;
-				case SocialType.STEAM:
+				case SocialType.Steam:
 					DrawRect = new Rectangle(533, 141, 32, 32);
 					break;
-				case SocialType.Windows:
+				case SocialType.GameServices_Windows:
 					DrawRect = new Rectangle(570, 187, 32, 32);
 					break;
 			}

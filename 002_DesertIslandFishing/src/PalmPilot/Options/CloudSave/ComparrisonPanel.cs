@@ -24,7 +24,7 @@ namespace DesertIslandFishing.PalmPilot.Options.CloudSave
         public ComparrisonPanel(Player thisplayer,bool _IsCloudPlayer,Player otherplayer)
         {
             DrawRect = Game1.WHitePixelRect;
-            base.SetDrawOriginToPoint(SEngine.DrawOriginPosition.Bottom);
+            base.SetDrawOriginToPoint(SEngine.DrawOriginPosition.BottomCentre);
             base.SetAllColours(0.8f, 0.8f, 0.8f);
 
             IsCloudPlayer = _IsCloudPlayer;

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using DesertIslandFishing.GeneralUI;
 using SEngine.DataTypes;
 using Microsoft.Xna.Framework;
+using DeviceStuff = DesertIslandFishing.GeneralUI.DeviceStuff;
 
 namespace DesertIslandFishing.PalmPilot.Options.DebugThings
 {

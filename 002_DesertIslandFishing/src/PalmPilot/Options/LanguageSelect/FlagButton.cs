@@ -1,11 +1,9 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
 using Microsoft.Xna.Framework.Content;
-using Microsoft.Xna.Framework.GamerServices;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
-using Microsoft.Xna.Framework.Net;
 using SEngine;
 using SEngine.Localization;
 using SEngine.Rendering;
@@ -39,7 +37,7 @@ namespace DesertIslandFishing.PalmPilot.Options.LanguageSelect
             this.SetDrawOriginToCentre();
 
             // Only English gets a second flag overlay, which fades in and out over the base flag.
-            if (language == Language.english)
+            if (language == Language.English)
             {
                 OtherFlag = new GameObject();
                 OtherFlag.DrawRect = new Rectangle(356, 911, 52, 37);
@@ -141,25 +139,25 @@ namespace DesertIslandFishing.PalmPilot.Options.LanguageSelect
 
             switch (_language)
             {
-                case Language.english:
+                case Language.English:
                     returnVal = new Rectangle(356, 949, 52, 37);
                     break;
-                case Language.spanish:
+                case Language.Spanish:
                     returnVal = new Rectangle(356, 987, 52, 37);
                     break;
-                case Language.german:
+                case Language.German:
                     returnVal = new Rectangle(381, 603, 52, 37);
                     break;
-                case Language.french:
+                case Language.French:
                     returnVal = new Rectangle(381, 565, 52, 37);
                     break;
-                case Language.japanese:
+                case Language.Japanese:
                     returnVal = new Rectangle(539, 634, 52, 37);
                     break;
-                case Language.mandarin:
+                case Language.Chinese_Simplified:
                     returnVal = new Rectangle(102, 784, 52, 37);
                     break;
-                case Language.swedish:
+                case Language.Swedish:
                     returnVal = new Rectangle(156, 784, 52, 37);
                     break;
                 // Any language not listed falls back to the Spanish flag rectangle.

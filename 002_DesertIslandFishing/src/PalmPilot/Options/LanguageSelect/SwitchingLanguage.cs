@@ -4,6 +4,7 @@ using Microsoft.Xna.Framework.Graphics;
 using SEngine;
 using SEngine.Localization;
 using System;
+using Rendering = SEngine.Rendering;
 
 namespace DesertIslandFishing.PalmPilot.Options.LanguageSelect
 {

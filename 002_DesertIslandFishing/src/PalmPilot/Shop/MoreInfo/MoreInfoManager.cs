@@ -2,6 +2,7 @@ using System;
 using Microsoft.Xna.Framework;
 using SEngine;
 using DesertIslandFishing.PlayerDir;
+using SData = DesertIslandFishing.PlayerDir.SData;
 
 namespace DesertIslandFishing.PalmPilot.Shop.MoreInfo
 {

@@ -3,6 +3,7 @@ using Microsoft.Xna.Framework;
 using SEngine;
 using SEngine.Rendering;
 using DesertIslandFishing.PlayerDir;
+using SData = DesertIslandFishing.PlayerDir.SData;
 
 
 namespace DesertIslandFishing.PalmPilot.Shop.MoreInfo

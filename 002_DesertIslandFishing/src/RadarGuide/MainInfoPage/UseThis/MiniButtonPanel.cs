@@ -123,7 +123,7 @@ namespace DesertIslandFishing.RadarGuide.MainInfoPage.UseThis
             float PARwidth = 110*Sengine.DifferenceInXWidthWhenInPortrait_ReductionMultiplierEquivilant;
             paragraph.SetUpParagraph(AssetContainer.springFont, TextToWrite, PARwidth, scale, TextSettings.LineHeightMultiplier);
             paragraph.AutoCompleteParagraph();
-            paragraph.linemaker.SetAllColours(ColourData.SelvanexDarkGray);
+            paragraph.linemaker.SetAllColours(ColourData.PixonaDarkGray);
 
             if (button != null)
             {

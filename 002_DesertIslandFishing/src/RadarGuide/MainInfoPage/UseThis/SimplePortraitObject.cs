@@ -8,6 +8,7 @@ using DesertIslandFishing.Heroes;
 using DesertIslandFishing.GeneralUI.GameHUD;
 using DesertIslandFishing.Rods;
 using DesertIslandFishing.TackleBox.RowContainer.Products;
+using SEngine.Rendering;
 
 namespace DesertIslandFishing.RadarGuide.MainInfoPage.UseThis
 {

@@ -1,7 +1,4 @@
-using DesertIslandFishing.AvatarSpace;
 using DesertIslandFishing.FishingGameMode.GameController.CatchingMechanic;
-using DesertIslandFishing.FishingGameMode.GameController.ReelingLoveStuff;
-using DesertIslandFishing.FishingGameMode.ReelingGame.UI;
 using DesertIslandFishing.GeneralUI.DeviceStuff;
 using DesertIslandFishing.MapScreen.Map.MUI;
 using DesertIslandFishing.PlayerDir;
@@ -12,10 +9,8 @@ using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Input.Touch;
-using NinjaBackup;
 using SEngine;
 using SEngine.Rendering;
-using SEngine.Scripting.TextBox;
 using System.Collections.Generic;
 
 namespace DesertIslandFishing.RadarGuide.MainInfoPage.UseThis

@@ -1,9 +1,6 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input.Touch;
-using DesertIslandFishing.Aquarium.Environment.HomeStuff.SpecialHomeContent;
-using DesertIslandFishing.GeneralUI.DeviceStuff.OptionsPage;
-using DesertIslandFishing.Hero;
 using SEngine;
 using SEngine.Localization;
 using SEngine.Objects;

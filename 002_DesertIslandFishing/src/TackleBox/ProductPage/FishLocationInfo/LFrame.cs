@@ -1,5 +1,6 @@
 using Microsoft.Xna.Framework;
 using SEngine.Rendering;
+using SEngine;
 
 
 namespace DesertIslandFishing.TackleBox.ProductPage.FishLocationInfo

@@ -84,7 +84,7 @@ namespace DesertIslandFishing.TackleBox.ProductPage.FishLocationInfo
 
             scale = SEngine.Rendering.OrientationMath.GetScaleToMatchRotation(2);
             // The origin set in the constructor is replaced here by the right-bottom corner.
-            SetDrawOriginToPoint(DrawOriginPosition.RightBottom);
+            SetDrawOriginToPoint(DrawOriginPosition.BottomRight);
 
             if(Orientation.IsLandscape)
             {

@@ -3,6 +3,7 @@ using System.Linq;
 using Microsoft.Xna.Framework;
 
 using DesertIslandFishing.TackleBox.ProductPage.RodInfo;
+using SEngine;
 
 namespace DesertIslandFishing.TackleBox.ProductPage.FishLocationInfo
 {

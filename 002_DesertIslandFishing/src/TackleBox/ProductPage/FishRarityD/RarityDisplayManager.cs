@@ -11,6 +11,7 @@ using DesertIslandFishing.TackleBox.ProductPage.FishSecrets;
 using Microsoft.Xna.Framework.Graphics ;
 using DesertIslandFishing;
 using DesertIslandFishing.GeneralUI.DeviceStuff;
+using DesertIslandFishing.FishingGameMode;
 
 
 namespace DesertIslandFishing.TackleBox.ProductPage.FishRarityD
@@ -74,7 +75,7 @@ namespace DesertIslandFishing.TackleBox.ProductPage.FishRarityD
             SmallText = new GameObject();
             SmallText.SetAllColours(0, 0, 0);
             this.whiteline = new WhiteLine(new Vector2(0,10));
-            whiteline.SetDrawOriginToPoint(DrawOriginPosition.LeftCentre);
+            whiteline.SetDrawOriginToPoint(DrawOriginPosition.CentreLeft);
             
 
         }

@@ -3,6 +3,7 @@ using Microsoft.Xna.Framework;
 
 using DesertIslandFishing.TackleBox.ProductPage;
 using DesertIslandFishing;
+using SEngine;
 
 namespace DesertIslandFishing.TackleBox.ProductPage.FishSecrets
 {

@@ -1,6 +1,7 @@
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine.Rendering;
+using SEngine;
 
 namespace DesertIslandFishing.TackleBox.ProductPage.FishSecrets
 {

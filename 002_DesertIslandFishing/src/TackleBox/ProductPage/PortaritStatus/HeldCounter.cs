@@ -1,5 +1,6 @@
 using SEngine;
 using Microsoft.Xna.Framework;
+using SEngine.Rendering;
 
 namespace DesertIslandFishing.TackleBox.ProductPage.PortaritStatus
 {

@@ -2,7 +2,6 @@ using System;
 using Microsoft.Xna.Framework;
 using SEngine;
 using SEngine.Rendering;
-using SEngine.SaveLoad;
 using DesertIslandFishing.TackleBox.RowContainer;
 
 
@@ -41,7 +40,7 @@ namespace DesertIslandFishing.TackleBox.ProductPage.PortaritStatus
 
             if(Index > -1)
             {
-                if (type == ProductType.Baits)
+                if (type == ProductType.Bait)
                 {
 
                     // Either bait slot counts as equipped, and the held count is cleared so no

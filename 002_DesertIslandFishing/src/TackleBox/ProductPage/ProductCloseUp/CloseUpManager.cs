@@ -8,19 +8,11 @@ using DesertIslandFishing;
 using DesertIslandFishing.GeneralUI.DeviceStuff;
 using DesertIslandFishing.GeneralUI;
 using DesertIslandFishing.WorldRenderer.Island;
-using DesertIslandFishing.WorldRenderer.Land;
-using DesertIslandFishing.WorldRenderer.FishSilloets;
-using DesertIslandFishing.WorldRenderer.HeroRelatedRendering;
 using DesertIslandFishing.TackleBox.RowContainer;
-using DesertIslandFishing.TackleBox.ProductPage.ProductDetails;
-using DesertIslandFishing.TackleBox.ProductPage.ProductInformation;
 using DesertIslandFishing.TackleBox.ProductPage.RodInfo;
 using DesertIslandFishing.TackleBox.ProductPage.FishLocationInfo;
-using DesertIslandFishing.Fishing;
-using DesertIslandFishing.Fishing.Baiting;
 using DesertIslandFishing.TackleBox.ProductPage.FishSecrets;
 using DesertIslandFishing.TackleBox.ProductPage.FishRarityD;
-using DesertIslandFishing.TackleBox.ProductPage.FishMagnet;
 
 namespace DesertIslandFishing.TackleBox.ProductPage.ProductCloseUp
 {

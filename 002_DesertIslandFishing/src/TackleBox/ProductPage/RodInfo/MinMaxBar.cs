@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using Microsoft.Xna.Framework;
 using SEngine.Rendering;
 using DesertIslandFishing.LevelUp.LevelUpBar;
+using SEngine;
 namespace DesertIslandFishing.TackleBox.ProductPage.RodInfo
 {
     /// <summary>

@@ -1,6 +1,7 @@
 using System;
 using Microsoft.Xna.Framework;
 using SEngine.Rendering;
+using SEngine;
 
 namespace DesertIslandFishing.TackleBox.ProductPage.RodInfo
 {

@@ -3,7 +3,6 @@ using DesertIslandFishing.GeneralUI;
 using Microsoft.Xna.Framework;
 using SEngine.Localization;
 using SEngine.Rendering;
-using SEngine.Security;
 using TorlaVo;
 
 namespace DesertIslandFishing.TackleBox.ProductPage.RodInfo

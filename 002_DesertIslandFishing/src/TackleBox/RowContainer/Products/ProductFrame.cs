@@ -2,8 +2,6 @@ using Microsoft.Xna.Framework;
 using SEngine;
 using SEngine.Objects;
 using DesertIslandFishing.GeneralUI.DeviceStuff;
-using DesertIslandFishing.TackleBox.EasyOptions;
-using IG;
 using SEngine.Rendering;
 
 namespace DesertIslandFishing.TackleBox.RowContainer.Products

@@ -297,7 +297,7 @@ namespace DesertIslandFishing.TackleBox.RowContainer.Products
 
 			if(arrow != null)
 			{
-				arrow.DrawTutorialArrow( Location + HorizontalOffset + new Vector2(0, -productframe.VScale.Y * 0.5f));
+				arrow.DrawTutorialArrow( Location + HorizontalOffset + new Vector2(0, -productframe.VScale.Y * 0.5f), false);
             }
 
 

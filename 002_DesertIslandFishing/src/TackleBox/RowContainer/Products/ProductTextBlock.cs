@@ -7,6 +7,7 @@ using DesertIslandFishing.Rods;
 using DesertIslandFishing.PlayerDir;
 using DesertIslandFishing.TackleBox.RowContainer.Products.Text;
 using DesertIslandFishing.HookBait;
+using DesertIslandFishing.PlayerDir.HeroData;
 
 namespace DesertIslandFishing.TackleBox.RowContainer.Products
 {
@@ -81,7 +82,7 @@ namespace DesertIslandFishing.TackleBox.RowContainer.Products
             }
             else
             {
-                if (player.collection.IsPlayersInventoryFull())
+                if (player.collection.IsPlayersInventoryFull(false))
                 {
                     productname = new ProductName(Localization.GetText(691));
                 }

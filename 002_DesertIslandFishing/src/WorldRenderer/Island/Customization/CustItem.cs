@@ -18,7 +18,7 @@ namespace DesertIslandFishing.WorldRenderer.Island.Customization
 			DrawRect = player.fishdata.fish[ItemIndex].DrawRect;
 			// The rotation-based origins are overwritten at 943 by the item's stored X/Y, so the
 			// stored offset is the pivot.
-			SetDrawOriginToPoint(DrawOriginPosition.Left);
+			SetDrawOriginToPoint(DrawOriginPosition.CentreLeft);
 			rotation = player.fishdata.fish[ItemIndex].RotationOffset;
 			if (rotation == 90f)
 			{
@@ -26,11 +26,11 @@ namespace DesertIslandFishing.WorldRenderer.Island.Customization
 			}
 			else if (rotation == 180f)
 			{
-				SetDrawOriginToPoint(DrawOriginPosition.Right);
+				SetDrawOriginToPoint(DrawOriginPosition.RightCentre);
 			}
 			else if (rotation == 270f)
 			{
-				SetDrawOriginToPoint(DrawOriginPosition.Top);
+				SetDrawOriginToPoint(DrawOriginPosition.TopCentre);
 			}
 			DrawOrigin = new Vector2(data.X, data.Y);
 			Rotation = MathStuff.GetDegreesToRadians(rotation);

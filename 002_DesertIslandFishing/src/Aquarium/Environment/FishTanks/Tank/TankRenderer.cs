@@ -1,7 +1,5 @@
-using Welroza_Gaming_Library.Solvovel.BaseClasses;
 using DesertIslandFishing.PlayerDir.AquariumState;
 using Microsoft.Xna.Framework;
-using Solvovel.Saffron;
 using SEngine;
 using SEngine.Rendering;
 
@@ -100,12 +98,12 @@ namespace DesertIslandFishing.Aquarium.Environment.FishTanks.Tank
                 float GOScale = TankGlass.scale;
                 BackSide.scale *= bigScale;
 
-                BackSide.WorldOffsetDraw(Solvovel.AssetContainer.pointspritebatch, Solvovel.AssetContainer.AquariumSheet);
+                BackSide.WorldOffsetDraw(AssetContainer.pointspritebatch, AssetContainer.AquariumSheet);
                 
                 BackSide.scale = GOScale;
             }
             else
-                BackSide.WorldOffsetDraw(Solvovel.AssetContainer.pointspritebatch, Solvovel.AssetContainer.AquariumSheet);
+                BackSide.WorldOffsetDraw(AssetContainer.pointspritebatch, AssetContainer.AquariumSheet);
         }
         public void PostDrawTankRenderer()
         {
@@ -122,23 +120,23 @@ namespace DesertIslandFishing.Aquarium.Environment.FishTanks.Tank
                     TankGlass.scale *= bigScale;
                     BackSide.scale *= bigScale;
                     Deco.scale *= bigScale;
-                    Deco.WorldOffsetDraw(Solvovel.AssetContainer.pointspritebatch, Solvovel.AssetContainer.AquariumSheet);
+                    Deco.WorldOffsetDraw(AssetContainer.pointspritebatch, AssetContainer.AquariumSheet);
                     if (fish != null)
                        fish.DrawFishForTank(vLocation);
-                    BackSide.WorldOffsetDraw(Solvovel.AssetContainer.pointspritebatch, Solvovel.AssetContainer.AquariumSheet);
-                    TankGlass.WorldOffsetDraw(Solvovel.AssetContainer.pointspritebatch, Solvovel.AssetContainer.AquariumSheet);
+                    BackSide.WorldOffsetDraw(AssetContainer.pointspritebatch, AssetContainer.AquariumSheet);
+                    TankGlass.WorldOffsetDraw(AssetContainer.pointspritebatch, AssetContainer.AquariumSheet);
                     TankGlass.scale = GOScale;
                     BackSide.scale =GOScale;
                    Deco.scale = GOScale;
                 }
                 else
                 {
-                    Deco.WorldOffsetDraw(Solvovel.AssetContainer.pointspritebatch, Solvovel.AssetContainer.AquariumSheet);
+                    Deco.WorldOffsetDraw(AssetContainer.pointspritebatch, AssetContainer.AquariumSheet);
                     if (fish != null)
                         fish.DrawFishForTank(vLocation);
 
-                    BackSide.WorldOffsetDraw(Solvovel.AssetContainer.pointspritebatch, Solvovel.AssetContainer.AquariumSheet);
-                    TankGlass.WorldOffsetDraw(Solvovel.AssetContainer.pointspritebatch, Solvovel.AssetContainer.AquariumSheet);
+                    BackSide.WorldOffsetDraw(AssetContainer.pointspritebatch, AssetContainer.AquariumSheet);
+                    TankGlass.WorldOffsetDraw(AssetContainer.pointspritebatch, AssetContainer.AquariumSheet);
                 }
             }
         }

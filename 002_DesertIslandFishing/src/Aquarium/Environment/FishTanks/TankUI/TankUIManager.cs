@@ -3,6 +3,7 @@ using System;
 using DesertIslandFishing.Aquarium.Environment.FishTanks.TankUI.TankViewer;
 using DesertIslandFishing.Aquarium.Environment.FishTanks.TankUI.TankViewer.IkeaTankBuy;
 using SEngine.Rendering;
+using SEngine;
 
 namespace DesertIslandFishing.Aquarium.Environment.FishTanks.TankUI
 {

@@ -5,7 +5,6 @@ using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Graphics;
 using SEngine.Localization;
 using SEngine.Rendering;
-using SEngine.Animation;
 using SEngine.Lerp;
 
 namespace DesertIslandFishing.FishingGameMode.CastingMiniGame.CastingBar.ControllerCastManager
@@ -206,18 +205,18 @@ namespace DesertIslandFishing.FishingGameMode.CastingMiniGame.CastingBar.Control
 
             BLKGrame = new GameObject();
             BLKGrame.DrawRect = Game1.WHitePixelRect;
-            BLKGrame.SetDrawOriginToPoint(DrawOriginPosition.BottomMid);
+            BLKGrame.SetDrawOriginToPoint(DrawOriginPosition.BottomCentre);
             BLKGrame.SetAllColours(0f, 0f, 0f);
 
 
             BG = new GameObject();
             BG.DrawRect = Game1.WHitePixelRect;
-            BG.SetDrawOriginToPoint(DrawOriginPosition.BottomMid);
+            BG.SetDrawOriginToPoint(DrawOriginPosition.BottomCentre);
             BG.SetAllColours(0.3f, 0.3f, 0.3f);
 
             FullNess = new GameObject();
             FullNess.DrawRect = Game1.WHitePixelRect;
-            FullNess.SetDrawOriginToPoint(DrawOriginPosition.BottomMid);
+            FullNess.SetDrawOriginToPoint(DrawOriginPosition.BottomCentre);
             FullNess.SetAllColours(0f, 0f, 0f);
 
             text = new GameObject();

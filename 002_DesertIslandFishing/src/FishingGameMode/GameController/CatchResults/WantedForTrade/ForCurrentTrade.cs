@@ -2,6 +2,7 @@ using System;
 using Microsoft.Xna.Framework;
 using SEngine;
 using SEngine.Text;
+using Localization = SEngine.Localization;
 namespace DesertIslandFishing.FishingGameMode.GameController.CatchResults.WantedForTrade
 {
     /// <summary>

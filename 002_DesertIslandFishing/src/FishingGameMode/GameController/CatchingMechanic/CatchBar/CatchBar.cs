@@ -3,6 +3,7 @@ using Microsoft.Xna.Framework;
 using SEngine;
 using SEngine.Objects;
 using SEngine.Rendering;
+using Objects = SEngine.Objects;
 
 namespace DesertIslandFishing.FishingGameMode.GameController.CatchingMechanic.CatchBar
 {

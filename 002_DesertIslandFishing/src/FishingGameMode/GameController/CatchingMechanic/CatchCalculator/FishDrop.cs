@@ -5,6 +5,7 @@ using DesertIslandFishing.Tutorials.Individual;
 using DesertIslandFishing.WorldRenderer.Island;
 using System;
 using Localization = SEngine.Localization;
+using GameHUD = DesertIslandFishing.GeneralUI.GameHUD;
 
 namespace DesertIslandFishing.FishingGameMode.GameController.CatchingMechanic.CatchCalculator
 {
@@ -365,7 +366,7 @@ namespace DesertIslandFishing.FishingGameMode.GameController.CatchingMechanic.Ca
             {
                 nexttutorial = TutorialType.PixonaRevealed;
                 specialdrop = SpecialDrop.Pixona;
-                FishIndex = GameFlags.PixonaIndex;
+                FishIndex = GameFlags.SelvanexIndex;
             }
 
 

@@ -1,9 +1,7 @@
 using SEngine;
 using Microsoft.Xna.Framework;
 using DesertIslandFishing.FishingGameMode.GameController.CatchingMechanic.CatchBar;
-using SEngine.OnScreenButton;
 using SEngine.Text;
-using DesertIslandFishing.FishingGameMode.GameController.CatchingMechanic.Fish;
 using DesertIslandFishing.FishingGameMode.GameController.CatchingMechanic.CatchTimer;
 
 

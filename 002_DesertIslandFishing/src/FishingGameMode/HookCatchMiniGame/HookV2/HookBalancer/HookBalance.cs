@@ -235,7 +235,7 @@ namespace DesertIslandFishing.FishingGameMode.HookCatchMiniGame.HookV2.HookBalan
             // Only the first location of the fish is checked, and locations must not be empty.
             // Shallow river fish get doubled pulse times after the spacing pass, so their hit
             // times no longer match what the spacing pass checked.
-            if (fish.locations[0] == DesertIslandFishing.FishingGameMode.GameController.Location.River)
+            if (fish.locations[0] == WorldRenderer.Island.IslandName.SwampIsland)
             {
                 if (fish.MinDepth < 20)
                 {

@@ -1,7 +1,6 @@
 using Microsoft.Xna.Framework;
 using SEngine;
 using SEngine.Rendering;
-using SEngine.Maths;
 using DesertIslandFishing.FishingGameMode.GameController.CatchingMechanic;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Input.Touch;

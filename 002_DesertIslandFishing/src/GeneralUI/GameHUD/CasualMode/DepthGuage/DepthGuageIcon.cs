@@ -3,7 +3,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using DesertIslandFishing.PlayerDir;
 using Microsoft.Xna.Framework.Input.Touch;
-using SEngine.Math;
 namespace DesertIslandFishing.GeneralUI.GameHUD.CasualMode.DepthGuage
 {
     class DepthGuageIcon : GameObject

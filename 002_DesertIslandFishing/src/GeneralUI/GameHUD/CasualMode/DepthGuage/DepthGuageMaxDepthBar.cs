@@ -6,7 +6,6 @@ using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using DesertIslandFishing.PlayerDir;
 using Microsoft.Xna.Framework.Input.Touch;
-using SEngine.Math;
 using DesertIslandFishing.Rods;
 using DesertIslandFishing.PlayerDir.HeroData;
 namespace DesertIslandFishing.GeneralUI.GameHUD.CasualMode.DepthGuage

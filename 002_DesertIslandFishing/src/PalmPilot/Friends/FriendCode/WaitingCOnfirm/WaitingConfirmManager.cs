@@ -30,9 +30,9 @@ namespace DesertIslandFishing.PalmPilot.Friends.FriendCode.WaitingCOnfirm {
                 for (int i = BrasaVel.ServerQuery.ServerRequestPublicStatue.serversresults.Count-1; i > -1; i--) {
                     // Only the first (newest) AddFriend result is acted on; older ones found later
                     // in the same pass are skipped and left in the list.
-                    if (!FoundServerQuery&&BrasaVel.ServerQuery.ServerRequestPublicStatue.serversresults[i].serverrequesttype== BrasaVel.ServerQuery.CurrentServerRequestType.AddFriend) {
+                    if (!FoundServerQuery&&BrasaVel.ServerQuery.ServerRequestPublicStatue.serversresults[i].serverrequesttype== BrasaVel.ServerQuery.CurrentServerRequestType.GettingFriendByFriendCode) {
 
-                        if (BrasaVel.ServerQuery.ServerRequestPublicStatue.serversresults[i].error== BrasaVel.ServerCommunicationErrorType.Success) {
+                        if (BrasaVel.ServerQuery.ServerRequestPublicStatue.serversresults[i].error== BrasaVel.ServerCommunicationErrorType.SUCCESS) {
                             bool Found;
                             BrasaVel.Friends.ConnectedPlayer friend= player.socialmanager.GetUser().connectedPlayers.GetConnectedPlayerByID(Spring.Comms.SocialType.FriendCode, FriendCode, out Found);
                             // If the server reports success but the friend is not yet in the

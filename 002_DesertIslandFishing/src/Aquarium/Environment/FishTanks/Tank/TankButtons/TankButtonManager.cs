@@ -11,7 +11,7 @@ namespace DesertIslandFishing.Aquarium.Environment.FishTanks.Tank.TankButtons
 		public TankButtonManager()
 		{
 			DrawRect = new Rectangle(242, 297, 30, 68);
-			SetDrawOriginToPoint(DrawOriginPosition.Left);
+			SetDrawOriginToPoint(DrawOriginPosition.CentreLeft);
 			// The two adjustments net to moving the origin 11 pixels down.
 			DrawOrigin.Y -= 3f;
 			DrawOrigin.Y += 14f;

@@ -3,13 +3,8 @@ using DesertIslandFishing.GeneralUI.DeviceStuff;
 using DesertIslandFishing.HeroSelection.HeroInfo;
 using DesertIslandFishing.PlayerDir.AquariumState;
 using Microsoft.Xna.Framework;
-using Solvovel.DataStorage;
 using SEngine;
-using SEngine.GameCode;
-using SEngine.Interfaces.Sound;
 using SEngine.Localization;
-using SEngine.Particle;
-using SEngine.Particle.Examples;
 using SEngine.Rendering;
 
 namespace DesertIslandFishing.Aquarium.Environment.FishTanks.TankUI.TankViewer

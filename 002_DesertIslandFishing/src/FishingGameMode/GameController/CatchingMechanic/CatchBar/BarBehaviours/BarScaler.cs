@@ -49,7 +49,7 @@ namespace DesertIslandFishing.FishingGameMode.GameController.CatchingMechanic.Ca
                 NextTargetPercentage = 1 - (TargetPercentChunk); ;
             }
             else
-            if (ref_scalerinfo.scalingtype != ScalingType.Constant)
+            if (ref_scalerinfo.scalingtype != ScalingType.None)
             {
                 if (ref_scalerinfo.scalingtype == ScalingType.PercentDown)
                 {
@@ -78,7 +78,7 @@ namespace DesertIslandFishing.FishingGameMode.GameController.CatchingMechanic.Ca
         }
         public void UpdateBarScaler(ref Vector2 vScale, float PercentComplete, float DeltaTime, ref Vector2 PerfectZoneScale, ref bool ForceCheck)
         {
-            if (ref_scalerinfo.scalingtype != ScalingType.Constant)
+            if (ref_scalerinfo.scalingtype != ScalingType.None)
             {
                 if (ref_scalerinfo.scalingtype == ScalingType.InstantScaling)
                 {

@@ -1,0 +1,12 @@
+namespace DesertIslandFishing
+{
+    /// <summary>
+    /// Which button state an input check reads.
+    /// </summary>
+    public enum ButtonStateToCheck
+    {
+        PressedThisFrame,
+        ButtonPressedThisFrame,
+        Held
+    }
+}

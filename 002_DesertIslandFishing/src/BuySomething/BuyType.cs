@@ -1,0 +1,12 @@
+namespace DesertIslandFishing.BuySomething
+{
+    /// <summary>
+    /// What the buy-something screen sells.
+    /// </summary>
+    public enum BuyType
+    {
+        InventorySlot,
+        NewSlot,
+        ReCast
+    }
+}

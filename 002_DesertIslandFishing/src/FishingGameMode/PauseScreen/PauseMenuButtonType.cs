@@ -1,0 +1,11 @@
+namespace DesertIslandFishing.FishingGameMode.PauseScreen
+{
+    /// <summary>
+    /// Pause menu buttons.
+    /// </summary>
+    public enum PauseMenuButtonType
+    {
+        Resume,
+        Quit
+    }
+}

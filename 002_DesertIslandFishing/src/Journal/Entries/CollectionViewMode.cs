@@ -1,0 +1,12 @@
+namespace DesertIslandFishing.Journal.Entries
+{
+    /// <summary>
+    /// Journal collection mode.
+    /// </summary>
+    public enum CollectionViewMode
+    {
+        CollectionView,
+        SellYourStuff,
+        Trades
+    }
+}

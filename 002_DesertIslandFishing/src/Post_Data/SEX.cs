@@ -1,0 +1,11 @@
+namespace DesertIslandFishing.Post_Data
+{
+    /// <summary>
+    /// Sex of a hero or friend.
+    /// </summary>
+    public enum SEX
+    {
+        Male,
+        Female
+    }
+}

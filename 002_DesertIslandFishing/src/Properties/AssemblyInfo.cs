@@ -1,0 +1,4 @@
+using System.Runtime.CompilerServices;
+
+// The tests drive the screens' logic directly.
+[assembly: InternalsVisibleTo("Tests")]

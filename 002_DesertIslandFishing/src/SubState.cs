@@ -1,0 +1,12 @@
+namespace DesertIslandFishing
+{
+    /// <summary>
+    /// Palm pilot app to open directly.
+    /// </summary>
+    public enum SubState
+    {
+        None,
+        Shop,
+        Friends
+    }
+}

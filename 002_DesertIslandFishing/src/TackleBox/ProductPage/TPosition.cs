@@ -1,0 +1,11 @@
+namespace DesertIslandFishing.TackleBox.ProductPage
+{
+    /// <summary>
+    /// Where a tackle box text sits.
+    /// </summary>
+    public enum TPosition
+    {
+        NormalLeft,
+        Above
+    }
+}

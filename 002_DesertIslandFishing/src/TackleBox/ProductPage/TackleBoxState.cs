@@ -1,0 +1,13 @@
+namespace DesertIslandFishing.TackleBox.ProductPage
+{
+    /// <summary>
+    /// Tackle box page.
+    /// </summary>
+    public enum TackleBoxState
+    {
+        Store,
+        ProductPage,
+        FIshInfoPage,
+        TickBox
+    }
+}

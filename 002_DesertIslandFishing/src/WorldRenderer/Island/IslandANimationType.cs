@@ -1,0 +1,12 @@
+namespace DesertIslandFishing.WorldRenderer.Island
+{
+    /// <summary>
+    /// Island animation.
+    /// </summary>
+    public enum IslandANimationType
+    {
+        Idle,
+        IslandWave,
+        BigWave
+    }
+}

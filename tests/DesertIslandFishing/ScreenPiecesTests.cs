@@ -1,0 +1,191 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using Microsoft.Xna.Framework;
+using DesertIslandFishing;
+using DesertIslandFishing.Audio;
+using DesertIslandFishing.Customization;
+using DesertIslandFishing.Customization.FIleGenerator;
+using DesertIslandFishing.Customization.ItemDrop;
+using DesertIslandFishing.FishMap;
+using DesertIslandFishing.GiveItem;
+using DesertIslandFishing.Journal.SelfHelpBookEarned;
+using DesertIslandFishing.MiniGame_Mouse;
+using DesertIslandFishing.PalmPilot.MicroGames;
+using DesertIslandFishing.PalmPilot.MusicPlayer;
+using DesertIslandFishing.RewardReveal;
+using DesertIslandFishing.WorldRenderer.Island;
+using Xunit;
+
+namespace Tests.DesertIslandFishing
+{
+    [CollectionDefinition("Game statics", DisableParallelization = true)]
+    public class GameStaticsCollection { }
+
+    /// <summary>
+    /// A new player as the splash screen makes one, on the game's Data.csv, Rods.csv and string
+    /// table; saves go to a temporary folder.
+    /// </summary>
+    [Collection("Game statics")]
+    public class ScreenPiecesTests
+    {
+        static FishData fishdata;
+
+        static Player NewPlayer()
+        {
+            if (fishdata == null)
+            {
+                SEngine.Reader.StorageFolder = Path.Combine(Path.GetTempPath(), "dif-tests-" + Guid.NewGuid());
+                SEngine.Localization.Localization.SetupLocalization((int)StringID.Count, 10, SEngine.Localization.SystemLanguage.LanguageToString, "Localization");
+                AssetContainer.springFont = new SEngine.SpringFont();
+                global::BrasaVel.SocialManagerMain.OnCreate_Android(new Android.App.Activity());
+                Game1.timemanager = new SEngine.Time.DateTimeManager();
+                Game1.ClsCLR = new global::DesertIslandFishing.Utils.CLSColour();
+                fishdata = new FishData();
+                global::DesertIslandFishing.Rods.RodData.LoadRod();
+            }
+            Player player = new Player(0, new global::TaldeVan.TaldeVanManager());
+            player.fishdata = fishdata;
+            player.InitialzePlayerOnNotLoading(fishdata);
+            return player;
+        }
+
+        [Fact]
+        public void ClickGame_AlternateClicksScore_WrongClickEndsTheRoundWithResults()
+        {
+            Player player = NewPlayer();
+            ClickGameController game = new ClickGameController(player);
+            ResultsScreen results = null;
+            RewardTGT rewards = new RewardTGT();
+            long before = player.stats.GetTotalScoreForClickGame(true);
+
+            Assert.True(game.Click(false, player, ref results, rewards));
+            Assert.True(game.Click(true, player, ref results, rewards));
+            Assert.True(game.Click(false, player, ref results, rewards));
+            Assert.False(game.Click(false, player, ref results, rewards));
+
+            Assert.Equal(MouseGameState.IsGameOver, game.gamestate);
+            Assert.NotNull(results);
+            Assert.True(game.UpdateClickGameController(0.1f));
+            Assert.Equal(before + 2, player.stats.GetTotalScoreForClickGame(true));
+        }
+
+        [Fact]
+        public void ClickGame_RoundEndsWhenTheTimeRunsOut()
+        {
+            Player player = NewPlayer();
+            ClickGameController game = new ClickGameController(player);
+            ResultsScreen results = null;
+            game.Click(true, player, ref results, new RewardTGT());
+
+            Assert.False(game.UpdateClickGameController(ClickGameController.RoundTime - 1f));
+            Assert.True(game.UpdateClickGameController(2f));
+            Assert.Equal(MouseGameState.IsGameOver, game.gamestate);
+        }
+
+        [Fact]
+        public void GiveItem_RevealsThePendingGift_ElseReturnsToTheOpener()
+        {
+            Player player = NewPlayer();
+            player.stats.SetGft(new global::DesertIslandFishing.PlayerDir.Gft(ObjectType_Reveal.Book, 0, 0));
+            new GiveItemManager(player);
+            Assert.Equal(0, player.stats.GetNumberofSfts());
+
+            Game1.Previousgamestate = GAMESTATE.Journal;
+            new GiveItemManager(player);
+            Assert.Equal(GAMESTATE.Journal, RewardRevealManager.previousgamestatetoreturntoAfterReveal);
+        }
+
+        [Fact]
+        public void FishMap_OpensItsScreen_AndTheTutorialClosesIt()
+        {
+            Player player = NewPlayer();
+            Game1.gamestate = GAMESTATE.FishMapSetUp;
+            FishMapManager map = new FishMapManager(fishdata, player);
+            Assert.Equal(GAMESTATE.FishMap, Game1.gamestate);
+
+            GameFlags.ForceCLoseFishMap = true;
+            map.UpdateFishMapManager(player, 0.1f, new global::TaldeVan.TaldeVanManager());
+            Assert.False(GameFlags.ForceCLoseFishMap);
+        }
+
+        [Fact]
+        public void MusicPlayer_ACaughtRecordAddsItsSong()
+        {
+            Player player = NewPlayer();
+            Assert.DoesNotContain(SongTitle.PinkRecord_Inhaler, SongList.GetSongList(player));
+
+            player.collection.collectionentries[GameFlags.Music_PinkRecord_Inhaler].LandedFish(GameFlags.Music_PinkRecord_Inhaler);
+            Assert.Contains(SongTitle.PinkRecord_Inhaler, SongList.GetSongList(player));
+        }
+
+        [Fact]
+        public void MicroGames_ACaughtCartridgeAddsItsGame()
+        {
+            Player player = NewPlayer();
+            Assert.DoesNotContain(new MicroGameIcons(player).gameicons, i => i.microgametype == MicroGameType.ClickGame);
+
+            player.collection.collectionentries[GameFlags.Game_ClickSim].LandedFish(GameFlags.Game_ClickSim);
+            Assert.Contains(new MicroGameIcons(player).gameicons, i => i.microgametype == MicroGameType.ClickGame);
+        }
+
+        /// <summary>
+        /// The island's solid pixels come from a texture, which needs a graphics device; here the
+        /// lower half of the island's rectangle is made solid instead.
+        /// </summary>
+        [Fact]
+        public void IslandPlacement_ItemDroppedOnTheIslandStays_IntoTheSeaGoesBackToTheCollection()
+        {
+            Player player = NewPlayer();
+            SEngine.Sengine.WorldOriginandScale = new Vector3(0f, 0f, 1f);
+            SEngine.Sengine.ZoomOrigin = Vector2.Zero;
+            Island island = new Island();
+            island.scale = 2f;
+            island.vLocation = new Vector2(500f, 400f);
+            IslandManager.island = island;
+
+            Rectangle rect = island.IslandMass.DrawRect;
+            IslandCollision solid = (IslandCollision)RuntimeHelpers.GetUninitializedObject(typeof(IslandCollision));
+            solid.Collision = new bool[rect.Right + 1, rect.Bottom + 1];
+            for (int x = rect.X; x < rect.Right; x++)
+                for (int y = rect.Y + rect.Height / 2; y < rect.Bottom; y++)
+                    solid.Collision[x, y] = true;
+            typeof(IslandDropCollision).GetField("islandcollsion", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, solid);
+            IslandDropCollision drop = new IslandDropCollision();
+
+            FishCollisionPoints points = new FishCollisionPoints();
+            points.SetupCollisionPoints();
+            int item = Enumerable.Range(0, 558).First(i => fishdata.fish[i].CanBePlaced);
+            player.collection.collectionentries[item].LandedFish(item);
+            player.collection.collectionentries[item].LandedFish(item);
+            player.livestats.ProductArrayIndexToPlace = item;
+            IslandCustomizationManager.currentMode = CustomizationModes.Place;
+
+            ItemDropManager items = new ItemDropManager(player, points);
+            int placed = 0;
+            bool block = false;
+            Action<Vector2, bool> frame = (at, tap) =>
+            {
+                player.player.touchinput.MultiTouchTouchLocations[0] = at;
+                player.player.touchinput.MultiTouchTapArray[0] = tap ? at : new Vector2(-1f, -1f);
+                items.UpdateItemDropManager(player, 0.05f, drop, points, null, false, false, ref placed, ref block, false);
+            };
+            Action<Vector2> touchAndLetGo = at =>
+            {
+                frame(at, true);
+                for (int i = 0; i < 100; i++)
+                    frame(new Vector2(-1f, -1f), false);
+            };
+
+            touchAndLetGo(island.vLocation + new Vector2(0f, -150f));
+            Assert.Equal(1, placed);
+            Assert.Equal(1, player.collection.collectionentries[item].GetCurrentTotalHeld(true));
+
+            touchAndLetGo(island.vLocation + new Vector2(3000f, -150f));
+            Assert.Equal(1, placed);
+            Assert.Equal(1, player.collection.collectionentries[item].GetCurrentTotalHeld(true));
+        }
+    }
+}

@@ -114,6 +114,7 @@ namespace DesertIslandFishing
             IsMouseVisible = true;
 
             AdminCommManager.Singleton.Init(players[0].socialmanager,Servers.LIVE);
+            TaldeVanManager.Instance.AssignSpringCommManger(AdminCommManager.Singleton.SpringCommManager);
             
 
 

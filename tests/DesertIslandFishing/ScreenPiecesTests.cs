@@ -35,10 +35,13 @@ namespace Tests.DesertIslandFishing
 
         static Player NewPlayer()
         {
+            // Other parts' tests point these shared folders elsewhere.
+            SEngine.Localization.Localization.ContentRoot = "Content";
+            SEngine.FileInOut.CSVFileReader.ContentFolder = "Content";
+            SEngine.Localization.Localization.SetupLocalization((int)StringID.Count, 10, SEngine.Localization.SystemLanguage.LanguageToString, "Localization");
             if (fishdata == null)
             {
                 SEngine.Reader.StorageFolder = Path.Combine(Path.GetTempPath(), "dif-tests-" + Guid.NewGuid());
-                SEngine.Localization.Localization.SetupLocalization((int)StringID.Count, 10, SEngine.Localization.SystemLanguage.LanguageToString, "Localization");
                 AssetContainer.springFont = new SEngine.SpringFont();
                 global::BrasaVel.SocialManagerMain.OnCreate_Android(new Android.App.Activity());
                 Game1.timemanager = new SEngine.Time.DateTimeManager();

@@ -18,9 +18,7 @@ namespace Launcher
             Run(new MainActivity());
         }
 
-        /// <summary>
-        /// Returns when the game's window has closed and the activity is destroyed.
-        /// </summary>
+        /// <summary>Returns once the window has closed and the activity is destroyed.</summary>
         public static void Run(MainActivity activity)
         {
             Game game = null;
@@ -33,20 +31,14 @@ namespace Launcher
                 }
                 game = (Game)typeof(MainActivity).GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
                     .First(f => typeof(Game).IsAssignableFrom(f.FieldType)).GetValue(activity);
-                // A window rather than the whole screen, with the pointer shown for the mouse-as-touch.
+                // A window rather than the whole screen, showing the pointer that stands for the finger.
                 GraphicsDeviceManager graphics = (GraphicsDeviceManager)game.Services.GetService(typeof(IGraphicsDeviceManager));
                 graphics.IsFullScreen = false;
                 graphics.ApplyChanges();
                 game.IsMouseVisible = true;
                 game.Components.Add(new ActivityDriver(game, activity));
             };
-            Activity.Finishing += sender =>
-            {
-                if (sender == activity && game != null)
-                {
-                    game.Exit();
-                }
-            };
+            Activity.Finishing += sender => { if (sender == activity && game != null) game.Exit(); };
 
             activity.PerformCreate(null);
             activity.PerformPause();
@@ -56,8 +48,8 @@ namespace Launcher
         }
 
         /// <summary>
-        /// Brings the activity to the front on the first frame, then hands it the results of the screens it
-        /// started (purchase, sign-in) between frames.
+        /// First frame: brings the activity to the front. Later frames: hands it the results of the screens it
+        /// started (purchase, sign-in).
         /// </summary>
         class ActivityDriver : GameComponent
         {
@@ -71,14 +63,14 @@ namespace Launcher
 
             public override void Update(GameTime gameTime)
             {
-                if (!started)
+                if (started)
                 {
-                    started = true;
-                    activity.PerformStart();
-                    activity.PerformResume();
+                    activity.PerformPendingActivityResults();
                     return;
                 }
-                activity.PerformPendingActivityResults();
+                started = true;
+                activity.PerformStart();
+                activity.PerformResume();
             }
         }
     }

@@ -80,6 +80,12 @@ namespace Tests.DesertIslandFishing
             }
         }
 
+        /// <summary>The game's first player (Game1's private players[0]); read and change it on the game thread.</summary>
+        internal Player Player
+        {
+            get { return ((Player[])typeof(Game1).GetField("players", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Game))[0]; }
+        }
+
         /// <summary>Runs the action inside the next frame, before the game's own update, and waits for it.</summary>
         public T OnGameThread<T>(Func<T> action)
         {
@@ -130,6 +136,19 @@ namespace Tests.DesertIslandFishing
             OnGameThread(() => addTouch.Invoke(null, new object[] { 1, TouchLocationState.Pressed, pixels }));
             Frames(framesHeld);
             OnGameThread(() => addTouch.Invoke(null, new object[] { 1, TouchLocationState.Released, pixels }));
+            Frames(2);
+        }
+
+        /// <summary>A finger pressed at one point, moved there to the other over some frames, then lifted (reference units).</summary>
+        public void Drag(Vector2 from, Vector2 to, int steps = 20)
+        {
+            OnGameThread(() => addTouch.Invoke(null, new object[] { 1, TouchLocationState.Pressed, from * SEngine.Sengine.ScreenRatio }));
+            for (int i = 1; i <= steps; i++)
+            {
+                Vector2 pixels = Vector2.Lerp(from, to, i / (float)steps) * SEngine.Sengine.ScreenRatio;
+                OnGameThread(() => addTouch.Invoke(null, new object[] { 1, TouchLocationState.Moved, pixels }));
+            }
+            OnGameThread(() => addTouch.Invoke(null, new object[] { 1, TouchLocationState.Released, to * SEngine.Sengine.ScreenRatio }));
             Frames(2);
         }
 

@@ -47,9 +47,9 @@ namespace DesertIslandFishing
 
         /// <summary>
         /// Size of a full device background (the palm pilot desktop); sub-screens slide in by
-        /// one width.
+        /// one width, the 1024-wide layout the friends pages also shift by.
         /// </summary>
-        internal static float BGSpriteWidth { get { return GeneralUI.DeviceStuff.MobileDeviceFrame.WindowWidth + 2 * GeneralUI.DeviceStuff.MobileDeviceFrame.LeftSpace; } }
+        internal static float BGSpriteWidth { get { return 1024f; } }
         internal static float BGSpriteHeight { get { return GeneralUI.DeviceStuff.MobileDeviceFrame.BottomOfViewableSpace; } }
 
         internal static float TextScaleOne = 1;

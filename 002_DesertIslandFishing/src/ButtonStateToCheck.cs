@@ -5,7 +5,6 @@ namespace DesertIslandFishing
     /// </summary>
     public enum ButtonStateToCheck
     {
-        PressedThisFrame,
         ButtonPressedThisFrame,
         Held
     }

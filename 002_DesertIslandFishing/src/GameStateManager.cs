@@ -45,7 +45,7 @@ namespace DesertIslandFishing
         private OverlayManager overlaymanager;
         private SplashManager splashmanager;
         private Tutorials.TutorialManager tutorialmanager = new Tutorials.TutorialManager();
-        private static WorldRenderManager worldrendermanager;
+        internal static WorldRenderManager worldrendermanager;
          FishingGameManager fishinggamemanager;
 
         private MenuManager menumanager;

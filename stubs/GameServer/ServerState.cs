@@ -58,7 +58,7 @@ namespace GameServer
             account.Token = Guid.NewGuid().ToString("N");
             do
             {
-                account.FriendCode = Guid.NewGuid().ToString("N").Substring(0, 8).ToUpperInvariant();
+                account.FriendCode = random.NextInt64(100000000000L, 999999999999L).ToString(); // 12 digits, as the game's code keyboard types
             }
             while (FriendCodes.ContainsKey(account.FriendCode));
             FriendCodes[account.FriendCode] = account.PixID;

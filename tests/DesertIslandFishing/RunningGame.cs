@@ -60,7 +60,11 @@ namespace Tests.DesertIslandFishing
         /// </summary>
         public void ReachMenu()
         {
-            WaitFor(() => Game1.gamestate == GAMESTATE.LogoScreen || Game1.gamestate == GAMESTATE.Menu, 3000);
+            WaitFor(() => Game1.gamestate != GAMESTATE.SplashScreenSetUp && Game1.gamestate != GAMESTATE.SplashScreen && Game1.gamestate != GAMESTATE.LogoScreenSetUp, 3000);
+            if (OnGameThread(() => Game1.gamestate != GAMESTATE.LogoScreen && Game1.gamestate != GAMESTATE.Menu))
+            {
+                GoTo(GAMESTATE.MenuSetUp, GAMESTATE.Menu);
+            }
             for (int i = 0; i < 100 && OnGameThread(() => Game1.gamestate == GAMESTATE.LogoScreen); i++)
             {
                 Tap(new Vector2(384, 512));

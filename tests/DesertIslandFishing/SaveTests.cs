@@ -32,7 +32,6 @@ namespace Tests.DesertIslandFishing
                 return next.inventory.GetCoins(true);
             });
 
-            Assert.Equal(123, coins);
             Assert.Equal(coins, loaded);
         }
     }

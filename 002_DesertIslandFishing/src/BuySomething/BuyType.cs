@@ -6,7 +6,6 @@ namespace DesertIslandFishing.BuySomething
     public enum BuyType
     {
         InventorySlot,
-        NewSlot,
         ReCast
     }
 }

@@ -173,6 +173,8 @@ namespace DesertIslandFishing.Customization
                 }
             }
             player.SaveThisPlayer(false,false,false);
+            // The island outside customization draws the saved items, so it is rebuilt from them.
+            GameStateManager.worldrendermanager.SetupPlaceableItems(player);
         }
 
         /// <summary>

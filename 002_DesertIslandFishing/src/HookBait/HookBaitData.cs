@@ -21,7 +21,7 @@ namespace DesertIslandFishing.HookBait
         // Baits shown first in the tackle box, then the special (premium) baits; the rest are
         // expert baits.
         static readonly int[] BasicBaits = { 9, 10, 11 };
-        static readonly int[] PremiumBaits = { 35, 36, 37 };
+        static readonly int[] PremiumBaits = { 23, 24, 25 };
 
         public HookBaitData()
         {
@@ -61,6 +61,9 @@ namespace DesertIslandFishing.HookBait
             AddBait(StringID.FishPlugLure, StringID.FishPlugLureD, 120, "15,,,,,,,,", 2);
             AddBait(StringID.veryRareFlakes, StringID.DveryRareFlakes, 250, "10,10,10,10,10,10,10,10,10", 2);
             AddBait(StringID.UltraRareFlakes, StringID.DUltraRareFlakes, 500, "20,20,20,20,20,20,20,20,20", 3);
+            AddBait(StringID.NanoBaitRare, StringID.NanoBaitRareD, 50, "10,10,10,10,10,10,10,10,10", 1);
+            AddBait(StringID.NanoVeryRare, StringID.NanoVeryRareD, 100, "20,20,20,20,20,20,20,20,20", 2);
+            AddBait(StringID.NanoUltrRare, StringID.NanoUltrRareD, 200, "30,30,30,30,30,30,30,30,30", 3);
             AddBait(StringID.Leech, StringID.LeechD, 90, "15,,,,5,,,,", 2);
             AddBait(StringID.Worms, StringID.WormsD, 40, "10,,,,,,,,", 1);
             AddBait(StringID.DollarBill, StringID.D_DollarBill, 200, ",10,15,,,,,,", 2);
@@ -73,9 +76,6 @@ namespace DesertIslandFishing.HookBait
             AddBait(StringID.CrabStick, StringID.CrabStickD, 80, ",,,,,,,,20", 2);
             AddBait(StringID.FishMaw, StringID.FishMawD, 80, "20,,,,,,,,", 2);
             AddBait(StringID.TindCardBait, StringID.BaitDesc, 100, "5,5,5,5,5,5,5,5,5", 2);
-            AddBait(StringID.NanoBaitRare, StringID.NanoBaitRareD, 50, "10,10,10,10,10,10,10,10,10", 1);
-            AddBait(StringID.NanoVeryRare, StringID.NanoVeryRareD, 100, "20,20,20,20,20,20,20,20,20", 2);
-            AddBait(StringID.NanoUltrRare, StringID.NanoUltrRareD, 200, "30,30,30,30,30,30,30,30,30", 3);
 
             // A hook scales the bait's modifiers by 10% a point (CatchMod.Merge).
             AddHook(StringID.BasicHook, StringID.BasicHookD, 10, "1,1,1,1,1,1,1,1,1", 0, 1, 2f, 0f, 0f);

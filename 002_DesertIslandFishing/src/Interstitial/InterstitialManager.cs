@@ -36,9 +36,8 @@ namespace DesertIslandFishing.Interstitial
                 FakeInterstitial = new FakeInterstitialDisplay(contentmanager, player, ref adtype);
             }
 
-            // A ready network advert replaces the custom one, but only when a custom advert had
-            // been chosen.
-            if (SpringAdvert.AdvertManager.ThereAreInterstitialAdsToShow() && ShowingCustomAdvert)
+            // A ready network advert is shown unless a custom advert has been chosen.
+            if (SpringAdvert.AdvertManager.ThereAreInterstitialAdsToShow() && !ShowingCustomAdvert)
             {
                 SpringAdvert.AdvertManager.ShowInterstitialAdvert();
                 ShowingCustomAdvert = false;

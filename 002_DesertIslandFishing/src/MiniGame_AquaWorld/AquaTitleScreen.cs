@@ -36,7 +36,7 @@ namespace DesertIslandFishing.MiniGame_AquaWorld
 
             // A tap counts when its X is above 0, so a release at X = 0 is ignored.
             if (players[0].player.touchinput.ReleaseTapArray[0].X > 0
-                || PlayerHelper.GetThisButtonPressedByAnyActivePlayer(players, ButtonStateToCheck.PressedThisFrame, GamePadButtonType.Confirm)
+                || PlayerHelper.GetThisButtonPressedByAnyActivePlayer(players, ButtonStateToCheck.ButtonPressedThisFrame, GamePadButtonType.Confirm)
                 )
             {
                 logo.TryToStart();
@@ -146,7 +146,7 @@ namespace DesertIslandFishing.MiniGame_AquaWorld
         {
             if (SelectedPlayer == 0)
             {
-                if (PlayerHelper.GetThisButtonPressedByAnyActivePlayer(players, ButtonStateToCheck.PressedThisFrame, GamePadButtonType.AnyDown))
+                if (PlayerHelper.GetThisButtonPressedByAnyActivePlayer(players, ButtonStateToCheck.ButtonPressedThisFrame, GamePadButtonType.AnyDown))
                 {
                     SelectedPlayer = 1;
 
@@ -156,7 +156,7 @@ namespace DesertIslandFishing.MiniGame_AquaWorld
             }
             else
             {
-                if (PlayerHelper.GetThisButtonPressedByAnyActivePlayer(players, ButtonStateToCheck.PressedThisFrame, GamePadButtonType.AnyUp))
+                if (PlayerHelper.GetThisButtonPressedByAnyActivePlayer(players, ButtonStateToCheck.ButtonPressedThisFrame, GamePadButtonType.AnyUp))
                 {
                     SelectedPlayer = 0;
 

@@ -20,7 +20,8 @@ namespace DesertIslandFishing.Post_Data
         Guy,
         JamesDeveloper,
         R_Adkerson,
-        Player,
-        Total
+        Total,
+        // The player's own hero is the starting island's hero.
+        Player = AlexSelkirk
     }
 }

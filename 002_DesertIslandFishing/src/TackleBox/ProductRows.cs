@@ -182,8 +182,8 @@ namespace DesertIslandFishing.TackleBox
                     DeviceOffset + TopPos + VerticalDrag);
 
 
-                // Presses only open a page while the box is in its TickBox state.
-                if (PressedThis > -1 && state == TackleBoxState.TickBox)
+                // Presses only open a page while the box shows the store.
+                if (PressedThis > -1 && state == TackleBoxState.Store)
                 {
                     DoButtonPress(player, ref state, PressedThis, ref productpagemanager, i);
                 }

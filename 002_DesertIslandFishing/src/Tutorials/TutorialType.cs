@@ -40,8 +40,6 @@ namespace DesertIslandFishing.Tutorials
         IslandCustomization,
         HasRatedGame,
         None,
-        Fishing,
-        HookHitDownArrow,
         SelvanexRevealed = PixonaRevealed
     }
 }

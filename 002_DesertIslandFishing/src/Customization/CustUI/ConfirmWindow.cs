@@ -72,14 +72,13 @@ namespace DesertIslandFishing.Customization.CustUI
             if (player.player.touchinput.TouchLocation.X > 0 || player.player.touchinput.ReleaseTapArray[0].X > 0
                  || player.player.touchinput.MultiTouchTapArray[0].X > 0)
             {
-                // The default-argument calls run first and only mark the press; confirm and save
-                // are set only by the calls passing false, and only when no earlier branch in the
-                // chain matched.
-                if (saveChangesButton.UpdateAmazBuyButton(player, Offset, DeltaTime))
+                // The touch-down calls run first and only mark the press; confirm and save are
+                // set by the release calls passing false, when no earlier branch in the chain matched.
+                if (saveChangesButton.UpdateAmazBuyButton(player, Offset, DeltaTime, true))
                 {
                     ButtonPressed = true;
                 }
-                else if (cancelChangesButton.UpdateAmazBuyButton(player, Offset, DeltaTime))
+                else if (cancelChangesButton.UpdateAmazBuyButton(player, Offset, DeltaTime, true))
                 {
                     ButtonPressed = true;
                 }

@@ -48,7 +48,7 @@ namespace DesertIslandFishing.FishingGameMode.PauseScreen
 
                 if (BlockExitTime > 0.5f)
                 {
-                    if (PlayerHelper.GetThisButtonPressedByAnyActivePlayer(players, ButtonStateToCheck.PressedThisFrame, GamePadButtonType.Start_Pause))
+                    if (PlayerHelper.GetThisButtonPressedByAnyActivePlayer(players, ButtonStateToCheck.ButtonPressedThisFrame, GamePadButtonType.Start_Pause))
                     {
                         SetUnpaused();
                     }
@@ -110,7 +110,7 @@ namespace DesertIslandFishing.FishingGameMode.PauseScreen
                 }
                  else
                  {
-                     if (PlayerHelper.GetThisButtonPressedByAnyActivePlayer(players, ButtonStateToCheck.PressedThisFrame, GamePadButtonType.Start_Pause))
+                     if (PlayerHelper.GetThisButtonPressedByAnyActivePlayer(players, ButtonStateToCheck.ButtonPressedThisFrame, GamePadButtonType.Start_Pause))
                      {
                          SetPaused();
                      }

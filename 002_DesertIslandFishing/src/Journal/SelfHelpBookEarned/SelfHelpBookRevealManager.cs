@@ -115,13 +115,14 @@ namespace DesertIslandFishing.Journal.SelfHelpBookEarned
                     player.herocontainer.NewCharacterSelected();
                    
                 }
-                else if(RevealType == ObjectType_Reveal.LevelUpReward)
+                else if(RevealType == ObjectType_Reveal.LevelUpReward || RevealType == ObjectType_Reveal.Book)
                 {
+                    // "Use book" spends the book on the level-up screen.
                     Game1.SetNextGameState(GAMESTATE.LevelUpSetUp);
                 }
                 else
                 {
-                    // Books, gear and gold return to whatever state opened this screen.
+                    // Gear and gold return to whatever state opened this screen.
                     Game1.SetNextGameState(Game1.Previousgamestate);
                 }
                 

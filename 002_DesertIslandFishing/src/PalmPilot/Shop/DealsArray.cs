@@ -178,6 +178,7 @@ namespace DesertIslandFishing.PalmPilot.Shop
             {
 
                 iapmanager.StartPurchase(sdaref.Identifier, TaldeVan.Purchase.PurchaseType.NonConsumable, out ispurchased, player.iapuserContainer.iapuser);
+                ispurchased = !ispurchased; // the manager reports an attempt blocked by one already in progress
 
             }
             if (ispurchased)

@@ -7,7 +7,6 @@ namespace DesertIslandFishing.TackleBox.ProductPage
     {
         Store,
         ProductPage,
-        FIshInfoPage,
-        TickBox
+        FIshInfoPage
     }
 }

@@ -481,7 +481,7 @@ namespace DesertIslandFishing.FishingGameMode.GameController.CatchResults
                     {
                         Game1.SetNextGameState(GAMESTATE.BuySomethingSetUp);
 
-                        BuySomething.BuySomethingManager.SetType(BuySomething.BuyType.NewSlot);
+                        BuySomething.BuySomethingManager.SetType(BuySomething.BuyType.InventorySlot);
 
                         Game1.ForceCheckStateSwitch = true;
 

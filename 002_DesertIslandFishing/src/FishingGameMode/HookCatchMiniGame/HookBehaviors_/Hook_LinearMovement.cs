@@ -51,7 +51,7 @@ namespace DesertIslandFishing.FishingGameMode.HookCatchMiniGame.HookBehaviors_
             DirectionVector.Normalize();
               
             AlphaModifier = 1;
-            if (TutorialManager.activeTutorial == TutorialType.HookHitDownArrow)
+            if (TutorialManager.activeTutorial == TutorialType.CastForTheFirstTime)
             {
                 DoPerfect = true;
                 PerfectFlip = true;

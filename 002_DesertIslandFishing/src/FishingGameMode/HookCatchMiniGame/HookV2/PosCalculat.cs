@@ -71,7 +71,7 @@ namespace DesertIslandFishing.FishingGameMode.HookCatchMiniGame.HookV2
             TimeUntilAutoSmashIfNotTap = 1 / TimeUntilAutoSmashIfNotTap;
 
             ForcePFCTForTutorial = false;
-            if(TutorialManager.activeTutorial == TutorialType.Fishing)
+            if(TutorialManager.activeTutorial == TutorialType.CastForTheFirstTime)
             {
                 ForcePFCTForTutorial = true;
             }

@@ -68,8 +68,8 @@ namespace DesertIslandFishing.Journal.DetailView.TradeSummary
 
             //do recheck
             TradeIsReady = true;
-            // The result is true only when the set stopped being complete after scrubbing.
-            TradeIsReady = CheckCanStillTradeSet(player);
+            // Still ready unless the set stopped being complete after scrubbing.
+            TradeIsReady = !CheckCanStillTradeSet(player);
         }
         /// <summary>
         /// Scrubs one set from the collection and, if that leaves it incomplete, swaps in the "not

@@ -33,7 +33,7 @@ namespace DesertIslandFishing.PalmPilot.Friends.BottomButtons
 					lerpButton two = new lerpButton(false, Localization.GetText(1517));
 					bottombuttons.Add(two);
 				}
-				if (partyscreenstate == PartyScreenState.ShareUserCode)
+				if (partyscreenstate == PartyScreenState.ShowingFriends)
 				{
 					lerpButton one = new lerpButton(false, Localization.GetText(1456));
 					bottombuttons.Add(one);

@@ -46,6 +46,7 @@ namespace DesertIslandFishing.TackleBox.RowContainer.Products.Text
                 // scroller's default timings.
                 scoller = new SEngine.Text.StringScroller((MaxWidth.X-20)/scale-5.75f, FullName,AssetContainer.springFont);
             }
+            DrawThis = scoller.GetString();
             vLocation = Position;
            
         }

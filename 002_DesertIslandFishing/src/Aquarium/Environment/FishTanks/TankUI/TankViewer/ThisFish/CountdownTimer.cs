@@ -32,6 +32,8 @@ namespace DesertIslandFishing.Aquarium.Environment.FishTanks.TankUI.TankViewer.T
                 IsCountdown = true;
 
                 RefAquariumPack = aquariumpack;
+                // The timer is drawn in the frame it is made, before its first update.
+                SetText();
             }
         }
 

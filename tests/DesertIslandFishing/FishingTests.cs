@@ -1,0 +1,248 @@
+using System;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using DesertIslandFishing.Tutorials;
+using DesertIslandFishing.GeneralUI.GameHUD;
+using DesertIslandFishing.GeneralUI.ObjectiveSystem.ObjectiveIcon;
+using DesertIslandFishing.FishingGameMode.CastingMiniGame.CastingBar;
+using DesertIslandFishing.FishingGameMode.PreResults;
+using DesertIslandFishing.TackleBox.ProductPage;
+using DesertIslandFishing;
+using DesertIslandFishing.FishingGameMode.GameController;
+using Microsoft.Xna.Framework;
+using Xunit;
+
+namespace Tests.DesertIslandFishing
+{
+    [Collection("Running game")]
+    public class FishingTests
+    {
+        readonly RunningGame game;
+        public FishingTests(RunningGame game) { this.game = game; }
+
+        Player P() { return game.Player; }
+
+        static object F(object o, string name)
+        {
+            return o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        /// <summary>The island with a player past the tutorials, before junk mail (so every catch is a fish).</summary>
+        void ReachMenuAsSeasonedPlayer()
+        {
+            // Back to the island from whatever screen an earlier test left.
+            if (game.OnGameThread(() => !Game1.gamestate.ToString().StartsWith("Splash") && !Game1.gamestate.ToString().StartsWith("Logo"))) game.GoTo(GAMESTATE.MenuSetUp, GAMESTATE.Menu);
+            game.ReachMenu();
+            game.OnGameThread(() =>
+            {
+                foreach (TutorialType t in Enum.GetValues(typeof(TutorialType))) if (t < TutorialType.None && t != TutorialType.GotFirstJunkMail) P().stats.SetTutorialComplete(t);
+                TutorialManager.activeTutorial = TutorialType.None;
+                TutorialManager.TutorialIsActive = false;
+                GameFlags.SetFlagsOnLoadingPlayer(P());
+            });
+            game.GoTo(GAMESTATE.MenuSetUp, GAMESTATE.Menu);
+            game.Frames(60);
+        }
+
+        object Controller() { return ((object[])F(F(F(game.Game, "gamestatemanager"), "fishinggamemanager"), "gamecontrollermanager"))[0]; }
+
+        /// <summary>Taps each hook of the hook game as its pulse peaks, as a player watching it does.</summary>
+        void HookTheFish()
+        {
+            for (int i = 0; i < 1200 && game.OnGameThread(() => P().livestats.getfishinggamestate()) == FishGameState.WaitingForBite; i++)
+            {
+                bool due = game.OnGameThread(() =>
+                {
+                    object hooks = F(F(Controller(), "hookgame"), "hooksV2");
+                    foreach (object hook in (System.Collections.IEnumerable)F(hooks, "hooksForGame"))
+                    {
+                        var pos = ((global::DesertIslandFishing.FishingGameMode.HookCatchMiniGame.HookV2.HookAndLine)hook).hookmover.posCalculator;
+                        if (!pos.HasTapped && pos.PercentInWardPulse > 0.9f) return true;
+                    }
+                    return false;
+                });
+                if (due) game.Tap(new Vector2(512, 300), 1);
+            }
+        }
+
+        /// <summary>From the island: tap to fish, drag the cast up the bar, swipe the card right, hook the fish; waits for the result.</summary>
+        void CastAndHook()
+        {
+            game.Tap(new Vector2(384, 512));
+            game.WaitFor(() => Game1.gamestate == GAMESTATE.FishingGame && P().livestats.getfishinggamestate() == FishGameState.WaitingToCasst);
+            game.Frames(30);
+            Vector2 start = game.OnGameThread(() => CastingBarPiecesManager.StartPoint);
+            game.Drag(start, start - new Vector2(0, 500), 30);
+            game.WaitFor(() => P().livestats.getfishinggamestate() == FishGameState.Tindrag || P().livestats.getfishinggamestate() == FishGameState.WaitingForBite);
+            // Right takes the card's fish; a card that can only be passed goes left.
+            for (int i = 0; i < 20 && game.OnGameThread(() => P().livestats.getfishinggamestate()) == FishGameState.Tindrag; i++)
+            {
+                game.Frames(60);
+                game.Drag(new Vector2(384, 400), new Vector2(i % 2 == 0 ? 750 : 20, 400));
+            }
+            game.WaitFor(() => P().livestats.getfishinggamestate() == FishGameState.WaitingForBite);
+            HookTheFish();
+            game.WaitFor(() => P().livestats.getfishinggamestate() == FishGameState.CatchResult);
+            Assert.False(game.OnGameThread(() => (bool)F(F(Controller(), "catchresults"), "IsGameOver")), game.OnGameThread(() => "the fish got away: " + P().livestats.FishDropFroLastCast.specialdrop
+                + " hook " + F(F(F(Controller(), "hookgame"), "hooksV2"), "Currentacuracy") + " escaped " + P().livestats.FishGotAwayOnHookGame + " depth " + P().livestats.CurrentDepth));
+            game.Frames(60);
+            game.WaitFor(() => !PreRsultsManager.IsACtive);
+        }
+
+        /// <summary>Taps the result screen's button on the keep (right) or sell (left) side.</summary>
+        void TapResultButton(string side)
+        {
+            Vector2 point = game.OnGameThread(() =>
+            {
+                object results = F(Controller(), "catchresults");
+                return (Vector2)F(results, "CentrePoint") + ((AmazBuyButton)F(F(results, "catchbuttons"), side)).vLocation;
+            });
+            game.Tap(point);
+        }
+
+        [Fact]
+        public void Fishing_CastHookAndKeep_LandsTheFishInTheCollection()
+        {
+            ReachMenuAsSeasonedPlayer();
+            int before = game.OnGameThread(() => P().stats.GetFishCaught());
+
+            CastAndHook();
+            int fish = game.OnGameThread(() => P().livestats.FishDropFroLastCast.fish.THisFishIndex);
+            TapResultButton("RightButton");
+
+            game.WaitFor(() => P().livestats.getfishinggamestate() == FishGameState.WaitingToCasst);
+            Assert.Equal(1, game.OnGameThread(() => P().collection.HowManyOfTheseFIshAreHeld(fish, false)));
+            Assert.Equal(before + 1, game.OnGameThread(() => P().stats.GetFishCaught()));
+            game.GoTo(GAMESTATE.MenuSetUp, GAMESTATE.Menu);
+        }
+
+        [Fact]
+        public void Fishing_SellAtTheResult_GivesTheFishsPriceInGold()
+        {
+            ReachMenuAsSeasonedPlayer();
+            CastAndHook();
+            int fish = 0, held = 0, price = 0, gold = 0;
+            game.OnGameThread(() =>
+            {
+                Player p = P();
+                fish = p.livestats.FishDropFroLastCast.fish.THisFishIndex;
+                held = p.collection.HowManyOfTheseFIshAreHeld(fish, false);
+                price = p.fishdata.GetSellCost(fish, p.livestats.hookbaitdata, p, false);
+                gold = p.inventory.GetCoins(false);
+            });
+
+            TapResultButton("LeftButton");
+
+            game.WaitFor(() => P().livestats.getfishinggamestate() == FishGameState.WaitingToCasst);
+            Assert.True(price > 0);
+            Assert.Equal(gold + price, game.OnGameThread(() => P().inventory.GetCoins(false)));
+            Assert.Equal(held - 1, game.OnGameThread(() => P().collection.HowManyOfTheseFIshAreHeld(fish, false)));
+            game.GoTo(GAMESTATE.MenuSetUp, GAMESTATE.Menu);
+        }
+
+        [Fact]
+        public void Fishing_NewPlayersFirstCast_HooksTheJournalThroughTheTutorial()
+        {
+            ReachMenuAsSeasonedPlayer();
+            bool[] shown = game.OnGameThread(() => (bool[])((bool[])F(P().stats, "TutorialsShownArray")).Clone());
+            FieldInfo[] flags = typeof(GameFlags).GetFields(BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public);
+            object[] flagValues = game.OnGameThread(() => Array.ConvertAll(flags, f => f.GetValue(null)));
+            try
+            {
+                game.OnGameThread(() => Array.Clear((bool[])F(P().stats, "TutorialsShownArray")));
+                game.GoTo(GAMESTATE.MenuSetUp, GAMESTATE.Menu);
+                Assert.Equal(TutorialType.CastForTheFirstTime, game.OnGameThread(() => TutorialManager.activeTutorial));
+
+                CastAndHook();
+                for (int i = 0; i < 20 && game.OnGameThread(() => TutorialManager.activeTutorial) == TutorialType.TapHookAtRightMoment; i++)
+                {
+                    game.Tap(new Vector2(384, 512));
+                    game.Frames(20);
+                }
+                TapResultButton("RightButton");
+
+                game.WaitFor(() => P().livestats.getfishinggamestate() == FishGameState.WaitingToCasst);
+                Assert.True(game.OnGameThread(() => P().stats.HasThisTutorialBeenCompleted(TutorialType.HasCaughtJournal) && GameFlags.UI_JournalEnabled));
+            }
+            finally
+            {
+                game.OnGameThread(() =>
+                {
+                    shown.CopyTo((bool[])F(P().stats, "TutorialsShownArray"), 0);
+                    for (int i = 0; i < flags.Length; i++) if (!flags[i].IsLiteral && !flags[i].IsInitOnly) flags[i].SetValue(null, flagValues[i]);
+                    TutorialManager.activeTutorial = TutorialType.None;
+                    TutorialManager.TutorialIsActive = false;
+                });
+                game.GoTo(GAMESTATE.MenuSetUp, GAMESTATE.Menu);
+            }
+        }
+
+        [DllImport("libSDL2-2.0.so.0")] static extern int SDL_JoystickAttachVirtual(int type, int axes, int buttons, int hats);
+        [DllImport("libSDL2-2.0.so.0")] static extern IntPtr SDL_JoystickOpen(int device);
+        [DllImport("libSDL2-2.0.so.0")] static extern int SDL_JoystickSetVirtualButton(IntPtr joystick, int button, byte value);
+        static IntPtr pad;
+
+        /// <summary>A game controller's button (SDL's virtual pad: 4 Back, as Android's back key reaches MonoGame; 6 Start).</summary>
+        void PressPadButton(int button)
+        {
+            if (pad == IntPtr.Zero) pad = game.OnGameThread(() => SDL_JoystickOpen(SDL_JoystickAttachVirtual(1, 6, 15, 0)));
+            game.Frames(10);
+            game.OnGameThread(() => SDL_JoystickSetVirtualButton(pad, button, 1));
+            game.Frames(5);
+            game.OnGameThread(() => SDL_JoystickSetVirtualButton(pad, button, 0));
+            game.Frames(5);
+        }
+
+        [Fact]
+        public void Pause_StartPausesTheFishingAndBackResumesIt()
+        {
+            ReachMenuAsSeasonedPlayer();
+            game.Tap(new Vector2(384, 512));
+            game.WaitFor(() => Game1.gamestate == GAMESTATE.FishingGame && P().livestats.getfishinggamestate() == FishGameState.WaitingToCasst);
+            object pause = game.OnGameThread(() => F(F(game.Game, "gamestatemanager"), "pausescreen"));
+
+            PressPadButton(6);
+            Assert.True(game.OnGameThread(() => (bool)F(pause, "GamePaused")));
+            game.Frames(60);
+            PressPadButton(4);
+
+            game.WaitFor(() => !(bool)F(pause, "GamePaused"));
+            Assert.Equal(FishGameState.WaitingToCasst, game.OnGameThread(() => P().livestats.getfishinggamestate()));
+            game.GoTo(GAMESTATE.MenuSetUp, GAMESTATE.Menu);
+        }
+
+        [Theory]
+        [InlineData(IconButtonType.Journal, "Journal")]
+        [InlineData(IconButtonType.TackleBox, "TackleView")]
+        [InlineData(IconButtonType.HeroSelect, "HeroSelection")]
+        [InlineData(IconButtonType.FishMap, "FishMap")]
+        [InlineData(IconButtonType.PalmPilot, "PalmPilot")]
+        [InlineData(IconButtonType.Aquarium, "Aquarium")]
+        [InlineData(IconButtonType.ShopIcon, "PalmPilot")]
+        public void Menu_EachHudButtonOpensItsScreen(IconButtonType button, string screen)
+        {
+            ReachMenuAsSeasonedPlayer();
+            Func<IconButton> icon = () => ((System.Collections.Generic.List<IconButton>)F(F(GameStateManager.gamehudmanager, "shortcutbuttons"), "iconbuttons")).Find(b => b.iconbttontype == button);
+            game.WaitFor(() => icon().CanBeSelected());
+            Vector2 point = game.OnGameThread(() => icon().vLocation);
+
+            game.Tap(point);
+
+            game.WaitFor(() => Game1.gamestate.ToString() == screen);
+            game.GoTo(GAMESTATE.MenuSetUp, GAMESTATE.Menu);
+        }
+
+        [Fact]
+        public void Menu_ObjectiveIconOpensTheRadarView()
+        {
+            ReachMenuAsSeasonedPlayer();
+
+            game.WaitFor(() => ((SEngine.LerpHandler_Float)F(F(GameStateManager.gamehudmanager, "objectiveIcon"), "lerper")).Value == 0f);
+            game.Tap(game.OnGameThread(() => ObjectiveIconManager.Location));
+
+            game.WaitFor(() => Game1.gamestate == GAMESTATE.RadarView);
+            game.Frames(60);
+            game.GoTo(GAMESTATE.MenuSetUp, GAMESTATE.Menu);
+        }
+    }
+}

@@ -1,0 +1,251 @@
+using System.Collections;
+using System.Reflection;
+using DesertIslandFishing;
+using DesertIslandFishing.FishingGameMode.GameController.CatchingMechanic.CatchCalculator;
+using DesertIslandFishing.GeneralUI.GameHUD;
+using DesertIslandFishing.Journal.SelfHelpBookEarned;
+using DesertIslandFishing.PlayerDir;
+using DesertIslandFishing.Post_Data;
+using DesertIslandFishing.Secrets;
+using DesertIslandFishing.Tutorials;
+using DesertIslandFishing.WorldRenderer.Island;
+using Microsoft.Xna.Framework;
+using LerpHandler_Float = SEngine.LerpHandler_Float;
+using Xunit;
+
+namespace Tests.DesertIslandFishing
+{
+    [Collection("Running game")]
+    public class JournalHeroTests
+    {
+        readonly RunningGame game;
+        public JournalHeroTests(RunningGame game) { this.game = game; }
+
+        /// <summary>Follows a path of fields (a number picks a list item) from an object.</summary>
+        static object F(object o, params string[] path)
+        {
+            foreach (string name in path)
+            {
+                int index;
+                if (int.TryParse(name, out index)) o = ((IList)o)[index];
+                else o = o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+            }
+            return o;
+        }
+
+        Vector2 V(object o, params string[] path) { return game.OnGameThread(() => (Vector2)F(o, path)); }
+
+        Player ThePlayer() { return ((Player[])F(game.Game, "players"))[0]; }
+
+        object Screen(string manager) { return F(game.Game, "gamestatemanager", manager); }
+
+        FishSetCategory set;
+
+        /// <summary>
+        /// The island menu with the journal and hero select unlocked, a trade wanted for a set the
+        /// hero can catch, and the first fishOfTheSet fish of that set caught.
+        /// </summary>
+        void ReachMenuHolding(int fishOfTheSet)
+        {
+            game.ReachMenu();
+            set = game.OnGameThread(() =>
+            {
+                Player player = ThePlayer();
+                foreach (TutorialType t in new[] { TutorialType.HasCaughtJournal, TutorialType.LevelUp_SetComplete, TutorialType.SelvanexRevealed })
+                    player.stats.SetTutorialComplete(t);
+                GameFlags.SetFlagsOnLoadingPlayer(player);
+                FishSetCategory catchable = FishSetCategory.None;
+                for (int i = 0; i < player.fishdata.fishbyset.Length && catchable == FishSetCategory.None; i++)
+                {
+                    bool threshold, giant;
+                    if (i != (int)FishSetCategory.CatchOfTheDay && player.fishdata.fishbyset[i].CheckCatch(player, out threshold, out giant)) catchable = (FishSetCategory)i;
+                }
+                if (!player.trades.CurrentTrades.Exists(t => t.FishCategory == catchable))
+                    player.trades.CurrentTrades.Add(new TradeItem(catchable, CatchType.CanCatch));
+                var fish = player.fishdata.fishbyset[(int)catchable].fish;
+                for (int i = 0; i < fishOfTheSet && i < fish.Count; i++)
+                {
+                    bool complete, full;
+                    player.collection.LandedFish(SpecialDrop.None, fish[i], out complete, player, out full);
+                }
+                return catchable;
+            });
+            game.GoTo(GAMESTATE.MenuSetUp, GAMESTATE.Menu);
+            game.Frames(120);
+        }
+
+        object Page() { return F(Screen("journalmanager"), "journalpagemanager"); }
+
+        /// <summary>Opens the journal from the HUD, then the wanted set's entry; returns the set's detail view.</summary>
+        object OpenWantedSet()
+        {
+            game.Tap(game.OnGameThread(() => ShortCutButtonManager.JournalLocation));
+            game.WaitFor(() => Game1.gamestate == GAMESTATE.Journal, 300);
+            game.WaitFor(() => ((Vector2)F(Screen("journalmanager"), "Offset")).X == 0f);
+            object entry = game.OnGameThread(() =>
+            {
+                foreach (object e in (IList)F(Page(), "entrylistmanager", "CurrentDisplayedIcons", "setentrybuttons"))
+                    if ((FishSetCategory)F(e, "fishset") == set) return e;
+                return null;
+            });
+            game.Tap(V(entry, "vLocation"));
+            game.WaitFor(() => F(Page(), "screenstate").ToString() == "ShowingDetailView", 60);
+            game.WaitFor(() => ((Vector2)F(Page(), "SidewaysLerpOffset")).X == -952f);
+            return game.OnGameThread(() => F(Page(), "detailview"));
+        }
+
+        /// <summary>Where the detail view draws what it lays out at a point: the set's window sits one window width in.</summary>
+        Vector2 InDetailView(object detail, Vector2 laidOut)
+        {
+            return laidOut + new Vector2(37f, V(detail, "CentrePoint").Y + V(detail, "CurrentDragOfset").Y);
+        }
+
+        [Fact]
+        public void JournalOpensOnACaughtFishsEntry()
+        {
+            ReachMenuHolding(1);
+            int caught = game.OnGameThread(() => ThePlayer().fishdata.fishbyset[(int)set].fish[0].THisFishIndex);
+            object detail = OpenWantedSet();
+
+            int icon = game.OnGameThread(() =>
+            {
+                IList icons = (IList)F(detail, "seticonmanager", "collectionicons");
+                for (int i = 0; i < icons.Count; i++) if ((int)F(icons[i], "FishIndex") == caught) return i;
+                return -1;
+            });
+            game.Tap(InDetailView(detail, V(detail, "seticonmanager", "collectionicons", icon.ToString(), "Location") - new Vector2(37f, 0f)));
+            game.Frames(2);
+
+            Assert.True(game.OnGameThread(() => (bool)F(Page(), "ShowingFishDetailView")));
+            Assert.Equal(caught, game.OnGameThread(() => (int)F(Page(), "FISHSummaryProductPageManager", "ProductArrayIndex")));
+            game.GoTo(GAMESTATE.MenuSetUp, GAMESTATE.Menu);
+        }
+
+        [Fact]
+        public void CompletedSetTradesForABookOnTheGiveItemScreen()
+        {
+            ReachMenuHolding(int.MaxValue);
+            int traded = game.OnGameThread(() => ThePlayer().trades.HowManyTimesHasTheSetBeenCompletes(set));
+            object detail = OpenWantedSet();
+
+            Assert.True(game.OnGameThread(() => (bool)F(detail, "tradesummary", "TradeIsReady")));
+            game.Tap(InDetailView(detail, V(detail, "tradesummary", "exchangeButton", "vLocation")));
+            game.WaitFor(() => Game1.gamestate == GAMESTATE.GiveItem, 300);
+
+            Assert.Equal(ObjectType_Reveal.Book, game.OnGameThread(() => F(Screen("giveitemmanager"), "bookreveal", "RevealType")));
+            Assert.Equal(traded + 1, game.OnGameThread(() => ThePlayer().trades.HowManyTimesHasTheSetBeenCompletes(set)));
+            Assert.False(game.OnGameThread(() => ThePlayer().collection.IsHoldingAllFishFromThisSet(set, ThePlayer())));
+            game.GoTo(GAMESTATE.MenuSetUp, GAMESTATE.Menu);
+        }
+
+        [Fact]
+        public void IncompleteSetRefusesTheTrade()
+        {
+            ReachMenuHolding(1);
+            object detail = OpenWantedSet();
+            Assert.False(game.OnGameThread(() => (bool)F(detail, "tradesummary", "TradeIsReady")));
+
+            game.Tap(InDetailView(detail, V(detail, "tradesummary", "exchangeButton", "vLocation")));
+            game.Frames(30);
+
+            Assert.Equal(GAMESTATE.Journal, game.OnGameThread(() => Game1.gamestate));
+            Assert.Equal(0, game.OnGameThread(() => ThePlayer().stats.GetNumberofSfts()));
+            game.GoTo(GAMESTATE.MenuSetUp, GAMESTATE.Menu);
+        }
+
+        [Fact]
+        public void BookOpensLevelUpWherePointsAreSpentOnAChosenSkill()
+        {
+            game.ReachMenu();
+            int before = game.OnGameThread(() =>
+            {
+                Player player = ThePlayer();
+                player.stats.SetGft(new Gft(ObjectType_Reveal.Book, 0, 0));
+                Game1.Previousgamestate = GAMESTATE.Menu;
+                return player.herocontainer.GetStats(false, player.herocontainer.GetSelectedHero(), HeroSkillType.Accuracy);
+            });
+            game.GoTo(GAMESTATE.GiveItemSetUp, GAMESTATE.GiveItem);
+            game.WaitFor(() => Game1.screenfade.fAlpha == 0f);
+            game.Tap(V(Screen("giveitemmanager"), "bookreveal", "usenowbutton", "ButtonLocation"));
+            game.WaitFor(() => Game1.gamestate == GAMESTATE.Levelup, 300);
+
+            object screen = Screen("levelupmanager");
+            game.WaitFor(() => ((Vector2)F(screen, "devicehandler", "Offset")).X == 0f);
+            object bar = game.OnGameThread(() => F(screen, "levelupcontents", "barContainer", "levelbars", "0"));
+            Vector2 plus = V(bar, "AddButton", "Plus", "vLocation") + V(bar, "vLocation") + V(bar, "Position") + V(screen, "levelupcontents", "BannerSpace") + V(screen, "DragOffset");
+            game.Tap(plus);
+            game.Tap(plus);
+            object points = game.OnGameThread(() => F(screen, "pointstospend"));
+            game.WaitFor(() => ((LerpHandler_Float)F(points, "donebutton", "lerper")).Value == 0f);
+            game.Tap(V(points, "donebutton", "Location") + new Vector2(0f, V(points, "BasePosition").Y) + V(screen, "DragOffset"));
+            game.WaitFor(() => (bool)F(screen, "PopUpActive"), 30);
+            game.Tap(V(screen, "informativepopup", "confirmcancelbuttons", "OKButton", "vLocation"));
+            game.Frames(100);
+            game.WaitFor(() => Game1.gamestate == GAMESTATE.Menu, 600);
+
+            Assert.Equal(before + 2, game.OnGameThread(() => ThePlayer().herocontainer.GetStats(false, ThePlayer().herocontainer.GetSelectedHero(), HeroSkillType.Accuracy)));
+        }
+
+        [Fact]
+        public void PendingBaitIsHandedOverOnTheGiveItemScreen()
+        {
+            game.ReachMenu();
+            int before = game.OnGameThread(() =>
+            {
+                Player player = ThePlayer();
+                player.stats.SetGft(new Gft(ObjectType_Reveal.Bait, GameFlags.DefaultBait_FishFlakes, 50));
+                Game1.Previousgamestate = GAMESTATE.Menu;
+                return player.inventory.hookinventory.GetNumberHeld(true, GameFlags.DefaultBait_FishFlakes, false);
+            });
+            game.GoTo(GAMESTATE.GiveItemSetUp, GAMESTATE.GiveItem);
+            Assert.Equal(before + 50, game.OnGameThread(() => ThePlayer().inventory.hookinventory.GetNumberHeld(true, GameFlags.DefaultBait_FishFlakes, false)));
+            game.WaitFor(() => Game1.screenfade.fAlpha == 0f);
+
+            game.Tap(V(Screen("giveitemmanager"), "bookreveal", "usenowbutton", "ButtonLocation"));
+            game.WaitFor(() => Game1.gamestate == GAMESTATE.Menu, 300);
+            Assert.Equal(0, game.OnGameThread(() => ThePlayer().stats.GetNumberofSfts()));
+        }
+
+        [Fact]
+        public void SecretCatchShowsItsPictureAndATapReturnsToFishing()
+        {
+            game.ReachMenu();
+            game.GoTo(GAMESTATE.FishingGameSetUp, GAMESTATE.FishingGame);
+            game.OnGameThread(() => { SecretManager.thissectret = SecretType.PictureOfAldeZo; GameFlags.BlockCastingFromUpdatingOrRendering = true; });
+            game.GoTo(GAMESTATE.SecretSetUp, GAMESTATE.Secret);
+            game.WaitFor(() => (float)F(Screen("secretmanager"), "xmasimage", "imer") > 1f, 600);
+            game.Tap(new Vector2(512, 384));
+            game.WaitFor(() => Game1.gamestate == GAMESTATE.FishingGame, 300);
+
+            Assert.False(game.OnGameThread(() => GameFlags.BlockCastingFromUpdatingOrRendering));
+            game.GoTo(GAMESTATE.MenuSetUp, GAMESTATE.Menu);
+        }
+
+        [Fact]
+        public void MapVisitToAnotherIslandSwapsToItsHero()
+        {
+            ReachMenuHolding(0);
+            game.OnGameThread(() => ThePlayer().herocontainer.Unl_HGP(Hero_Or_FriendName.CoralPerson));
+            game.Tap(game.OnGameThread(() => ShortCutButtonManager.PixonaLocation));
+            game.WaitFor(() => Game1.gamestate == GAMESTATE.HeroSelection, 300);
+            object hero = Screen("heroselectionmanager");
+            game.WaitFor(() => ((Vector2)F(hero, "Offset")).X == 0f);
+
+            object map = game.OnGameThread(() => F(hero, "mapscreenmanager", "maplayout"));
+            object coral = game.OnGameThread(() => F(map, "mappieces", ((int)IslandName.CoralIsland).ToString()));
+            game.Tap(V(coral, "miniislandflag", "vLocation") + V(coral, "miniislandflag", "OffsetToCentre") + V(coral, "ThisMapLocation"));
+            game.WaitFor(() => (IslandName)F(map, "SelectedIsland") == IslandName.CoralIsland, 30);
+            object breakout = game.OnGameThread(() => F(map, "selectedislandBreakOut"));
+            game.WaitFor(() => ((LerpHandler_Float)F(breakout, "lerper")).Value == ((LerpHandler_Float)F(breakout, "lerper")).TargetValue);
+            Vector2 visit = game.OnGameThread(() => (Vector2)F(breakout, "locbutton", "buttons", "0", "vLocation")
+                + new Vector2(0f, ((LerpHandler_Float)F(breakout, "lerper")).Value * (float)F(breakout, "TopGap") + (float)F(breakout, "BFrameTop")));
+            game.Tap(visit);
+            game.WaitFor(() => Game1.gamestate == GAMESTATE.LogoScreen || Game1.gamestate == GAMESTATE.Menu, 600);
+
+            Assert.Equal(Hero_Or_FriendName.CoralPerson, game.OnGameThread(() => ThePlayer().herocontainer.GetSelectedHero()));
+            Assert.Equal(IslandName.CoralIsland, game.OnGameThread(() => GameFlags.GetIslandName()));
+            game.OnGameThread(() => ThePlayer().herocontainer.SetCurentlySelectedHero(Hero_Or_FriendName.AlexSelkirk));
+            game.GoTo(GAMESTATE.CharacterSwap, GAMESTATE.Menu);
+        }
+    }
+}

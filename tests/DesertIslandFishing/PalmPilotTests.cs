@@ -1,0 +1,339 @@
+using System.Reflection;
+using DesertIslandFishing;
+using DesertIslandFishing.PalmPilot;
+using Microsoft.Xna.Framework;
+using System.Linq;
+using DesertIslandFishing.GeneralUI.GameHUD;
+using DesertIslandFishing.PalmPilot.IconsScreen;
+using DesertIslandFishing.PalmPilot.MicroGames;
+using DesertIslandFishing.PalmPilot.Options;
+using Xunit;
+
+namespace Tests.DesertIslandFishing
+{
+    [Collection("Running game")]
+    public class PalmPilotTests
+    {
+        readonly RunningGame game;
+        public PalmPilotTests(RunningGame game) { this.game = game; }
+
+        static object F(object o, string name)
+        {
+            return o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(o);
+        }
+
+        object Palm()
+        {
+            return F(F(F(game.Game, "gamestatemanager"), "palmPilotManager"), "palmstatemanager");
+        }
+
+        Player P() { return ((Player[])F(game.Game, "players"))[0]; }
+
+        void Unlock()
+        {
+            game.OnGameThread(() =>
+            {
+                Player p = P();
+                GameFlags.UI_PalmPilotEnabled = true;
+                foreach (int i in new[] { GameFlags.Game_ET, GameFlags.Game_ClickSim, GameFlags.Game_AquaLand, GameFlags.CDPlayerIndex })
+                    if (!p.collection.collectionentries[i].HasBeenCaughtAtLeastOnce()) p.collection.collectionentries[i].LandedFish(i);
+            });
+        }
+
+        /// <summary>Opens the palm pilot from the menu and taps the app's icon once the icons have settled.</summary>
+        object OpenApp(IconButtonType app)
+        {
+            if (game.OnGameThread(() => Game1.gamestate == GAMESTATE.PalmPilot)) game.GoTo(GAMESTATE.MenuSetUp, GAMESTATE.Menu);
+            game.ReachMenu();
+            Unlock();
+            game.GoTo(GAMESTATE.PalmPilotSetUp, GAMESTATE.PalmPilot);
+            IconButton icon = null;
+            game.WaitFor(() =>
+            {
+                icon = ((IconArray)F(F(Palm(), "palmisons"), "iconArray")).iconbuttons.Find(b => b.iconbttontype == app);
+                return (float)F(F(icon, "lerper"), "Value") == 0f && DeviceOffset() == Vector2.Zero;
+            }, 3000);
+            game.Tap(icon.vLocation);
+            game.WaitFor(() => F(Palm(), "state").ToString() == (app == IconButtonType.ConnectToFriends ? "ConnectToFriends" : app == IconButtonType.MicroGames ? "Games" : app.ToString()));
+            return game.OnGameThread(() => F(Palm(), app == IconButtonType.Shop ? "shopmanager" : app == IconButtonType.ConnectToFriends ? "connecttofriends"
+                : app == IconButtonType.MicroGames ? "microgames" : app == IconButtonType.MusicPlayer ? "musicplayer" : "optionsmanager"));
+        }
+
+        Vector2 DeviceOffset() { return (Vector2)F(F(F(F(game.Game, "gamestatemanager"), "palmPilotManager"), "devicehandler"), "Offset"); }
+
+        [Fact]
+        public void Shop_TappingADeal_ShowsPleaseWait_AndTheUnpaidStoreGivesNothing()
+        {
+            object shop = OpenApp(IconButtonType.Shop);
+            int gold = 0, pearls = 0;
+            Vector2 at = Vector2.Zero;
+            game.WaitFor(() =>
+            {
+                object deals = F(shop, "dealsarray");
+                var strip = ((System.Collections.IList)F(deals, "dealStrips")).Cast<global::DesertIslandFishing.PalmPilot.Shop.DealIcons.DealStrip>().First(d => !d.ISMoreInfo && !d.IsUsePearls);
+                if ((float)F(F(strip, "lerper"), "Value") != 0f) return false;
+                at = DeviceOffset() + (Vector2)F(deals, "TopOffset") + (Vector2)F(deals, "DragOffset") + (Vector2)F(strip, "CenterPoint") + ((SEngine.GameObject)F(F(strip, "iap_gobutton"), "spendbutton")).vLocation;
+                gold = P().inventory.GetCoins(true); pearls = P().inventory.GetPl(true);
+                return true;
+            }, 3000);
+            game.Tap(at);
+            Assert.True(game.OnGameThread(() => ((global::DesertIslandFishing.PalmPilot.Shop.IAPPleaseWait)F(shop, "iapwaitmanager")).IsActive()));
+            game.WaitFor(() => !(bool)F(F(shop, "iapwaitmanager"), "Waiting"));
+            Assert.False(game.OnGameThread(() => (bool)F(F(shop, "iapwaitmanager"), "WasSuccess")));
+            game.Frames(40);
+            game.Tap(new Vector2(512, 400));
+            game.WaitFor(() => !((global::DesertIslandFishing.PalmPilot.Shop.IAPPleaseWait)F(shop, "iapwaitmanager")).IsActive());
+            Assert.Equal(gold, game.OnGameThread(() => P().inventory.GetCoins(true)));
+            Assert.Equal(pearls, game.OnGameThread(() => P().inventory.GetPl(true)));
+            game.GoTo(GAMESTATE.MenuSetUp, GAMESTATE.Menu);
+        }
+
+        /// <summary>Centre of a table cell, in the units the table's own taps are read in.</summary>
+        static Vector2 Cell(object table, int row, int column, Vector2 offset)
+        {
+            object rowc = ((System.Collections.IList)F(table, "rows"))[row];
+            return offset + ((SEngine.GameObject)((System.Collections.IList)F(rowc, "Cells"))[column]).vLocation;
+        }
+
+        [Fact]
+        public void MusicPlayer_TappingASong_PlaysIt()
+        {
+            object music = OpenApp(IconButtonType.MusicPlayer);
+            object songs = F(music, "songbuttons");
+            game.Frames(30);
+            var first = game.OnGameThread(() => ((System.Collections.Generic.List<global::DesertIslandFishing.Audio.SongTitle>)F(songs, "songtitles"))[1]);
+            Vector2 at = game.OnGameThread(() => Cell(F(songs, "Table"), 1, 0, DeviceOffset() + (Vector2)F(songs, "TopOffset")));
+            Assert.NotEqual(first, game.OnGameThread(() => global::DesertIslandFishing.Audio.MusicManager.CurrentlyPlayingSong));
+            game.Tap(at);
+            Assert.Equal(first, game.OnGameThread(() => global::DesertIslandFishing.Audio.MusicManager.CurrentlyPlayingSong));
+            game.GoTo(GAMESTATE.MenuSetUp, GAMESTATE.Menu);
+        }
+
+        object StartMicroGame(MicroGameType picked)
+        {
+            object games = OpenApp(IconButtonType.MicroGames);
+            MicroGameIcon icon = null;
+            game.WaitFor(() =>
+            {
+                icon = F(games, "icons") == null ? null : ((MicroGameIcons)F(games, "icons")).gameicons.Find(g => g.microgametype == picked);
+                return icon != null && (float)F(F(icon, "lerper"), "CurrentValue") >= 1f;
+            });
+            game.Tap(DeviceOffset() + icon.vLocation);
+            game.Frames(120);
+            return games;
+        }
+
+        [Theory]
+        [InlineData(MicroGameType.ClickGame)]
+        [InlineData(MicroGameType.ET)]
+        [InlineData(MicroGameType.AquaWorld)]
+        public void MicroGames_TappingAGame_StartsIt(MicroGameType picked)
+        {
+            object games = StartMicroGame(picked);
+            Assert.Equal(picked, game.OnGameThread(() => (MicroGameType)F(games, "microgame")));
+            game.GoTo(GAMESTATE.MenuSetUp, GAMESTATE.Menu);
+        }
+
+        [Fact]
+        public void Achievements_StartingAFoundGameCartridge_CompletesItsAchievement()
+        {
+            StartMicroGame(MicroGameType.ClickGame);
+            float progress = game.OnGameThread(() =>
+            {
+                object all = P().socialmanager.GetUser().Achievements;
+                object holder = all.GetType().GetMethod("GetHolder", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(all, new object[] { global::BrasaVel.SocialManagerMain.GetBestSocialTypeForThisPlatform() });
+                object status = ((System.Collections.IList)F(holder, "achievements"))[(int)System.Enum.Parse(typeof(global::DesertIslandFishing.PlayerDir.PlayerAchievements).GetNestedType("DIF_Achievement", BindingFlags.NonPublic), "FindAndPlayALostGameCartridge")];
+                return (float)F(status, "Progress");
+            });
+            Assert.Equal(1f, progress);
+            game.GoTo(GAMESTATE.MenuSetUp, GAMESTATE.Menu);
+        }
+
+        /// <summary>Opens Options and taps the button of one of its pages once the buttons are in place.</summary>
+        object OpenOption(OptionsTState page)
+        {
+            object options = OpenApp(IconButtonType.Options);
+            game.Frames(30);
+            Vector2 at = game.OnGameThread(() =>
+            {
+                object handler = F(options, "optionsbuttons");
+                int i = ((System.Collections.Generic.List<OptionsTState>)F(handler, "states")).IndexOf(page);
+                return DeviceOffset() + ((SEngine.GameObject)((System.Collections.IList)F(handler, "buttons"))[i]).vLocation;
+            });
+            game.Tap(at);
+            return options;
+        }
+
+        object OpenedPage(OptionsTState page, string field)
+        {
+            object options = OpenOption(page);
+            game.WaitFor(() => OptionsManager.optionsstate == page && (float)F(F(options, "lerper"), "Value") == -1f);
+            return game.OnGameThread(() => F(options, field));
+        }
+
+        [Fact]
+        public void Options_Language_TappingAFlagSwitchesTheLanguage()
+        {
+            object select = OpenedPage(OptionsTState.Language, "languageSelect");
+            var flag = game.OnGameThread(() => ((System.Collections.Generic.List<global::DesertIslandFishing.PalmPilot.Options.LanguageSelect.FlagButton>)F(select, "flags")).First(f => f.language != P().stats.GetLanguage()));
+            game.Frames(60);
+            game.Tap(game.OnGameThread(() => DeviceOffset() + flag.vLocation));
+            game.WaitFor(() => (bool)F(select, "DidFlipLanguage"));
+            Assert.Equal(flag.language, game.OnGameThread(() => P().stats.GetLanguage()));
+            game.OnGameThread(() => { P().stats.SetLanguage(SEngine.Localization.Language.English); LoadFontSet.LoadLanguage(SEngine.Localization.Language.English, false); });
+            game.GoTo(GAMESTATE.MenuSetUp, GAMESTATE.Menu);
+        }
+
+        [Fact]
+        public void Options_Volume_TappingMusicRaisesItOneStep()
+        {
+            object volume = OpenedPage(OptionsTState.Volume, "volumemanager");
+            object music = game.OnGameThread(() => F(volume, "musicvolume"));
+            game.WaitFor(() => (float)F(F(music, "lerper"), "Value") == 0f);
+            float before = game.OnGameThread(() => global::DesertIslandFishing.Audio.MusicManager.MusicVol);
+            game.Tap(game.OnGameThread(() => DeviceOffset() + (Vector2)F(music, "Location") + (Vector2)F(music, "TouchOrigin")));
+            float after = game.OnGameThread(() => global::DesertIslandFishing.Audio.MusicManager.MusicVol);
+            Assert.Equal(before + 0.2f > 1f ? 0f : before + 0.2f, after, 3);
+            game.GoTo(GAMESTATE.MenuSetUp, GAMESTATE.Menu);
+        }
+
+        [Fact]
+        public void Options_Credits_OpenAndBackReturnsToOptionsHome()
+        {
+            object credits = OpenedPage(OptionsTState.Cerdits, "creditsmanager");
+            game.Tap(game.OnGameThread(() => DeviceOffset() + ((SEngine.GameObject)F(F(F(credits, "subpage"), "homeicon"), "amabck")).vLocation));
+            game.WaitFor(() => OptionsManager.optionsstate == OptionsTState.Home);
+            game.GoTo(GAMESTATE.MenuSetUp, GAMESTATE.Menu);
+        }
+
+        [Fact]
+        public void Options_CloudSave_SaveReachesTheServer()
+        {
+            object cloud = OpenedPage(OptionsTState.CloudSave, "cloudSaveManager");
+            game.Frames(30);
+            game.Tap(game.OnGameThread(() => DeviceOffset() + ((SEngine.GameObject)F(cloud, "SaveButton")).vLocation));
+            game.WaitFor(() => F(cloud, "screenstate").ToString() == "ShowingMessage", 1200);
+            Assert.Equal(global::BrasaVel.CloudSave.CloudSaveState.SUCCESS, game.OnGameThread(() => global::BrasaVel.CloudSave.CloudSaveManager.cloudesavestate));
+            game.GoTo(GAMESTATE.MenuSetUp, GAMESTATE.Menu);
+        }
+
+        [Fact]
+        public void Options_EmailUs_HandsAnEmailIntentToTheActivity()
+        {
+            OpenOption(OptionsTState.EmailUs);
+            Android.Content.Intent sent = game.OnGameThread(() => Game1.refMainActivity.LastStartedActivity);
+            Assert.Equal(Android.Content.Intent.ActionSend, sent.Action);
+            game.GoTo(GAMESTATE.MenuSetUp, GAMESTATE.Menu);
+        }
+
+        /// <summary>Opens Friends with the friends list allowed and the player signed in to Facebook by tapping its status icon.</summary>
+        object SignedInFriends()
+        {
+            game.OnGameThread(() => { FlagSettings.AllowFriendsList = true; Xamarin.Facebook.Login.LoginManager.PlayerLogsIn = true; });
+            object friends = OpenApp(IconButtonType.ConnectToFriends);
+            object page = game.OnGameThread(() => F(friends, "friendsmainpage"));
+            object facebook = game.OnGameThread(() => ((System.Collections.IList)F(F(F(page, "signedinButtonHolder"), "soialsignedinstatusmanager"), "icons"))[((System.Collections.IList)F(F(F(page, "signedinButtonHolder"), "soialsignedinstatusmanager"), "icons")).Count - 1]);
+            game.Frames(60);
+            if (!game.OnGameThread(() => P().socialmanager.HasThisSocialType(Spring.Comms.SocialType.Facebook)))
+            {
+                game.Tap(game.OnGameThread(() => DeviceOffset() + ((SEngine.GameObject)facebook).vLocation));
+                game.WaitFor(() => P().socialmanager.HasThisSocialType(Spring.Comms.SocialType.Facebook) && ((global::DesertIslandFishing.PalmPilot.Friends.SocialSigninSTatuses.SocialIcon)facebook).GetHasThisSocial(), 1200);
+            }
+            return friends;
+        }
+
+        void TapFriendsButton(object friends, global::DesertIslandFishing.PalmPilot.Friends.Party.FriendButtonType type)
+        {
+            Vector2 at = game.OnGameThread(() =>
+            {
+                object other = F(F(friends, "friendsmainpage"), "GoToOtherPage");
+                object party = F(other, "partybutton");
+                int i = ((System.Collections.Generic.List<global::DesertIslandFishing.PalmPilot.Friends.Party.FriendButtonType>)F(party, "types")).IndexOf(type);
+                return DeviceOffset() + ((SEngine.GameObject)F(other, "framething")).vLocation + ((SEngine.GameObject)((System.Collections.IList)F(party, "buttons"))[i]).vLocation;
+            });
+            game.Tap(at);
+        }
+
+        [Fact]
+        public void Friends_SignInToFacebook_ThenTheFriendCodePageShowsTheServersCode()
+        {
+            object friends = SignedInFriends();
+            TapFriendsButton(friends, global::DesertIslandFishing.PalmPilot.Friends.Party.FriendButtonType.FriendCode);
+            game.WaitFor(() => F(friends, "screenstate").ToString() == "ShowingFriendCode");
+            string pix = game.OnGameThread(() => { bool valid; return P().socialmanager.GetUser().GetPixUID(out valid); });
+            game.WaitFor(() => (string)F(F(friends, "friendcodescreen"), "OwnCode") == game.Server.State.Find(pix).FriendCode, 1200);
+            game.GoTo(GAMESTATE.MenuSetUp, GAMESTATE.Menu);
+        }
+
+        [Fact]
+        public void Friends_AddAFriendByTypingTheirCode()
+        {
+            GameServer.Account bea = game.Server.State.CreateAccount();
+            bea.Name = "Bea";
+            object friends = SignedInFriends();
+            TapFriendsButton(friends, global::DesertIslandFishing.PalmPilot.Friends.Party.FriendButtonType.FriendCode);
+            game.WaitFor(() => F(friends, "screenstate").ToString() == "ShowingFriendCode" && (float)F(F(friends, "partyscreenlerper"), "Value") == -1f);
+            object codepage = game.OnGameThread(() => F(friends, "friendcodescreen"));
+            game.Tap(game.OnGameThread(() => DeviceOffset() + ((SEngine.GameObject)F(codepage, "addbutton")).vLocation));
+            object keyboard = game.OnGameThread(() => F(codepage, "keyboard"));
+            Vector2 keysAt = game.OnGameThread(() => DeviceOffset() + (Vector2)F(keyboard, "Position") + (Vector2)F(keyboard, "ExtraOffsetBetweenKeysAndText") + (Vector2)F(keyboard, "DDITIONALOffset"));
+            System.Array keys = game.OnGameThread(() => (System.Array)F(F(keyboard, "keyboardlayoutmanager"), "keys"));
+            foreach (char digit in bea.FriendCode)
+            {
+                game.Tap(keysAt + ((SEngine.GameObject)keys.GetValue(digit - '0')).vLocation);
+            }
+            Assert.Equal(bea.FriendCode, game.OnGameThread(() => (string)F(keyboard, "CurrentString")));
+            object bar = game.OnGameThread(() => F(keyboard, "bottombuttonmanager"));
+            TapBarButton(bar, 0);
+            game.WaitFor(() => { bool found; P().socialmanager.GetUser().connectedPlayers.GetConnectedPlayerByID(Spring.Comms.SocialType.FriendCode, bea.FriendCode, out found); return found; }, 1200);
+            game.GoTo(GAMESTATE.MenuSetUp, GAMESTATE.Menu);
+        }
+
+        /// <summary>Taps a button of a friends page's bottom bar once it has risen into place.</summary>
+        void TapBarButton(object bar, int index)
+        {
+            object button = game.OnGameThread(() => ((System.Collections.IList)F(bar, "bottombuttons"))[index]);
+            game.WaitFor(() => (float)F(F(button, "lerper"), "Value") == 0f);
+            game.Tap(game.OnGameThread(() => DeviceOffset() + ((SEngine.GameObject)bar).vLocation + (Vector2)F(button, "Location") + ((SEngine.GameObject)F(button, "button")).vLocation));
+        }
+
+        [Fact]
+        public void Friends_FriendsList_TickUntickThenRemoveAFriend()
+        {
+            GameServer.Account cal = game.Server.State.CreateAccount();
+            cal.Name = "Cal";
+            object friends = SignedInFriends();
+            game.OnGameThread(() => P().socialmanager.GetUser().AddUserFromFriendCode(cal.FriendCode));
+            game.WaitFor(() => { bool found; P().socialmanager.GetUser().connectedPlayers.GetConnectedPlayerByID(Spring.Comms.SocialType.FriendCode, cal.FriendCode, out found); return found; }, 1200);
+            TapFriendsButton(friends, global::DesertIslandFishing.PalmPilot.Friends.Party.FriendButtonType.Party);
+            game.WaitFor(() => F(friends, "screenstate").ToString() == "ShowingParty" && (float)F(F(friends, "partyscreenlerper"), "Value") == -1f);
+            object party = game.OnGameThread(() => F(friends, "partyscreen"));
+            object table = game.OnGameThread(() => F(party, "display"));
+            int row = game.OnGameThread(() => Enumerable.Range(0, ((global::DesertIslandFishing.PalmPilot.FreindDisplayManager.DisplayContainer)table).GetRowCount()).First(r => ((global::DesertIslandFishing.PalmPilot.FreindDisplayManager.DisplayContainer)table).GetCurrentDisplayString(r, 0) == "CAL"));
+            Vector2 box = game.OnGameThread(() => Cell(table, row, 1, DeviceOffset() + (Vector2)F(party, "TableCentreTop")));
+            game.Tap(box);
+            game.Tap(box);
+            game.Tap(box);
+            TapBarButton(F(party, "butombuttons"), 1);
+            game.WaitFor(() => (bool)F(party, "UsingConfirmActionScreen"));
+            Assert.False(game.OnGameThread(() => { bool found; return P().socialmanager.GetUser().Partylists.GetThisParty(Spring.Comms.PartyType.FriendsList, out found).HasThisUser(cal.PixID); }));
+            game.GoTo(GAMESTATE.MenuSetUp, GAMESTATE.Menu);
+        }
+
+        [Fact]
+        public void Friends_DisplayName_PickANameAndConfirm_TheServerHasIt()
+        {
+            object friends = SignedInFriends();
+            TapFriendsButton(friends, global::DesertIslandFishing.PalmPilot.Friends.Party.FriendButtonType.DisplayName);
+            game.WaitFor(() => F(friends, "screenstate").ToString() == "SwitchDisplayName" && (float)F(F(friends, "partyscreenlerper"), "Value") == -1f);
+            object names = game.OnGameThread(() => F(friends, "displaynamemanager"));
+            game.Tap(game.OnGameThread(() => Cell(F(names, "display"), 2, 1, DeviceOffset() + (Vector2)F(names, "TableCentreTop"))));
+            string picked = game.OnGameThread(() => (string)F(names, "NewName"));
+            Assert.False(string.IsNullOrEmpty(picked));
+            TapBarButton(F(names, "buttonmanager"), 1);
+            string pix = game.OnGameThread(() => { bool valid; return P().socialmanager.GetUser().GetPixUID(out valid); });
+            game.WaitFor(() => game.Server.State.Find(pix).Name == picked, 1200);
+            game.GoTo(GAMESTATE.MenuSetUp, GAMESTATE.Menu);
+        }
+    }
+}

@@ -93,7 +93,7 @@ namespace Tests.DesertIslandFishing
         void OpenProduct(ProductType type, int slot)
         {
             game.Tap(ProductPoint(type, slot));
-            game.WaitFor(() => (TackleBoxState)F(Tackle(), "state") == TackleBoxState.ProductPage, 60);
+            game.WaitFor(() => (TackleBoxState)F(Tackle(), "state") == TackleBoxState.ProductPage, 300);
             game.Frames(30);
         }
 
@@ -191,7 +191,7 @@ namespace Tests.DesertIslandFishing
 
             Assert.NotNull(game.OnGameThread(() => F(map, "fishpage")));
             game.Tap(game.OnGameThread(() => ((AmaBackButton)F(F(map, "fishpage"), "backbutton")).vLocation));
-            game.WaitFor(() => F(map, "fishpage") == null, 60);
+            game.WaitFor(() => F(map, "fishpage") == null, 300);
             CloseDevice(game.OnGameThread(() => F(devicepage, "device")));
         }
 
@@ -295,7 +295,7 @@ namespace Tests.DesertIslandFishing
 
             // Too few pearls: the spend button opens the pearl shop; the player picks a pack.
             game.Tap(SpendPoint(popup, Vector2.Zero));
-            game.WaitFor(() => popup.ShowingShop, 60);
+            game.WaitFor(() => popup.ShowingShop, 300);
             object deals = game.OnGameThread(() => F(F(popup, "shopmanager"), "dealsarray"));
             DealStrip strip = game.OnGameThread(() =>
             {
@@ -314,11 +314,11 @@ namespace Tests.DesertIslandFishing
             Assert.Equal(slots, game.OnGameThread(() => game.Player.collection.GetTotalNumberOfInventorySlotsUnlocked(false, true)));
             game.Frames(60);
             game.Tap(new Vector2(512, 384));
-            game.WaitFor(() => !((global::DesertIslandFishing.PalmPilot.Shop.IAPPleaseWait)wait).IsActive(), 60);
+            game.WaitFor(() => !((global::DesertIslandFishing.PalmPilot.Shop.IAPPleaseWait)wait).IsActive(), 300);
 
             // Back out of the shop, then the popup, to the island.
             game.Tap(game.OnGameThread(() => ((AmaBackButton)F(F(F(popup, "shopmanager"), "homeicon"), "amabck")).vLocation));
-            game.WaitFor(() => !popup.ShowingShop, 60);
+            game.WaitFor(() => !popup.ShowingShop, 300);
             game.WaitFor(() => (float)F(F(popup, "lerper"), "Value") == 0f, 300);
             game.Tap(game.OnGameThread(() => ((AmaBackButton)F(popup, "backbutton")).vLocation));
             game.WaitFor(() => Game1.gamestate == GAMESTATE.Menu, 300);

@@ -1,0 +1,161 @@
+using System.Collections;
+using System.Linq;
+using System.Reflection;
+using DesertIslandFishing;
+using DesertIslandFishing.Aquarium.Environment.FishTanks;
+using DesertIslandFishing.Aquarium.Environment.FishTanks.Tank;
+using DesertIslandFishing.Customization.FIleGenerator;
+using DesertIslandFishing.GeneralUI.GameHUD;
+using DesertIslandFishing.Tutorials;
+using DesertIslandFishing.WorldRenderer.Island;
+using Microsoft.Xna.Framework;
+using SEngine;
+using Xunit;
+using Game1 = DesertIslandFishing.Game1;
+
+namespace Tests.DesertIslandFishing
+{
+    /// <summary>
+    /// Placement customization, the aquarium and a tutorial message, in the running game.
+    /// </summary>
+    [Collection("Running game")]
+    public class AquariumTests
+    {
+        readonly RunningGame game;
+        public AquariumTests(RunningGame game) { this.game = game; }
+
+        Player ThePlayer()
+        {
+            return ((Player[])typeof(Game1).GetField("players", BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).GetValue(game.Game))[0];
+        }
+
+        static object Field(object owner, string name)
+        {
+            return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        object Screen(string manager)
+        {
+            return Field(Field(game.Game, "gamestatemanager"), manager);
+        }
+
+        [Fact]
+        public void PlacedItemStaysOnTheIslandAfterLeaving()
+        {
+            game.ReachMenu();
+            Player player = game.OnGameThread(() => ThePlayer());
+            game.OnGameThread(() =>
+            {
+                int owned = Enumerable.Range(0, player.fishdata.fish.Length).First(f => player.fishdata.fish[f].CanBePlaced);
+                player.collection.collectionentries[owned].LandedFish(owned);
+            });
+            // Where the palm pilot's customize icon leads.
+            game.GoTo(GAMESTATE.PlacementCustomizationSetUp, GAMESTATE.PlacementCustomization);
+            object ui = game.OnGameThread(() => Field(Screen("customizationManager"), "customiationUIManager"));
+            game.OnGameThread(() =>
+            {
+                // The art is blank (all sea), so the lower half of the island's rectangle is made ground.
+                IslandCollision collision = (IslandCollision)typeof(IslandDropCollision).GetField("islandcollsion", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+                Rectangle rect = IslandManager.island.IslandMass.DrawRect;
+                for (int x = rect.X; x < rect.Right; x++)
+                    for (int y = rect.Y + rect.Height / 2; y < rect.Bottom; y++)
+                        collision.Collision[x, y] = true;
+            });
+            game.WaitFor(() => ((dynamic)Field(ui, "customizationButtons")).ShowLerpComplete());
+
+            game.Tap(game.OnGameThread(() => RenderMath.TranslateWorldSpaceToScreenSpace(IslandManager.island.vLocation + new Vector2(0f, -30f))));
+            game.WaitFor(() => ((dynamic)Field(ui, "customizationButtons")).ShowLerpComplete() && ((LerpHandler_Float)Field(ui, "doneLerper")).Value == 0);
+            game.Tap(game.OnGameThread(() => ((GameObject)Field(ui, "doneButton")).vLocation));
+            game.Frames(200);
+            object buttons = game.OnGameThread(() => Field(Field(Field(ui, "confirmWindow"), "confirmWindowContent"), "buttonHolders"));
+            game.Tap(game.OnGameThread(() => ((GameObject)Field(buttons, "saveChangesButton")).vLocation));
+            game.WaitFor(() => Game1.gamestate == GAMESTATE.FishingGame);
+
+            Assert.Single(game.OnGameThread(() => player.islandCustomization.GetThisIsland((int)GameFlags.GetIslandName()).GetThisIslandItems()));
+            object worldItems = game.OnGameThread(() => Field(Screen("worldrendermanager"), "custItems"));
+            Assert.Equal(1, ((IList)Field(worldItems, "itemsBack")).Count + ((IList)Field(worldItems, "itemsFront")).Count);
+
+            game.OnGameThread(() => typeof(IslandDropCollision).GetField("islandcollsion", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null));
+            game.GoTo(GAMESTATE.MenuSetUp, GAMESTATE.Menu);
+        }
+
+        static Vector2 At(object gameObject) { return ((GameObject)gameObject).vLocation; }
+
+        static object Item(object list, int index) { return ((IList)list)[index]; }
+
+        [Fact]
+        public void FishAddedToATankAndVisitorsWalkIn()
+        {
+            game.ReachMenu();
+            Player player = game.OnGameThread(() => ThePlayer());
+            int fish = game.OnGameThread(() =>
+            {
+                TankSize size = TankSetHolder.GetTankLayoutToTankSize(player.aquariumstatus.GetAquaium(0).tanklayout);
+                int f = Enumerable.Range(0, player.fishdata.fish.Length).First(i => TankData.CanThisFishFitInThisTank(player.fishdata.fish[i].GetTankSize(), size) && !player.collection.collectionentries[i].GetIsCurrentlyHeld());
+                player.collection.collectionentries[f].LandedFish(f);
+                return f;
+            });
+            // Where the HUD's aquarium icon leads.
+            game.GoTo(GAMESTATE.AquariaumSetUp, GAMESTATE.Aquarium);
+            object aquarium = game.OnGameThread(() => Screen("aquariumManager"));
+            object tank = game.OnGameThread(() => Item(Field(Field(Item(Field(Field(Field(aquarium, "aquariumWorldManager"), "tankmanager"), "tanks"), 0), "tankrenderer"), "tanks"), 0));
+            IList visitors = game.OnGameThread(() => (IList)Field(Field(Field(aquarium, "aquariumWorldManager"), "characters"), "walkingguys"));
+            float[] before = game.OnGameThread(() => visitors.Cast<object>().Select(v => ((GameObject)Field(v, "character")).vLocation.X).ToArray());
+            game.Frames(30);
+            Assert.Contains(game.OnGameThread(() => visitors.Cast<object>().Where(v => (bool)Field(v, "Active")).Select(v => ((GameObject)Field(v, "character")).vLocation.X).ToArray()), x => !before.Contains(x));
+
+            game.Tap(game.OnGameThread(() => RenderMath.TranslateWorldSpaceToScreenSpace(At(Field(tank, "BackSide")))));
+            object ui = game.OnGameThread(() => Field(aquarium, "tankuimanager"));
+            game.WaitFor(() => Field(ui, "tanksummary") != null && ((dynamic)Field(Field(ui, "tanksummary"), "devicehandler")).Offset == Vector2.Zero);
+            object state = game.OnGameThread(() => Field(Field(ui, "tanksummary"), "currentfishsummary"));
+            object panel = game.OnGameThread(() => Field(state, "buttonpanel"));
+            game.Tap(game.OnGameThread(() => At(Item(Field(panel, "buttons"), 0)) + At(Field(state, "fishicon")) + (Vector2)Field(panel, "panelOffset")));
+            object select = game.OnGameThread(() => Field(state, "selectnewfishmanager"));
+            game.Frames(300);
+            object tray = game.OnGameThread(() => Field(select, "FishSelector"));
+            object icon = game.OnGameThread(() => Field(Item(Field(tray, "fishintabnkicons"), 0), "fishicon"));
+            game.Tap(game.OnGameThread(() => At(icon) + new Vector2((float)Field(tray, "DrawOffset"), 0)));
+            object summary = game.OnGameThread(() => Field(select, "usefishsummary"));
+            game.WaitFor(() => ((LerpHandler_Float)Field(summary, "lerper")).Value == 0);
+            game.Tap(game.OnGameThread(() => At(Field(summary, "Button")) + (Vector2)Field(summary, "ExtraOffset") + (Vector2)Field(summary, "BuyButtonOffset")));
+            game.Frames(10);
+
+            // The tray lists every fish held, the one given above among them; the first is the one picked.
+            int placed = game.OnGameThread(() => player.aquariumstatus.GetAquaium(0).GetFishInHere(0));
+            Assert.True(placed >= 0);
+            Assert.False(game.OnGameThread(() => player.collection.collectionentries[placed].GetIsCurrentlyHeld()));
+            game.GoTo(GAMESTATE.MenuSetUp, GAMESTATE.Menu);
+        }
+
+        [Fact]
+        public void TutorialClosesOnATapAndItsFlagIsSaved()
+        {
+            game.ReachMenu();
+            game.GoTo(GAMESTATE.FishingGameSetUp, GAMESTATE.FishingGame);
+            Player player = game.OnGameThread(() => ThePlayer());
+            // As the catch results start it.
+            game.OnGameThread(() =>
+            {
+                // A player this far is past the first-cast tutorials, which hold saves back.
+                GameFlags.BlockSave = false;
+                TutorialManager.ActivateTutorial(TutorialType.IslandCustomization);
+            });
+            game.WaitFor(() => Game1.screenfade.fAlpha == 0);
+            Assert.Equal(TutorialType.IslandCustomization, game.OnGameThread(() => TutorialManager.activeTutorial));
+            // The message slides in, then a tap completes its text and the next one closes it.
+            for (int i = 0; i < 20 && game.OnGameThread(() => TutorialManager.activeTutorial) != TutorialType.None; i++)
+                game.Tap(new Vector2(512, 400), 20);
+
+            Assert.Equal(TutorialType.None, game.OnGameThread(() => TutorialManager.activeTutorial));
+            Assert.True(game.OnGameThread(() => GameFlags.CanPlaceIslandCustomization));
+            Assert.True(game.OnGameThread(() =>
+            {
+                Player saved = new Player(0, global::TaldeVan.TaldeVanManager.Instance);
+                saved.fishdata = player.fishdata;
+                saved.LoadThisPlayer(player.fishdata, game.Game.Content);
+                return saved.stats.HasThisTutorialBeenCompleted(TutorialType.IslandCustomization);
+            }));
+            game.GoTo(GAMESTATE.MenuSetUp, GAMESTATE.Menu);
+        }
+    }
+}

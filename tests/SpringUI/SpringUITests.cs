@@ -30,24 +30,13 @@ using Xunit;
 namespace Tests.SpringUI
 {
     /// <summary>
-    /// The activity as the game's forwards its results: sign-in screens answer here.
-    /// </summary>
-    public class SignInActivity : Android.App.Activity
-    {
-        protected override void OnActivityResult(int requestCode, Android.App.Result resultCode, Android.Content.Intent data)
-        {
-            SocialManagerMain.OnActivityResult(requestCode, resultCode, data);
-        }
-    }
-
-    /// <summary>
     /// A stand-in server on a free loopback port and one player logged in through AdminCommManager,
     /// as the game starts; the panels run against this player.
     /// </summary>
     public class SpringUIFixture : IDisposable
     {
         public StandInServer Server = new StandInServer();
-        public SignInActivity Activity = new SignInActivity();
+        public Tests.BrasaVel.SignInActivity Activity = new Tests.BrasaVel.SignInActivity();
         public SocialManagerMain Social;
 
         public SpringUIFixture()

@@ -31,23 +31,5 @@ namespace BrasaVel.ScreenGrab
             graphics.GetBackBufferData(ScreenShotData);
             screenshotstate = ScreenShotState.ShotTaken;
         }
-
-        /// <summary>
-        /// Writes the last shot as a PNG file; false when no shot was taken.
-        /// </summary>
-        public bool SaveScreenShotAsPng(GraphicsDevice graphics, string FileName)
-        {
-            if (screenshotstate != ScreenShotState.ShotTaken || ScreenShotData == null)
-            {
-                return false;
-            }
-            using (Texture2D texture = new Texture2D(graphics, ScreenShotWidth, ScreenShotHeight))
-            using (System.IO.FileStream stream = System.IO.File.Create(FileName))
-            {
-                texture.SetData(ScreenShotData);
-                texture.SaveAsPng(stream, ScreenShotWidth, ScreenShotHeight);
-            }
-            return true;
-        }
     }
 }

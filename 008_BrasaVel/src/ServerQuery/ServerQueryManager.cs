@@ -183,17 +183,6 @@ namespace BrasaVel.ServerQuery
             }, SubAccountRegistration.UpdateSubAccountRegistration);
         }
 
-        /// <summary>
-        /// Moves this player to the account the server already has for their sub-account; once
-        /// the server agrees (AccountResolved) the user takes the new id.
-        /// </summary>
-        public static void ResolveConflictWithGhostAccount(string LocalPixID, string ServerPixID, string CurrentFriendCode)
-        {
-            GhostedPixIdHandler.OldPixId = LocalPixID;
-            GhostedPixIdHandler.NewPixId = ServerPixID;
-            serverqueries.ServerCallDoGhostAccount(LocalPixID, ServerPixID, CurrentFriendCode);
-        }
-
         public static void AccountResolved()
         {
             AccountConflict.AccountConflictStatus.GhostRetryCounter = 0;

@@ -29,6 +29,8 @@ namespace DesertIslandFishing.FishingGameMode.GameController.CatchingMechanic.Ca
                 switch (fishdrop.specialdrop)
                 {
                     default:
+                        OverBal = 1f;
+                        MinOverBalIfLessThanZero = 1f;
                         break;
                 }
             }

@@ -76,7 +76,7 @@ namespace DesertIslandFishing.Tutorials.Individual
             {
                 Timer += DeltaTime;
 
-                if (player.livestats.getfishinggamestate() == FishGameState.WaitingToCasst)
+                if (player.livestats.getfishinggamestate() == FishGameState.WaitingToCasst && Game1.gamestate != GAMESTATE.FishMap)
                 {
                     // Both sides of this test come down to Timer > 0.5, so the wait ends after
                     // half a second whether or not a tap happens.

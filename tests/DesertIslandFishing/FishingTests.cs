@@ -10,6 +10,8 @@ using DesertIslandFishing.TackleBox.ProductPage;
 using DesertIslandFishing;
 using DesertIslandFishing.FishingGameMode.GameController;
 using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Input.Touch;
+using CatchCalculator = DesertIslandFishing.FishingGameMode.GameController.CatchingMechanic.CatchCalculator;
 using Xunit;
 
 namespace Tests.DesertIslandFishing
@@ -65,6 +67,21 @@ namespace Tests.DesertIslandFishing
             }
         }
 
+        /// <summary>On the reel bar (drops that go there): holds while the marker is below the green zone and lets go above it, as a player watching the bar does.</summary>
+        void ReelIn()
+        {
+            Vector2 finger = new Vector2(384, 600);
+            bool holding = false;
+            for (int i = 0; i < 3000 && game.OnGameThread(() => P().livestats.getfishinggamestate()) == FishGameState.Catching; i++)
+            {
+                bool below = !game.OnGameThread(() => (bool)F(F(F(F(Controller(), "catchmanager"), "catchbarmanager"), "catchbarmarker"), "IsHigherThanZone"));
+                if (below || holding) game.Touch(below ? (holding ? TouchLocationState.Moved : TouchLocationState.Pressed) : TouchLocationState.Released, finger);
+                else game.Frames(1);
+                holding = below;
+            }
+            if (holding) game.Touch(TouchLocationState.Released, finger);
+        }
+
         /// <summary>From the island: tap to fish, drag the cast up the bar, swipe the card right, hook the fish; waits for the result.</summary>
         void CastAndHook()
         {
@@ -82,6 +99,7 @@ namespace Tests.DesertIslandFishing
             }
             game.WaitFor(() => P().livestats.getfishinggamestate() == FishGameState.WaitingForBite);
             HookTheFish();
+            ReelIn();
             game.WaitFor(() => P().livestats.getfishinggamestate() == FishGameState.CatchResult);
             Assert.False(game.OnGameThread(() => (bool)F(F(Controller(), "catchresults"), "IsGameOver")), game.OnGameThread(() => "the fish got away: " + P().livestats.FishDropFroLastCast.specialdrop
                 + " hook " + F(F(F(Controller(), "hookgame"), "hooksV2"), "Currentacuracy") + " escaped " + P().livestats.FishGotAwayOnHookGame + " depth " + P().livestats.CurrentDepth));
@@ -173,6 +191,33 @@ namespace Tests.DesertIslandFishing
                     TutorialManager.activeTutorial = TutorialType.None;
                     TutorialManager.TutorialIsActive = false;
                 });
+                game.GoTo(GAMESTATE.MenuSetUp, GAMESTATE.Menu);
+            }
+        }
+
+        [Fact]
+        public void Fishing_NewPlayersPalmPilot_IsLandedOnTheReelBarByHoldingAndReleasing()
+        {
+            ReachMenuAsSeasonedPlayer();
+            bool[] shown = game.OnGameThread(() => (bool[])((bool[])F(P().stats, "TutorialsShownArray")).Clone());
+            try
+            {
+                // A new player who has caught the journal and the radar: the palm pilot comes next.
+                game.OnGameThread(() =>
+                {
+                    Array.Clear((bool[])F(P().stats, "TutorialsShownArray"));
+                    foreach (TutorialType t in new[] { TutorialType.CastForTheFirstTime, TutorialType.TapHookAtRightMoment, TutorialType.HasCaughtJournal, TutorialType.HasCaughtRadar }) P().stats.SetTutorialComplete(t);
+                });
+                game.GoTo(GAMESTATE.MenuSetUp, GAMESTATE.Menu);
+
+                CastAndHook();
+
+                Assert.Equal(CatchCalculator.SpecialDrop.PalmPilot, game.OnGameThread(() => P().livestats.FishDropFroLastCast.specialdrop));
+                Assert.True(game.OnGameThread(() => P().stats.HasThisTutorialBeenCompleted(TutorialType.HasCaughtPalmPilot)));
+            }
+            finally
+            {
+                game.OnGameThread(() => shown.CopyTo((bool[])F(P().stats, "TutorialsShownArray"), 0));
                 game.GoTo(GAMESTATE.MenuSetUp, GAMESTATE.Menu);
             }
         }

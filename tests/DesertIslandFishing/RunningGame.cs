@@ -143,6 +143,12 @@ namespace Tests.DesertIslandFishing
             Frames(2);
         }
 
+        /// <summary>A finger put down, kept down or lifted at a point in reference units, for one frame.</summary>
+        public void Touch(TouchLocationState state, Vector2 referencePoint)
+        {
+            OnGameThread(() => addTouch.Invoke(null, new object[] { 1, state, referencePoint * SEngine.Sengine.ScreenRatio }));
+        }
+
         /// <summary>A finger pressed at one point, moved there to the other over some frames, then lifted (reference units).</summary>
         public void Drag(Vector2 from, Vector2 to, int steps = 20)
         {

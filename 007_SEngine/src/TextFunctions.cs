@@ -4,7 +4,8 @@ using Microsoft.Xna.Framework.Graphics;
 namespace SEngine
 {
     /// <summary>
-    /// Draws single lines of text with a SpriteFont or a SpringFont. Colour is multiplied by alpha;
+    /// Draws single lines of text with a SpriteFont or a SpringFont. Position and scale are in reference
+    /// units, turned into pixels (as GameObject's) in DrawTextWithDropShadow. Colour is multiplied by alpha;
     /// the drop shadow is black, one font pixel down and right, at half the alpha.
     /// </summary>
     public static class TextFunctions
@@ -48,6 +49,8 @@ namespace SEngine
         public static void DrawTextWithDropShadow(string Text, float scale, Vector2 Position, Color colour, float alpha, SpringFont font, SpriteBatch spritebatch,
             bool DropShadow = true, bool RightJustify = false, bool UpperCase = false, float ShadowAlphaMultiplier = 1f, int ShadowDistance = 0)
         {
+            Position *= Sengine.ScreenRatio;
+            scale *= Sengine.PixelScale;
             if (UpperCase)
             {
                 Text = Text.ToUpper();
@@ -67,6 +70,8 @@ namespace SEngine
         public static void DrawTextWithDropShadow(string Text, float scale, Vector2 Position, Color colour, float alpha, SpriteFont font, SpriteBatch spritebatch,
             bool DropShadow = true, bool RightJustify = false)
         {
+            Position *= Sengine.ScreenRatio;
+            scale *= Sengine.PixelScale;
             if (RightJustify)
             {
                 Position.X -= font.MeasureString(Text).X * scale;

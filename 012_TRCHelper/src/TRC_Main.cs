@@ -47,11 +47,6 @@ namespace TRC_Helper
             return reference * Sengine.ScreenRatio;
         }
 
-        internal static float TextScaleInPixels(float scale)
-        {
-            return scale * Sengine.PixelScale;
-        }
-
         public static void SetAssetsOnLoad(SpringFont _font)
         {
             font = _font;

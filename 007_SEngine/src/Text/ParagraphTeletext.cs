@@ -51,7 +51,7 @@ namespace SEngine.Text
 
         /// <summary>
         /// Wraps Text to the width of WidthTemplate, or to MaxWidth when UseMaxWidth. Padding is
-        /// extra space, in screen pixels, between the frame border and the text. Returns the
+        /// extra space, in reference units, between the frame border and the text. Returns the
         /// paragraph height.
         /// </summary>
         public float SetUpParagraph(Vector2 Position, float Padding, SpringFont springFont, float scale, string Text, string WidthTemplate, bool DropShadow,

@@ -5,8 +5,8 @@ namespace SEngine.Text
 {
     /// <summary>
     /// Nine-slice frame behind a ParagraphTeletext, optionally a speech bubble with a tail under
-    /// its bottom-left or bottom-right corner. vLocation is its top-left, WidthAndHeight its size on
-    /// screen, scale the size of one frame pixel. The fill is drawn in the gradient colour.
+    /// its bottom-left or bottom-right corner. vLocation is its top-left, WidthAndHeight its size (reference
+    /// units), scale the size of one frame pixel. The fill is drawn in the gradient colour.
     /// </summary>
     public class TextFrame : GameObject
     {
@@ -87,7 +87,8 @@ namespace SEngine.Text
 
         private static void Piece(SpriteBatch spritebatch, Texture2D texture, Rectangle source, Vector2 position, Vector2 size, Color colour)
         {
-            spritebatch.Draw(texture, new Rectangle((int)position.X, (int)position.Y, (int)size.X, (int)size.Y), source, colour);
+            Vector2 from = position * Sengine.ScreenRatio, to = (position + size) * Sengine.ScreenRatio;
+            spritebatch.Draw(texture, new Rectangle((int)from.X, (int)from.Y, (int)to.X - (int)from.X, (int)to.Y - (int)from.Y), source, colour);
         }
     }
 }

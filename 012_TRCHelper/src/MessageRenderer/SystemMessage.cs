@@ -88,13 +88,13 @@ namespace TRC_Helper.MessageRenderer
             spritebatch.Draw(texture, TRC_Main.ToPixels(ButtonRect), WhitePixel, new Color(0.3f, 0.5f, 0.8f));
 
             float x = Panel.Center.X;
-            float scale = TRC_Main.TextScaleInPixels(TRC_Main.TextScale);
-            TextFunctions.DrawJustifiedText(Heading, scale * 1.5f, TRC_Main.ToPixels(new Vector2(x, Panel.Top + Panel.Height * 0.18f)), Color.White, 1f, font, spritebatch);
+            float scale = TRC_Main.TextScale;
+            TextFunctions.DrawJustifiedText(Heading, scale * 1.5f, new Vector2(x, Panel.Top + Panel.Height * 0.18f), Color.White, 1f, font, spritebatch);
             if (!string.IsNullOrEmpty(Body))
             {
-                TextFunctions.DrawJustifiedText(Body, scale, TRC_Main.ToPixels(new Vector2(x, Panel.Top + Panel.Height * 0.45f)), Color.White, 1f, font, spritebatch);
+                TextFunctions.DrawJustifiedText(Body, scale, new Vector2(x, Panel.Top + Panel.Height * 0.45f), Color.White, 1f, font, spritebatch);
             }
-            TextFunctions.DrawJustifiedText(ButtonText, scale, TRC_Main.ToPixels(ButtonRect.Center.ToVector2()), Color.White, 1f, font, spritebatch);
+            TextFunctions.DrawJustifiedText(ButtonText, scale, ButtonRect.Center.ToVector2(), Color.White, 1f, font, spritebatch);
         }
     }
 }

@@ -50,7 +50,7 @@ namespace TRC_Helper.Notifications
 
             float height = ScreenSize.Y * 0.08f;
             spritebatch.Draw(texture, TRC_Main.ToPixels(new Rectangle(0, 0, (int)ScreenSize.X, (int)height)), WhitePixel, new Color(0.1f, 0.1f, 0.1f) * 0.85f);
-            TextFunctions.DrawJustifiedText(Current.GetDisplayText(), TRC_Main.TextScaleInPixels(TRC_Main.TextScale), TRC_Main.ToPixels(new Vector2(ScreenSize.X * 0.5f, height * 0.5f)), Color.White, 1f, font, spritebatch);
+            TextFunctions.DrawJustifiedText(Current.GetDisplayText(), TRC_Main.TextScale, new Vector2(ScreenSize.X * 0.5f, height * 0.5f), Color.White, 1f, font, spritebatch);
         }
     }
 }

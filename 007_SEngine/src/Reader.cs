@@ -21,10 +21,10 @@ namespace SEngine
         }
 
         /// <summary>
-        /// Folder holding the save files. Defaults to a per-user app-data folder named after the
-        /// running program; a run or a test may point it elsewhere.
+        /// Folder holding the save files. Defaults to a per-user app-data folder (made when missing)
+        /// named after the running program; a run or a test may point it elsewhere.
         /// </summary>
-        public static string StorageFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData),
+        public static string StorageFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create),
             (Assembly.GetEntryAssembly() ?? typeof(Reader).Assembly).GetName().Name);
 
         private List<KeyValuePair<string, string>> entries = new List<KeyValuePair<string, string>>();

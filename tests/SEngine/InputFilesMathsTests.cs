@@ -97,6 +97,23 @@ namespace Tests.SEngineTests
         }
 
         [Fact]
+        public void SavesGoUnderTheUsersDataFolderAlsoBeforeItExists()
+        {
+            string home = TempFolder(), oldHome = Environment.GetEnvironmentVariable("HOME"), oldData = Environment.GetEnvironmentVariable("XDG_DATA_HOME");
+            Environment.SetEnvironmentVariable("HOME", home);
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", null);
+            // A fresh copy of the engine, as at a program's start (this one's folder is set by the tests).
+            System.Runtime.Loader.AssemblyLoadContext start = new System.Runtime.Loader.AssemblyLoadContext("start", true);
+            string folder = (string)start.LoadFromAssemblyPath(typeof(Reader).Assembly.Location).GetType("SEngine.Reader").GetField("StorageFolder").GetValue(null);
+            start.Unload();
+            Environment.SetEnvironmentVariable("HOME", oldHome);
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", oldData);
+
+            Assert.Equal(Path.Combine(home, ".local", "share"), Path.GetDirectoryName(folder));
+            Assert.True(Directory.Exists(Path.GetDirectoryName(folder)));
+        }
+
+        [Fact]
         public void CsvCellsMayBeQuotedOrEmpty()
         {
             string folder = TempFolder();

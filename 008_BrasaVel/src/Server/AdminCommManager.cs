@@ -75,10 +75,19 @@ namespace BrasaVel.Server
 
         /// <summary>
         /// Stores the account the server logged in (a new one on a first run) as the Selvanex pair.
+        /// Until the player has been loaded or made (it has the game's device account) the answer
+        /// waits for the next pump, so its save request comes once there is a player to save.
         /// </summary>
         public void LoginSucceded(LoginResponse inResponse)
         {
             UserData user = socialmanager.GetUser();
+            bool HasGameAccount;
+            SocialPair game = user.GetThisSocialPair(SocialManagerMain.ThisGameSocial, out HasGameAccount);
+            if (!HasGameAccount)
+            {
+                SpringCommManager.RequestPump.AddEventToCall(state => LoginSucceded(inResponse), null);
+                return;
+            }
             string newPix = SocialTypes.StripPrepend(inResponse.PIXID);
             bool HasPix;
             SocialPair pix = user.GetThisSocialPair(SocialType.Selvanex, out HasPix);
@@ -87,12 +96,7 @@ namespace BrasaVel.Server
                 user.PixIDWasChanged(pix.UID, newPix);
             }
             user.socialpaircontainer.AddSocialType(SocialType.Selvanex, user.socialpaircontainer.PrimaryDisplayName, newPix, inResponse.ATOK, true, user);
-            bool HasGameAccount;
-            SocialPair game = user.GetThisSocialPair(SocialManagerMain.ThisGameSocial, out HasGameAccount);
-            if (HasGameAccount)
-            {
-                game.RegisteredWithServer = true;
-            }
+            game.RegisteredWithServer = true;
             LoginError = null;
             LoginFinished = true;
         }

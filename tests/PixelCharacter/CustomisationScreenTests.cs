@@ -53,5 +53,37 @@ namespace Tests.PixelCharacter
             Assert.NotNull(confirmed);
             Assert.Contains(new System.Collections.Generic.KeyValuePair<string, int>("hat", 1), confirmed.currentOutfit);
         }
+
+        [Fact]
+        public void AfterATypeChangeEachPieceSitsInTheFrameAndTakesATap()
+        {
+            Random rnd = new Random(6);
+            SkeletonData skel = SkeletonCSVParser.ParseSkeletonData(CharacterTests.Csv("node,frames,default,child,child\nroot,1,0,hat,hair\nhat,1,0\nhair,1,0\n"), rnd);
+            CostumeData cos = CostumeCSVParser.ParseCSVData(CharacterTests.Csv(Costumes + "hair0,0,30,6,3,10,,,hair\nhair1,7,30,6,3,10,,,hair\nhair2,14,30,6,3,10,,,hair\n"), skel);
+            Rectangle r = new Rectangle(0, 0, 4, 4);
+            CustomisationDrawRectData.customisationScreenFrameDefault = new NinePieceFrameParams(r, r, r, r, r, r, r, r, r, 1f);
+            CustomisationDrawRectData.customisationScreenButtonDefault = new NinePieceFrameParams(r, r, r, r, r, r, r, r, r, 1f);
+            CustomisationDrawRectData.subPieceButtonMiddleScale = CustomisationDrawRectData.confirmCancelButtonsMiddleScale = new Vector2(10, 10);
+            CharacterProfile profile = new CharacterProfile();
+            profile.AddToCurrentOutfit("root", 0);
+
+            CustomisationScreenMasterManager screen = new CustomisationScreenMasterManager(new SpringFont(), profile, cos, skel, rnd);
+            screen.vLocation = new Vector2(512, 384);
+            TouchInput touch = new TouchInput();
+            screen.UpdateCharacterCreationMasterManager(0.1f, touch);
+            // HAIR is the second button of the head's panel at the left, below HAT.
+            touch.MultiTouchTapArray[0] = new Vector2(130, 234);
+            screen.UpdateCharacterCreationMasterManager(0.1f, touch);
+
+            System.Collections.Generic.List<int> tapped = new System.Collections.Generic.List<int>();
+            CustomisationScreenMasterManager.eventManager.RegisterSubscriber((e, data) => { if (e == EventType.OUTFIT_CHANGED) tapped.Add(((SelectablePiece)data).Index); });
+            for (int i = 0; i < 3; i++)
+            {
+                // The three hairs lie in a row across the frame's centre at the foot of the screen.
+                touch.MultiTouchTapArray[0] = new Vector2(512 + (i - 1) * 150, 384 + 230);
+                screen.UpdateCharacterCreationMasterManager(0.1f, touch);
+            }
+            Assert.Equal(new[] { 0, 1, 2 }, tapped);
+        }
     }
 }

@@ -37,9 +37,6 @@ namespace PixelCharacter.CustomisationScreen
             gameFontPointer = GameFont;
             springFontPointer = springFont;
             parentLocation = locationOfParent;
-            // Kept unchanged so the cycler's returned position can later be turned into a
-            // horizontal offset from the starting point.
-            originalParentLocation = parentLocation;
             CreatePrevNextButtons();
             // Starts on hats, matching the sub piece picker's first selected button.
             pieceCollection = new SelectablePieceCollection(SubPieceType.HAT, cosData, skelData);
@@ -60,6 +57,9 @@ namespace PixelCharacter.CustomisationScreen
         private void RecreateCycler()
         {
 			currentPage = 0;
+            // Kept with the cycler so its returned position can later be turned into a
+            // horizontal offset from the point it was built around.
+            originalParentLocation = parentLocation;
             cycler = new EditorUI.SelectablePieceGroup.SelectablePieceCycler(800, 100, true, 4, pieceContainer.MaxPages);
             // Targets are the resting spot plus one reference screen width to either side, so a
             // page slides fully off screen before the next arrives.

@@ -304,10 +304,10 @@ namespace PixelCharacter.CustomisationScreen
             backButtonLerper.Value = backButtonLerper.TargetValue = 2000;
 
             cancelButtonLerper = new LerpHandler_Float();
-            cancelButtonLerper.Value = backButtonLerper.TargetValue = 2000;
+            cancelButtonLerper.Value = cancelButtonLerper.TargetValue = 2000;
 
             confirmButtonLerper = new LerpHandler_Float();
-            confirmButtonLerper.Value = backButtonLerper.TargetValue = 2000;
+            confirmButtonLerper.Value = confirmButtonLerper.TargetValue = 2000;
         }
 
         private void DoInitialLerpOnScreenEnter()

@@ -135,4 +135,32 @@ namespace Tests.TorlaVo
             Assert.Equal(new Vector2(7, 3), child.vLocation);
         }
     }
+
+    /// <summary>
+    /// Drawing needs a graphics device, and MonoGame keeps it to the thread of the one running game.
+    /// </summary>
+    [Collection("Running game")]
+    public class SimpleCharacterDrawTests
+    {
+        readonly Tests.DesertIslandFishing.RunningGame game;
+        public SimpleCharacterDrawTests(Tests.DesertIslandFishing.RunningGame game) { this.game = game; }
+
+        [Fact]
+        public void ASimpleCharacterDrawsWithItsTextureRightAfterCreation()
+        {
+            game.OnGameThread(() =>
+            {
+                Texture2D sheet = new Texture2D(game.Game.GraphicsDevice, 8, 8);
+                PixonaPiece piece;
+                PixelCharacterGetter.CreateSimpleCharacter(out piece, new Rectangle(0, 0, 8, 8), 1f, sheet, 2);
+
+                SpriteBatch batch = new SpriteBatch(game.Game.GraphicsDevice);
+                int depth = 0;
+                batch.Begin();
+                piece.DrawPixonaPiece(Vector2.Zero, 1f, batch, ref depth);
+                batch.End();
+                Assert.Same(sheet, piece.DrawTexture);
+            });
+        }
+    }
 }

@@ -34,6 +34,7 @@ namespace TorlaVo.PixelCharacter
             ReturnPixelCharacter.SetPieceReference(pixonapiece);
             
             PieceAnimationData d = new PieceAnimationData(DrawRect);
+            d.basetexture = DrawTexture;
 
             if (WalkFrames > 0)
             {

@@ -9,6 +9,7 @@ using DesertIslandFishing.FishingGameMode.PreResults;
 using DesertIslandFishing.TackleBox.ProductPage;
 using DesertIslandFishing;
 using DesertIslandFishing.FishingGameMode.GameController;
+using DesertIslandFishing.FishingGameMode.HookCatchMiniGame.HookBehaviors_;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input.Touch;
 using CatchCalculator = DesertIslandFishing.FishingGameMode.GameController.CatchingMechanic.CatchCalculator;
@@ -88,6 +89,12 @@ namespace Tests.DesertIslandFishing
             game.Tap(new Vector2(384, 512));
             game.WaitFor(() => Game1.gamestate == GAMESTATE.FishingGame && P().livestats.getfishinggamestate() == FishGameState.WaitingToCasst);
             game.Frames(30);
+            // A tutorial message over the cast (a new player's radar message) is tapped away first.
+            for (int i = 0; i < 12 && game.OnGameThread(() => GameFlags.BlockCastingFromUpdatingOrRendering); i++)
+            {
+                game.Tap(new Vector2(384, 512));
+                game.Frames(20);
+            }
             Vector2 start = game.OnGameThread(() => CastingBarPiecesManager.StartPoint);
             game.Drag(start, start - new Vector2(0, 500), 30);
             game.WaitFor(() => P().livestats.getfishinggamestate() == FishGameState.Tindrag || P().livestats.getfishinggamestate() == FishGameState.WaitingForBite);
@@ -107,15 +114,15 @@ namespace Tests.DesertIslandFishing
             game.WaitFor(() => !PreRsultsManager.IsACtive);
         }
 
-        /// <summary>Taps the result screen's button on the keep (right) or sell (left) side.</summary>
+        /// <summary>Taps the result screen's button on the keep (right) or sell (left) side, again while the screen doesn't leave.</summary>
         void TapResultButton(string side)
         {
-            Vector2 point = game.OnGameThread(() =>
+            object results = game.OnGameThread(() => F(Controller(), "catchresults"));
+            for (int i = 0; i < 12 && game.OnGameThread(() => !(bool)F(results, "Exiting") && P().livestats.getfishinggamestate() == FishGameState.CatchResult); i++)
             {
-                object results = F(Controller(), "catchresults");
-                return (Vector2)F(results, "CentrePoint") + ((AmazBuyButton)F(F(results, "catchbuttons"), side)).vLocation;
-            });
-            game.Tap(point);
+                game.Tap(game.OnGameThread(() => (Vector2)F(results, "CentrePoint") + ((AmazBuyButton)F(F(results, "catchbuttons"), side)).vLocation));
+                game.Frames(30);
+            }
         }
 
         [Fact]
@@ -199,25 +206,53 @@ namespace Tests.DesertIslandFishing
         public void Fishing_NewPlayersPalmPilot_IsLandedOnTheReelBarByHoldingAndReleasing()
         {
             ReachMenuAsSeasonedPlayer();
-            bool[] shown = game.OnGameThread(() => (bool[])((bool[])F(P().stats, "TutorialsShownArray")).Clone());
+            Player[] players = game.OnGameThread(() => (Player[])F(game.Game, "players"));
+            Player seasoned = players[0];
+            FieldInfo[] flags = typeof(GameFlags).GetFields(BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public);
+            object[] flagValues = game.OnGameThread(() => Array.ConvertAll(flags, f => f.GetValue(null)));
             try
             {
-                // A new player who has caught the journal and the radar: the palm pilot comes next.
+                // A new player as the splash makes one when there is no save, with the game's gates at their first-launch state.
                 game.OnGameThread(() =>
                 {
-                    Array.Clear((bool[])F(P().stats, "TutorialsShownArray"));
-                    foreach (TutorialType t in new[] { TutorialType.CastForTheFirstTime, TutorialType.TapHookAtRightMoment, TutorialType.HasCaughtJournal, TutorialType.HasCaughtRadar }) P().stats.SetTutorialComplete(t);
+                    Player fresh = new Player(0, global::TaldeVan.TaldeVanManager.Instance);
+                    fresh.fishdata = seasoned.fishdata;
+                    fresh.InitialzePlayerOnNotLoading(fresh.fishdata);
+                    fresh.collection.ScrubAllSubCategories(fresh);
+                    GameFlags.ResetFlagsForCloudSave();
+                    // As on a fresh start: a hook tutorial played earlier leaves its cue set.
+                    Hook_LinearMovement.IsOptimalTime = false;
+                    players[0] = fresh;
                 });
                 game.GoTo(GAMESTATE.MenuSetUp, GAMESTATE.Menu);
 
-                CastAndHook();
+                // The journal through the first-cast and hook tutorials, the radar, then the palm pilot on the reel bar.
+                foreach (CatchCalculator.SpecialDrop drop in new[] { CatchCalculator.SpecialDrop.Journal, CatchCalculator.SpecialDrop.Radar, CatchCalculator.SpecialDrop.PalmPilot })
+                {
+                    CastAndHook();
+                    Assert.Equal(drop, game.OnGameThread(() => P().livestats.FishDropFroLastCast.specialdrop));
+                    for (int i = 0; i < 20 && game.OnGameThread(() => TutorialManager.activeTutorial) == TutorialType.TapHookAtRightMoment; i++)
+                    {
+                        game.Tap(new Vector2(384, 512));
+                        game.Frames(20);
+                    }
+                    TapResultButton("RightButton");
+                    game.WaitFor(() => P().livestats.getfishinggamestate() == FishGameState.WaitingToCasst);
+                }
 
-                Assert.Equal(CatchCalculator.SpecialDrop.PalmPilot, game.OnGameThread(() => P().livestats.FishDropFroLastCast.specialdrop));
-                Assert.True(game.OnGameThread(() => P().stats.HasThisTutorialBeenCompleted(TutorialType.HasCaughtPalmPilot)));
+                Assert.True(game.OnGameThread(() => P().stats.HasThisTutorialBeenCompleted(TutorialType.HasCaughtPalmPilot) && P().collection.HasBeenCaughtAtLeastOnce(GameFlags.PDAIndex)));
             }
             finally
             {
-                game.OnGameThread(() => shown.CopyTo((bool[])F(P().stats, "TutorialsShownArray"), 0));
+                game.GoTo(GAMESTATE.MenuSetUp, GAMESTATE.Menu);
+                game.OnGameThread(() =>
+                {
+                    players[0] = seasoned;
+                    Hook_LinearMovement.IsOptimalTime = false;
+                    for (int i = 0; i < flags.Length; i++) if (!flags[i].IsLiteral && !flags[i].IsInitOnly) flags[i].SetValue(null, flagValues[i]);
+                    TutorialManager.activeTutorial = TutorialType.None;
+                    TutorialManager.TutorialIsActive = false;
+                });
                 game.GoTo(GAMESTATE.MenuSetUp, GAMESTATE.Menu);
             }
         }

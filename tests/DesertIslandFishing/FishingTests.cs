@@ -90,11 +90,7 @@ namespace Tests.DesertIslandFishing
             game.WaitFor(() => Game1.gamestate == GAMESTATE.FishingGame && P().livestats.getfishinggamestate() == FishGameState.WaitingToCasst);
             game.Frames(30);
             // A tutorial message over the cast (a new player's radar message) is tapped away first.
-            for (int i = 0; i < 12 && game.OnGameThread(() => GameFlags.BlockCastingFromUpdatingOrRendering); i++)
-            {
-                game.Tap(new Vector2(384, 512));
-                game.Frames(20);
-            }
+            game.TapWhile(() => GameFlags.BlockCastingFromUpdatingOrRendering, 12, 20);
             Vector2 start = game.OnGameThread(() => CastingBarPiecesManager.StartPoint);
             game.Drag(start, start - new Vector2(0, 500), 30);
             game.WaitFor(() => P().livestats.getfishinggamestate() == FishGameState.Tindrag || P().livestats.getfishinggamestate() == FishGameState.WaitingForBite);
@@ -179,11 +175,7 @@ namespace Tests.DesertIslandFishing
                 Assert.Equal(TutorialType.CastForTheFirstTime, game.OnGameThread(() => TutorialManager.activeTutorial));
 
                 CastAndHook();
-                for (int i = 0; i < 20 && game.OnGameThread(() => TutorialManager.activeTutorial) == TutorialType.TapHookAtRightMoment; i++)
-                {
-                    game.Tap(new Vector2(384, 512));
-                    game.Frames(20);
-                }
+                game.TapWhile(() => TutorialManager.activeTutorial == TutorialType.TapHookAtRightMoment, 20, 20);
                 TapResultButton("RightButton");
 
                 game.WaitFor(() => P().livestats.getfishinggamestate() == FishGameState.WaitingToCasst);
@@ -231,11 +223,7 @@ namespace Tests.DesertIslandFishing
                 {
                     CastAndHook();
                     Assert.Equal(drop, game.OnGameThread(() => P().livestats.FishDropFroLastCast.specialdrop));
-                    for (int i = 0; i < 20 && game.OnGameThread(() => TutorialManager.activeTutorial) == TutorialType.TapHookAtRightMoment; i++)
-                    {
-                        game.Tap(new Vector2(384, 512));
-                        game.Frames(20);
-                    }
+                    game.TapWhile(() => TutorialManager.activeTutorial == TutorialType.TapHookAtRightMoment, 20, 20);
                     TapResultButton("RightButton");
                     game.WaitFor(() => P().livestats.getfishinggamestate() == FishGameState.WaitingToCasst);
                 }

@@ -65,11 +65,7 @@ namespace Tests.DesertIslandFishing
             {
                 GoTo(GAMESTATE.MenuSetUp, GAMESTATE.Menu);
             }
-            for (int i = 0; i < 100 && OnGameThread(() => Game1.gamestate == GAMESTATE.LogoScreen); i++)
-            {
-                Tap(new Vector2(384, 512));
-                Frames(10);
-            }
+            TapWhile(() => Game1.gamestate == GAMESTATE.LogoScreen, 100, 10);
             WaitFor(() => Game1.gamestate == GAMESTATE.Menu);
         }
 
@@ -149,6 +145,16 @@ namespace Tests.DesertIslandFishing
             Frames(framesHeld);
             OnGameThread(() => addTouch.Invoke(null, new object[] { 1, TouchLocationState.Released, pixels }));
             Frames(2);
+        }
+
+        /// <summary>Taps the screen's centre, as a player taps a message away, while the condition holds (at most tries times).</summary>
+        public void TapWhile(Func<bool> condition, int tries, int framesBetween)
+        {
+            for (int i = 0; i < tries && OnGameThread(condition); i++)
+            {
+                Tap(new Vector2(384, 512));
+                Frames(framesBetween);
+            }
         }
 
         /// <summary>A finger put down, kept down or lifted at a point in reference units, for one frame.</summary>

@@ -73,14 +73,14 @@ namespace SEngine.Objects
 
         /// <summary>
         /// Adds Value (SmartGetValue rules apply to the current value) and keeps the result at or
-        /// above MinimumThreshold. Returns false when the threshold cut the result.
+        /// above MinimumThreshold. Returns true when the result has come down to the threshold (none left).
         /// </summary>
         public bool SmartAddValue_MinimumThreshold(bool QuickGet, int Value, int MinimumThreshold = 0, int ResetValue = 0)
         {
             int result = SmartGetValue(QuickGet, ResetValue) + Value;
             bool applied = result >= MinimumThreshold;
             SetNewValue(applied ? result : MinimumThreshold);
-            return applied;
+            return result <= MinimumThreshold;
         }
         public void AddOrRemoveValue(int Value)
         {

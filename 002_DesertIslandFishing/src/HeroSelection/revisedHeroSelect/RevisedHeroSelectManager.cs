@@ -85,7 +85,7 @@ namespace DesertIslandFishing.HeroSelection.revisedHeroSelect
             // YPos is only read when a spend option is added, so the 80 default is never used
             // there.
             int YPos = 80;
-            if(status==HeroUnlockStatus.Locked)
+            if(status==HeroUnlockStatus.IsLocked)
             {
                 YPos = 90;
                 CenterText = Localization.GetText(TextID.SevenDayMerchOrRandom);
@@ -105,7 +105,7 @@ namespace DesertIslandFishing.HeroSelection.revisedHeroSelect
             // Replacing popup drops any previous popup without closing it first.
             PopUpActive = true;
             popup = new InformativePopUp(CenterText.ToUpper(), player);
-            if (status==HeroUnlockStatus.Locked&&player.herocontainer.IsThisHeroUnlocked(Post_Data.Hero_Or_FriendName.CoralPerson, player))
+            if (status==HeroUnlockStatus.IsLocked&&player.herocontainer.IsThisHeroUnlocked(Post_Data.Hero_Or_FriendName.CoralPerson, player))
             {
            
 

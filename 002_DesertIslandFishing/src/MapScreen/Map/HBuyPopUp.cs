@@ -42,7 +42,7 @@ namespace DesertIslandFishing.MapScreen.Map
             }
             else if (heroname == Post_Data.Hero_Or_FriendName.Eric)
             {
-                if (status == HeroUnlockStatus.Locked)
+                if (status == HeroUnlockStatus.IsLocked)
                 {
                     text = Localization.GetText(2041);
                     popup = new InformativePopUp(text.ToUpper(), player);
@@ -54,7 +54,7 @@ namespace DesertIslandFishing.MapScreen.Map
             {
                 // The arrow distance is raised to 390 only for a purchasable hero; it feeds the
                 // spend amount below, so changing it changes the price.
-                if (status == HeroUnlockStatus.Locked || status == HeroUnlockStatus.IsRevealed_butStillLocked)
+                if (status == HeroUnlockStatus.IsLocked || status == HeroUnlockStatus.IsRevealed_butStillLocked)
                 {
                     DistanceUpArrowShouldBeFromBottem = 390;
                     text = Localization.GetText(1439);
@@ -81,7 +81,7 @@ namespace DesertIslandFishing.MapScreen.Map
 
                 // The popup is built even when CoralPerson is locked, but it is only marked active
                 // in that case, so otherwise it is never updated or shown.
-                if (status == HeroUnlockStatus.Locked || status == HeroUnlockStatus.IsRevealed_butStillLocked)
+                if (status == HeroUnlockStatus.IsLocked || status == HeroUnlockStatus.IsRevealed_butStillLocked)
                 {
                     if (player.herocontainer.IsThisHeroUnlocked(Post_Data.Hero_Or_FriendName.CoralPerson, player))
                     {

@@ -29,6 +29,7 @@ namespace DesertIslandFishing.Tutorials.Individual
             GameFlags.UI_BlockHeroTap = true;
             GameFlags.BlockCastingFromUpdatingOrRendering = true;
             OpenShop.SHowTheArrowForOpenShop = true;
+            OpenShop.HasGotToDetailViewOfRod = false;
             SetPositionsOnRotate();
             ShortCutButtonManager.CheckArrows = true;
             

@@ -26,6 +26,7 @@ namespace DesertIslandFishing.Tutorials.Individual
             GameFlags.UI_BlockHeroTap = true;
             GameFlags.BlockCastingFromUpdatingOrRendering = true;
             OpenShop.SHowTheArrowForOpenShop = true;
+            OpenShop.HasGotToDetailViewOfRod = false;
             SetPositionsOnRotate();
             ShortCutButtonManager.CheckArrows = true;
             GameFlags.TackleBox_Shop_HasBasicHooks = true;

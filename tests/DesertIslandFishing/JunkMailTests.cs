@@ -219,6 +219,5 @@ namespace Tests.DesertIslandFishing
                 game.GoTo(GAMESTATE.MenuSetUp, GAMESTATE.Menu);
             }
         }
-    
-}
+    }
 }

@@ -10,11 +10,16 @@ using DesertIslandFishing.Customization;
 using DesertIslandFishing.Customization.FIleGenerator;
 using DesertIslandFishing.Customization.ItemDrop;
 using DesertIslandFishing.FishMap;
+using DesertIslandFishing.GeneralUI.GameHUD.CurrentBaitHook;
 using DesertIslandFishing.GiveItem;
+using DesertIslandFishing.HeroSelection.revisedHeroSelect;
 using DesertIslandFishing.Journal.SelfHelpBookEarned;
+using DesertIslandFishing.MapScreen.Map;
 using DesertIslandFishing.MiniGame_Mouse;
 using DesertIslandFishing.PalmPilot.MicroGames;
 using DesertIslandFishing.PalmPilot.MusicPlayer;
+using DesertIslandFishing.PlayerDir;
+using DesertIslandFishing.Post_Data;
 using DesertIslandFishing.RewardReveal;
 using DesertIslandFishing.WorldRenderer.Island;
 using Xunit;
@@ -132,6 +137,44 @@ namespace Tests.DesertIslandFishing
 
             player.collection.collectionentries[GameFlags.Game_ClickSim].LandedFish(GameFlags.Game_ClickSim);
             Assert.Contains(new MicroGameIcons(player).gameicons, i => i.microgametype == MicroGameType.ClickGame);
+        }
+
+        [Fact]
+        public void HookInv_ABaitOrHookIsPutAwayOnlyWhenItRunsOut()
+        {
+            Player player = NewPlayer();
+            HookInv inv = player.inventory.hookinventory;
+            // Two each of a bait and a hook a new player does not hold; a bait put away falls back to flakes.
+            inv.GftT(11, 2, true, player);
+            inv.SetSelectedBait(11);
+            inv.GftT(2, 2, false, player);
+            inv.SetSelectedHook(2);
+
+            inv.CastComplete();
+            Assert.Equal(11, inv.GetSelectedBait(InventorySlot.BaitZero));
+            Assert.Equal(2, inv.GetSelectedHook());
+
+            inv.CastComplete();
+            Assert.Equal(GameFlags.DefaultBait_FishFlakes, inv.GetSelectedBait(InventorySlot.BaitZero));
+            Assert.Equal(1, inv.GetSelectedHook());
+        }
+
+        [Fact]
+        public void LockedHero_IsOfferedForPearls_OnTheMapAndInTheHeroRow()
+        {
+            Player player = NewPlayer();
+            player.herocontainer.Unl_HGP(Hero_Or_FriendName.CoralPerson);
+            bool active = false;
+            new HBuyPopUp(Hero_Or_FriendName.Wizard, player, ref active);
+            Assert.True(active);
+            Assert.Equal(Hero_Or_FriendName.Wizard, player.livestats.hr);
+
+            // A tap released on a locked portrait in the hero row.
+            RevisedHeroSelectManager row = new RevisedHeroSelectManager(player, false);
+            row.SetPositionsOnRotate(0f, out float _);
+            player.player.touchinput.ReleaseTapArray[0] = row.portraitmanager.miniportrait.Find(m => m.hero == Hero_Or_FriendName.Teata).Position;
+            row.UpdateRevisedHeroSelectManager(0.1f, player, Vector2.Zero, null, out bool _, false, false);
+            Assert.Equal(Hero_Or_FriendName.Teata, player.livestats.hr);
         }
 
         /// <summary>

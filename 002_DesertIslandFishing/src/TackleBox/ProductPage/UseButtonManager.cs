@@ -204,9 +204,8 @@ namespace DesertIslandFishing.TackleBox.ProductPage
 
         public void SetPositionsOnRotate(Vector2 Position)
         {
-            // In portrait the button is pinned at X 750 (landscape width, scaled to the portrait
-            // width) and only Y comes from the caller.
-            Vector2 VForLandscape = new Vector2(750 * Sengine.DifferenceInXWidthWhenInPortrait_ReductionMultiplierEquivilant, Position.Y);
+            // In portrait the button is pinned at X 750 and only Y comes from the caller.
+            Vector2 VForLandscape = new Vector2(750, Position.Y);
             if (Orientation.IsLandscape)
             {
                 VForLandscape.X = Position.X;

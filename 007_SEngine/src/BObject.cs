@@ -97,9 +97,13 @@ namespace SEngine
             this.fTargetAlpha = Alpha;
             this.fAlpha = Alpha;
         }
+        /// <summary>
+        /// Sets only the target when AlphaTargetOnly, else only the current alpha, which then
+        /// fades back to the target.
+        /// </summary>
         public void SetAlpha(bool AlphaTargetOnly, float Alpha)
         {
-            this.SetAlpha(AlphaTargetOnly, this.fAlphaTransitionTime, Alpha, Alpha);
+            if (AlphaTargetOnly) this.fTargetAlpha = Alpha; else this.fAlpha = Alpha;
         }
         public virtual void SetAlpha(bool AlphaTargetOnly, float blendTime, float CurrentAlpha, float AlphaTarget)
         {

@@ -242,7 +242,7 @@ namespace DesertIslandFishing.GeneralUI.GameHUD
                     {
                         Game1.screenfade.BeginFade(true);
                         GameFlags.IslandCustomizationFromPalmPilot = true;
-
+                        Game1.SetNextGameState(GAMESTATE.PlacementCustomizationSetUp);
                         nextgamestate = GAMESTATE.PlacementCustomizationSetUp;
                     }
                 }

@@ -79,6 +79,33 @@ namespace Tests.DesertIslandFishing
             game.GoTo(GAMESTATE.MenuSetUp, GAMESTATE.Menu);
         }
 
+        [Fact]
+        public void PalmPilotsCustomizeIconOpensPlacementCustomization()
+        {
+            game.ReachMenu();
+            bool[] before = game.OnGameThread(() => new[] { GameFlags.UI_PalmPilotEnabled, GameFlags.CanPlaceIslandCustomization });
+            // A player who has caught the palm pilot and been through the island customization lesson.
+            game.OnGameThread(() => { GameFlags.UI_PalmPilotEnabled = true; GameFlags.CanPlaceIslandCustomization = true; });
+            game.GoTo(GAMESTATE.MenuSetUp, GAMESTATE.Menu);
+            object hud = typeof(GameStateManager).GetField("gamehudmanager", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            IconButton palm = game.OnGameThread(() => ((IList)Field(Field(hud, "shortcutbuttons"), "iconbuttons")).Cast<IconButton>().First(b => b.iconbttontype == IconButtonType.PalmPilot));
+            game.WaitFor(() => palm.CanBeSelected());
+            game.Tap(game.OnGameThread(() => palm.vLocation));
+            game.WaitFor(() => Game1.gamestate == GAMESTATE.PalmPilot);
+            object device = game.OnGameThread(() => Field(Screen("palmPilotManager"), "devicehandler"));
+            IconButton customize = null;
+            game.WaitFor(() =>
+            {
+                customize = ((IList)Field(Field(Field(Field(Screen("palmPilotManager"), "palmstatemanager"), "palmisons"), "iconArray"), "iconbuttons")).Cast<IconButton>().First(b => b.iconbttontype == IconButtonType.CustomizeIsland);
+                return ((LerpHandler_Float)Field(customize, "lerper")).Value == 0f && (Vector2)Field(device, "Offset") == Vector2.Zero;
+            });
+            game.Tap(game.OnGameThread(() => customize.vLocation));
+
+            game.WaitFor(() => Game1.gamestate == GAMESTATE.PlacementCustomization);
+            game.OnGameThread(() => { GameFlags.UI_PalmPilotEnabled = before[0]; GameFlags.CanPlaceIslandCustomization = before[1]; GameFlags.IslandCustomizationFromPalmPilot = false; });
+            game.GoTo(GAMESTATE.MenuSetUp, GAMESTATE.Menu);
+        }
+
         static Vector2 At(object gameObject) { return ((GameObject)gameObject).vLocation; }
 
         static object Item(object list, int index) { return ((IList)list)[index]; }

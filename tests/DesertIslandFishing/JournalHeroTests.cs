@@ -222,6 +222,27 @@ namespace Tests.DesertIslandFishing
         }
 
         [Fact]
+        public void RateOurGameSurveyAnsweredOnBothPagesReturnsToFishing()
+        {
+            game.ReachMenu();
+            game.GoTo(GAMESTATE.FishingGameSetUp, GAMESTATE.FishingGame);
+            // As catching the survey fish does.
+            game.OnGameThread(() => { SecretManager.thissectret = SecretType.RateOurGameSurvey; GameFlags.BlockCastingFromUpdatingOrRendering = true; });
+            game.GoTo(GAMESTATE.SecretSetUp, GAMESTATE.Secret);
+            object survey = game.OnGameThread(() => F(Screen("secretmanager"), "surveymanager"));
+            // The buttons show and answer once the heading is opaque: Yes (review) on page 1, then No (not now) on page 2.
+            foreach (string button in new[] { "YesbuttonLocation", "NobuttonLocation" })
+            {
+                game.WaitFor(() => ((SEngine.GameObject)F(survey, "heading")).fAlpha == 1f);
+                game.Tap(V(survey, "ratebutton", button));
+            }
+            game.WaitFor(() => Game1.gamestate == GAMESTATE.FishingGame, 300);
+
+            Assert.True(game.OnGameThread(() => ThePlayer().stats.HasThisTutorialBeenCompleted(TutorialType.HasRatedGame)));
+            game.GoTo(GAMESTATE.MenuSetUp, GAMESTATE.Menu);
+        }
+
+        [Fact]
         public void MapVisitToAnotherIslandSwapsToItsHero()
         {
             ReachMenuHolding(0);

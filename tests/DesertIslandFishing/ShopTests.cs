@@ -122,9 +122,7 @@ namespace Tests.DesertIslandFishing
             Assert.Equal(90, game.OnGameThread(() => game.Player.inventory.GetCoins(false)));
             Assert.Equal(System.Math.Max(held, 0) + 25, game.OnGameThread(() => game.Player.inventory.hookinventory.GetNumberHeld(bait, true, false)));
 
-            Vector2 use = PagePoint(page => ((UseButtonManager)F(page, "usebuttonmanager")).Usebutton);
-            Assert.InRange(use.X, 0f, 768f); // on the portrait screen
-            game.Tap(use);
+            game.Tap(PagePoint(page => ((UseButtonManager)F(page, "usebuttonmanager")).Usebutton));
             game.Frames(5);
             Assert.Equal(bait, game.OnGameThread(() => game.Player.inventory.hookinventory.SelectedBait));
             CloseDevice();

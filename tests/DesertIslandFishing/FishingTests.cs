@@ -10,6 +10,7 @@ using DesertIslandFishing.TackleBox.ProductPage;
 using DesertIslandFishing;
 using DesertIslandFishing.FishingGameMode.GameController;
 using DesertIslandFishing.FishingGameMode.HookCatchMiniGame.HookBehaviors_;
+using DesertIslandFishing.WorldRenderer.Island;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input.Touch;
 using CatchCalculator = DesertIslandFishing.FishingGameMode.GameController.CatchingMechanic.CatchCalculator;
@@ -39,6 +40,8 @@ namespace Tests.DesertIslandFishing
             game.OnGameThread(() =>
             {
                 foreach (TutorialType t in Enum.GetValues(typeof(TutorialType))) if (t < TutorialType.None && t != TutorialType.GotFirstJunkMail) P().stats.SetTutorialComplete(t);
+                // The junk-mail test plays it through.
+                ((bool[])F(P().stats, "TutorialsShownArray"))[(int)TutorialType.GotFirstJunkMail] = false;
                 TutorialManager.activeTutorial = TutorialType.None;
                 TutorialManager.TutorialIsActive = false;
                 GameFlags.SetFlagsOnLoadingPlayer(P());
@@ -111,10 +114,10 @@ namespace Tests.DesertIslandFishing
         }
 
         /// <summary>Taps the result screen's button on the keep (right) or sell (left) side, again while the screen doesn't leave.</summary>
-        void TapResultButton(string side)
+        void TapResultButton(string side, int tries = 12)
         {
             object results = game.OnGameThread(() => F(Controller(), "catchresults"));
-            for (int i = 0; i < 12 && game.OnGameThread(() => !(bool)F(results, "Exiting") && P().livestats.getfishinggamestate() == FishGameState.CatchResult); i++)
+            for (int i = 0; i < tries && game.OnGameThread(() => !(bool)F(results, "Exiting") && P().livestats.getfishinggamestate() == FishGameState.CatchResult && Game1.gamestate == GAMESTATE.FishingGame); i++)
             {
                 game.Tap(game.OnGameThread(() => (Vector2)F(results, "CentrePoint") + ((AmazBuyButton)F(F(results, "catchbuttons"), side)).vLocation));
                 game.Frames(30);
@@ -159,6 +162,62 @@ namespace Tests.DesertIslandFishing
             Assert.Equal(gold + price, game.OnGameThread(() => P().inventory.GetCoins(false)));
             Assert.Equal(held - 1, game.OnGameThread(() => P().collection.HowManyOfTheseFIshAreHeld(fish, false)));
             game.GoTo(GAMESTATE.MenuSetUp, GAMESTATE.Menu);
+        }
+
+        [Fact]
+        public void JunkMail_FirstJunkMail_InterstitialTicketTreasureIslandAndBack()
+        {
+            ReachMenuAsSeasonedPlayer();
+            try
+            {
+                game.OnGameThread(() => FlagSettings.ForceInterstitials = true);
+                CastAndHook();
+                game.OnGameThread(() => FlagSettings.ForceInterstitials = false);
+                Assert.Equal(TutorialType.GotFirstJunkMail, game.OnGameThread(() => TutorialManager.activeTutorial));
+                object jm = game.OnGameThread(() => F(F(F(game.Game, "gamestatemanager"), "tutorialmanager"), "junkmail"));
+                Func<int> idx = () => game.OnGameThread(() => (int)F(jm, "Index"));
+                // The two messages over the result.
+                for (int i = 0; i < 10 && idx() < 2; i++) { game.Tap(new Vector2(384, 900)); game.Frames(40); }
+                game.Frames(200);
+                TapResultButton("RightButton");
+                game.WaitFor(() => Game1.gamestate == GAMESTATE.Interstitial, 300);
+                game.Frames(300);
+                for (int i = 0; i < 20 && game.OnGameThread(() => Game1.gamestate) == GAMESTATE.Interstitial; i++) { game.Tap(new Vector2(384, 512)); game.Frames(60); }
+                game.WaitFor(() => Game1.gamestate == GAMESTATE.FishingGame, 600);
+                game.Frames(30);
+                Assert.Equal(4, idx());
+                Assert.True(game.OnGameThread(() => P().stats.GetJunkMail(true, out bool _)) >= 50);
+                // The EquipMe message is typed; tap to finish it (taps on it do nothing else).
+                game.Frames(200);
+                game.Tap(new Vector2(600, 900));
+                game.Frames(60);
+                object ui = game.OnGameThread(() => F(GameStateManager.gamehudmanager, "junkmailUI"));
+                game.WaitFor(() => ((SEngine.LerpHandler_Float)F(ui, "lerper")).Value == 0f && P().livestats.getfishinggamestate() == FishGameState.WaitingToCasst, 600);
+                game.Tap(game.OnGameThread(() => ((global::DesertIslandFishing.GeneralUI.GameHUD.IconButton)F(ui, "icon")).vLocation));
+                game.WaitFor(() => GameFlags.GetIslandName() == IslandName.TreasureIsland, 600);
+                game.WaitFor(() => Game1.gamestate == GAMESTATE.LogoScreen || Game1.gamestate == GAMESTATE.Menu, 600);
+                game.Frames(400);
+                game.TapWhile(() => Game1.gamestate == GAMESTATE.LogoScreen, 100, 30);
+                game.WaitFor(() => Game1.gamestate == GAMESTATE.Menu, 900);
+                for (int round = 0; round < 3; round++)
+                {
+                    CastAndHook();
+                    TapResultButton("RightButton", 20);
+                    game.WaitFor(() => P().livestats.getfishinggamestate() != FishGameState.CatchResult, 600);
+                }
+                game.Frames(120);
+                for (int i = 0; i < 10 && game.OnGameThread(() => GameFlags.GetIslandName()) == IslandName.TreasureIsland; i++) { game.Tap(new Vector2(384, 512)); game.Frames(60); }
+                game.WaitFor(() => GameFlags.GetIslandName() != IslandName.TreasureIsland, 600);
+                game.WaitFor(() => Game1.gamestate == GAMESTATE.Menu, 600);
+                game.Frames(200);
+                for (int i = 0; i < 10 && game.OnGameThread(() => TutorialManager.activeTutorial) == TutorialType.GotFirstJunkMail; i++) { game.Tap(new Vector2(600, 900)); game.Frames(60); }
+                Assert.True(game.OnGameThread(() => P().stats.HasThisTutorialBeenCompleted(TutorialType.GotFirstJunkMail)));
+            }
+            finally
+            {
+                game.OnGameThread(() => { FlagSettings.ForceInterstitials = false; TutorialManager.activeTutorial = TutorialType.None; TutorialManager.TutorialIsActive = false; });
+                game.GoTo(GAMESTATE.MenuSetUp, GAMESTATE.Menu);
+            }
         }
 
         [Fact]

@@ -175,17 +175,16 @@ namespace Tests.DesertIslandFishing
                 game.OnGameThread(() => FlagSettings.ForceInterstitials = false);
                 Assert.Equal(TutorialType.GotFirstJunkMail, game.OnGameThread(() => TutorialManager.activeTutorial));
                 object jm = game.OnGameThread(() => F(F(F(game.Game, "gamestatemanager"), "tutorialmanager"), "junkmail"));
-                Func<int> idx = () => game.OnGameThread(() => (int)F(jm, "Index"));
                 // The two messages over the result.
-                for (int i = 0; i < 10 && idx() < 2; i++) { game.Tap(new Vector2(384, 900)); game.Frames(40); }
+                game.TapWhile(() => (int)F(jm, "Index") < 2, 10, 40, new Vector2(384, 900));
                 game.Frames(200);
                 TapResultButton("RightButton");
                 game.WaitFor(() => Game1.gamestate == GAMESTATE.Interstitial, 300);
                 game.Frames(300);
-                for (int i = 0; i < 20 && game.OnGameThread(() => Game1.gamestate) == GAMESTATE.Interstitial; i++) { game.Tap(new Vector2(384, 512)); game.Frames(60); }
+                game.TapWhile(() => Game1.gamestate == GAMESTATE.Interstitial, 20, 60);
                 game.WaitFor(() => Game1.gamestate == GAMESTATE.FishingGame, 600);
                 game.Frames(30);
-                Assert.Equal(4, idx());
+                Assert.Equal(4, game.OnGameThread(() => (int)F(jm, "Index")));
                 Assert.True(game.OnGameThread(() => P().stats.GetJunkMail(true, out bool _)) >= 50);
                 // The EquipMe message is typed; tap to finish it (taps on it do nothing else).
                 game.Frames(200);
@@ -206,11 +205,11 @@ namespace Tests.DesertIslandFishing
                     game.WaitFor(() => P().livestats.getfishinggamestate() != FishGameState.CatchResult, 600);
                 }
                 game.Frames(120);
-                for (int i = 0; i < 10 && game.OnGameThread(() => GameFlags.GetIslandName()) == IslandName.TreasureIsland; i++) { game.Tap(new Vector2(384, 512)); game.Frames(60); }
+                game.TapWhile(() => GameFlags.GetIslandName() == IslandName.TreasureIsland, 10, 60);
                 game.WaitFor(() => GameFlags.GetIslandName() != IslandName.TreasureIsland, 600);
                 game.WaitFor(() => Game1.gamestate == GAMESTATE.Menu, 600);
                 game.Frames(200);
-                for (int i = 0; i < 10 && game.OnGameThread(() => TutorialManager.activeTutorial) == TutorialType.GotFirstJunkMail; i++) { game.Tap(new Vector2(600, 900)); game.Frames(60); }
+                game.TapWhile(() => TutorialManager.activeTutorial == TutorialType.GotFirstJunkMail, 10, 60, new Vector2(600, 900));
                 Assert.True(game.OnGameThread(() => P().stats.HasThisTutorialBeenCompleted(TutorialType.GotFirstJunkMail)));
             }
             finally

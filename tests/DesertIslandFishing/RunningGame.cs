@@ -147,12 +147,12 @@ namespace Tests.DesertIslandFishing
             Frames(2);
         }
 
-        /// <summary>Taps the screen's centre, as a player taps a message away, while the condition holds (at most tries times).</summary>
-        public void TapWhile(Func<bool> condition, int tries, int framesBetween)
+        /// <summary>Taps the screen's centre (or the given point), as a player taps a message away, while the condition holds (at most tries times).</summary>
+        public void TapWhile(Func<bool> condition, int tries, int framesBetween, Vector2? at = null)
         {
             for (int i = 0; i < tries && OnGameThread(condition); i++)
             {
-                Tap(new Vector2(384, 512));
+                Tap(at ?? new Vector2(384, 512));
                 Frames(framesBetween);
             }
         }

@@ -73,13 +73,13 @@ namespace SEngine.Objects
 
         /// <summary>
         /// Adds Value (SmartGetValue rules apply to the current value) and keeps the result at or
-        /// above MinimumThreshold. Returns true when the result has come down to the threshold (none left).
+        /// above MinimumThreshold. Returns true when the result has come down to the threshold
+        /// (none left).
         /// </summary>
         public bool SmartAddValue_MinimumThreshold(bool QuickGet, int Value, int MinimumThreshold = 0, int ResetValue = 0)
         {
             int result = SmartGetValue(QuickGet, ResetValue) + Value;
-            bool applied = result >= MinimumThreshold;
-            SetNewValue(applied ? result : MinimumThreshold);
+            SetNewValue(System.Math.Max(result, MinimumThreshold));
             return result <= MinimumThreshold;
         }
         public void AddOrRemoveValue(int Value)

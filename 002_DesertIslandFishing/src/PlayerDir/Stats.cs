@@ -354,6 +354,7 @@ namespace DesertIslandFishing.PlayerDir
                 if (faker != FakeAdvertType.Count)
                 {
                     AdvertsSeen[(int)faker]++;
+                    InterstitialsPlayed[(int)faker] = true;
                 }
             }
             else

@@ -135,6 +135,23 @@ namespace Tests.DesertIslandFishing
         }
 
         [Fact]
+        public void MicroGames_InHousePosters_EachOfTheEightComesOnceBeforeAnyRepeats()
+        {
+            var shown = game.OnGameThread(() =>
+            {
+                var stats = new global::DesertIslandFishing.PlayerDir.Stats();
+                var posters = new System.Collections.Generic.List<int>();
+                for (int i = 0; i < 8; i++)
+                {
+                    posters.Add(stats.GetNextFakeInterstitial(out global::DesertIslandFishing.PlayerDir.FakeAdvertType advert));
+                    stats.PlayInterstatital(true, advert);
+                }
+                return posters;
+            });
+            Assert.Equal(8, shown.Distinct().Count());
+        }
+
+        [Fact]
         public void Achievements_StartingAFoundGameCartridge_CompletesItsAchievement()
         {
             StartMicroGame(MicroGameType.ClickGame);

@@ -165,6 +165,32 @@ namespace Tests.DesertIslandFishing
         }
 
         [Fact]
+        public void BaitAdvert_OutOfBait_TheTVAtTheResultGivesFiftyFishFlakes()
+        {
+            ReachMenuAsSeasonedPlayer();
+            game.OnGameThread(() =>
+            {
+                // A player whose bait has run out: nothing held, nothing selected.
+                var bait = P().inventory.hookinventory;
+                bait.GiveBait(GameFlags.DefaultBait_FishFlakes, -bait.GetNumberHeld(true, GameFlags.DefaultBait_FishFlakes));
+                bait.SelectedBait = -1;
+            });
+            CastAndHook();
+            Assert.True(game.OnGameThread(() => P().livestats.FishDropFroLastCast.DropIsAdvert));
+
+            TapResultButton("RightButton");
+            game.WaitFor(() => Game1.gamestate == GAMESTATE.GiveItem, 300);
+            game.WaitFor(() => Game1.screenfade.fAlpha == 0f);
+            object reveal = game.OnGameThread(() => F(F(F(game.Game, "gamestatemanager"), "giveitemmanager"), "bookreveal"));
+            game.Tap(game.OnGameThread(() => (Vector2)F(F(reveal, "usenowbutton"), "ButtonLocation")));
+            game.WaitFor(() => Game1.gamestate == GAMESTATE.FishingGame, 300);
+
+            Assert.Equal(50, game.OnGameThread(() => P().inventory.hookinventory.GetNumberHeld(true, GameFlags.DefaultBait_FishFlakes)));
+            Assert.Equal(GameFlags.DefaultBait_FishFlakes, game.OnGameThread(() => P().inventory.hookinventory.SelectedBait));
+            game.GoTo(GAMESTATE.MenuSetUp, GAMESTATE.Menu);
+        }
+
+        [Fact]
         public void JunkMail_FirstJunkMail_InterstitialTicketTreasureIslandAndBack()
         {
             ReachMenuAsSeasonedPlayer();

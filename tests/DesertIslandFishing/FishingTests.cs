@@ -183,7 +183,7 @@ namespace Tests.DesertIslandFishing
             game.WaitFor(() => Game1.screenfade.fAlpha == 0f);
             object reveal = game.OnGameThread(() => F(F(F(game.Game, "gamestatemanager"), "giveitemmanager"), "bookreveal"));
             game.Tap(game.OnGameThread(() => (Vector2)F(F(reveal, "usenowbutton"), "ButtonLocation")));
-            game.WaitFor(() => Game1.gamestate == GAMESTATE.FishingGame, 300);
+            game.WaitFor(() => Game1.gamestate == GAMESTATE.FishingGame && P().livestats.getfishinggamestate() == FishGameState.WaitingToCasst);
 
             Assert.Equal(50, game.OnGameThread(() => P().inventory.hookinventory.GetNumberHeld(true, GameFlags.DefaultBait_FishFlakes)));
             Assert.Equal(GameFlags.DefaultBait_FishFlakes, game.OnGameThread(() => P().inventory.hookinventory.SelectedBait));

@@ -3,13 +3,14 @@ using Microsoft.Xna.Framework;
 namespace SEngine
 {
     /// <summary>
-    /// Screen and camera globals. Layouts are written against a reference screen of 1024 x 768 in
-    /// landscape and 768 x 1024 in portrait; a reference unit maps to ScreenResolution / reference
-    /// pixels on each axis. Sprites scale with the screen width (PixelScale = ScreenRatio.X), so
-    /// on a screen of another aspect than the reference a sprite covers more or fewer reference
-    /// units vertically: k = ScreenRatio.X / ScreenRatio.Y, 4/3 on a 16:9 landscape screen, 3/4 on
-    /// a 9:16 portrait one. Multiplying a Y size by k keeps a sprite's shape. Upwards multipliers
-    /// are the growing form, Reduction ones their inverse; on a 4:3 or 3:4 screen all are 1.
+    /// Screen and camera globals. Layouts are written against a reference screen that follows the
+    /// platform's natural orientation (Flags.PlatformIsLandscape): on a landscape platform 1024 x
+    /// 768 in portrait too, mapped to the screen on each axis (ScreenResolution / reference pixels
+    /// per unit), on a portrait one 768 x 1024. Sprites scale with the screen width against the
+    /// current orientation's own width, 1024 in landscape and 768 in portrait (PixelScale), so
+    /// they keep their shape. k is the screen's aspect over that orientation's 4:3 or 3:4: 4/3 on
+    /// a 16:9 landscape screen, 3/4 on a 9:16 portrait one. Upwards multipliers are k, Reduction
+    /// ones its inverse; on a 4:3 or 3:4 screen all are 1.
     /// </summary>
     public static class Sengine
     {
@@ -25,12 +26,12 @@ namespace SEngine
         /// </summary>
         public static float PixelScale = 1f;
 
-        // Y: k in landscape, 1 / k in portrait (Upwards); the inverse (Reduction).
+        // Y: k (Upwards); its inverse (Reduction).
         public static Vector2 ScreenRatioUpwardsMultiplier = Vector2.One;
         public static Vector2 ScreenRationReductionMultiplier = Vector2.One;
-        // Portrait only: landscape reference width over portrait reference width (1024 / 768), so
-        // a sprite keeps the share of the width it has in landscape when scaled by the Reduction
-        // form. Both are 1 in landscape.
+        // Portrait on a landscape platform: landscape width over portrait width (1024 / 768), the
+        // X reference units a sprite covers per unit of scale; scaled by the Reduction form, a
+        // sprite keeps the share of the width it has in landscape. Both are 1 in landscape.
         public static float DifferenceInXWidthWhenInPortrait_UpwardsMultiplierEquivilant = 1f;
         public static float DifferenceInXWidthWhenInPortrait_ReductionMultiplierEquivilant = 1f;
         /// <summary>
@@ -78,35 +79,33 @@ namespace SEngine
         public static void CalculateScreenRatios()
         {
             Vector2 portraitRes = new Vector2(LandscapeReferenceRes.Y, LandscapeReferenceRes.X);
-            ReferenceScreenRes = Orientation.IsLandscape ? LandscapeReferenceRes : portraitRes;
+            ReferenceScreenRes = Flags.PlatformIsLandscape ? LandscapeReferenceRes : portraitRes;
             Vector2 res = Game1.ScreenResolution;
             if (res.X <= 0f || res.Y <= 0f)
             {
                 res = ReferenceScreenRes;
             }
             ScreenRatio = res / ReferenceScreenRes;
-            PixelScale = ScreenRatio.X;
+            PixelScale = res.X / (Orientation.IsLandscape ? LandscapeReferenceRes.X : portraitRes.X);
             float longSide = System.Math.Max(res.X, res.Y);
             float shortSide = System.Math.Min(res.X, res.Y);
             LesserAspectRatio = shortSide / longSide;
 
-            float k = ScreenRatio.X / ScreenRatio.Y;
+            // k: the screen's aspect over the current orientation's own 4:3 or 3:4.
+            float k = Orientation.IsLandscape ? (res.X / res.Y) / (LandscapeReferenceRes.X / LandscapeReferenceRes.Y) : (res.X / res.Y) / (portraitRes.X / portraitRes.Y);
             // The same k for the screen turned to portrait.
-            float kPortrait = (shortSide / portraitRes.X) / (longSide / portraitRes.Y);
-            Portrait_ScreenRatioUpwardsMultiplier = new Vector2(1f, 1f / kPortrait);
-            Portrait_ScreenRationReductionMultiplier = new Vector2(1f, kPortrait);
+            float kPortrait = (shortSide / longSide) / (portraitRes.X / portraitRes.Y);
+            Portrait_ScreenRatioUpwardsMultiplier = new Vector2(1f, kPortrait);
+            Portrait_ScreenRationReductionMultiplier = new Vector2(1f, 1f / kPortrait);
+            ScreenRatioUpwardsMultiplier = new Vector2(1f, k);
+            ScreenRationReductionMultiplier = new Vector2(1f, 1f / k);
+            DifferenceInXWidthWhenInPortrait_UpwardsMultiplierEquivilant = PixelScale / ScreenRatio.X;
             if (Orientation.IsLandscape)
             {
-                ScreenRatioUpwardsMultiplier = new Vector2(1f, k);
-                ScreenRationReductionMultiplier = new Vector2(1f, 1f / k);
-                DifferenceInXWidthWhenInPortrait_UpwardsMultiplierEquivilant = 1f;
                 UltraWideSreenUpwardsMultiplier = System.Math.Max(1f, (res.X / res.Y) / (16f / 9f));
             }
             else
             {
-                ScreenRatioUpwardsMultiplier = new Vector2(1f, 1f / k);
-                ScreenRationReductionMultiplier = new Vector2(1f, k);
-                DifferenceInXWidthWhenInPortrait_UpwardsMultiplierEquivilant = LandscapeReferenceRes.X / portraitRes.X;
                 UltraWideSreenUpwardsMultiplier = 1f;
             }
             DifferenceInXWidthWhenInPortrait_ReductionMultiplierEquivilant = 1f / DifferenceInXWidthWhenInPortrait_UpwardsMultiplierEquivilant;

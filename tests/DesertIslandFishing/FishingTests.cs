@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using DesertIslandFishing.Tutorials;
@@ -52,7 +53,7 @@ namespace Tests.DesertIslandFishing
 
         object Controller() { return ((object[])F(F(F(game.Game, "gamestatemanager"), "fishinggamemanager"), "gamecontrollermanager"))[0]; }
 
-        /// <summary>Taps each hook of the hook game as its pulse peaks, as a player watching it does.</summary>
+        /// <summary>Taps each hook of the hook game as its pulse peaks, as a player watching it does: a tap goes to the hook closest to its peak.</summary>
         void HookTheFish()
         {
             for (int i = 0; i < 1200 && game.OnGameThread(() => P().livestats.getfishinggamestate()) == FishGameState.WaitingForBite; i++)
@@ -60,12 +61,9 @@ namespace Tests.DesertIslandFishing
                 bool due = game.OnGameThread(() =>
                 {
                     object hooks = F(F(Controller(), "hookgame"), "hooksV2");
-                    foreach (object hook in (System.Collections.IEnumerable)F(hooks, "hooksForGame"))
-                    {
-                        var pos = ((global::DesertIslandFishing.FishingGameMode.HookCatchMiniGame.HookV2.HookAndLine)hook).hookmover.posCalculator;
-                        if (!pos.HasTapped && pos.PercentInWardPulse > 0.9f) return true;
-                    }
-                    return false;
+                    var next = ((System.Collections.IEnumerable)F(hooks, "hooksForGame")).Cast<global::DesertIslandFishing.FishingGameMode.HookCatchMiniGame.HookV2.HookAndLine>()
+                        .Select(hook => hook.hookmover.posCalculator).Where(pos => !pos.HasTapped).OrderBy(pos => pos.GetCloseness()).FirstOrDefault();
+                    return next != null && next.PercentInWardPulse > 0.9f;
                 });
                 if (due) game.Tap(new Vector2(512, 300), 1);
             }
@@ -129,13 +127,14 @@ namespace Tests.DesertIslandFishing
         {
             ReachMenuAsSeasonedPlayer();
             int before = game.OnGameThread(() => P().stats.GetFishCaught());
+            int[] held = game.OnGameThread(() => P().collection.collectionentries.Select(entry => entry.GetCurrentTotalHeld(false)).ToArray());
 
             CastAndHook();
             int fish = game.OnGameThread(() => P().livestats.FishDropFroLastCast.fish.THisFishIndex);
             TapResultButton("RightButton");
 
             game.WaitFor(() => P().livestats.getfishinggamestate() == FishGameState.WaitingToCasst);
-            Assert.Equal(1, game.OnGameThread(() => P().collection.HowManyOfTheseFIshAreHeld(fish, false)));
+            Assert.Equal(held[fish] + 1, game.OnGameThread(() => P().collection.HowManyOfTheseFIshAreHeld(fish, false)));
             Assert.Equal(before + 1, game.OnGameThread(() => P().stats.GetFishCaught()));
             game.GoTo(GAMESTATE.MenuSetUp, GAMESTATE.Menu);
         }

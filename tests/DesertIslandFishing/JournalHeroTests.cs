@@ -173,6 +173,7 @@ namespace Tests.DesertIslandFishing
             game.WaitFor(() => ((Vector2)F(screen, "devicehandler", "Offset")).X == 0f);
             object bar = game.OnGameThread(() => F(screen, "levelupcontents", "barContainer", "levelbars", "0"));
             Vector2 plus = V(bar, "AddButton", "Plus", "vLocation") + V(bar, "vLocation") + V(bar, "Position") + V(screen, "levelupcontents", "BannerSpace") + V(screen, "DragOffset");
+            Assert.InRange(plus.X, 0f, SEngine.Sengine.ReferenceScreenRes.X); // on the screen, where a finger reaches it
             game.Tap(plus);
             game.Tap(plus);
             object points = game.OnGameThread(() => F(screen, "pointstospend"));

@@ -122,7 +122,9 @@ namespace Tests.DesertIslandFishing
             Assert.Equal(90, game.OnGameThread(() => game.Player.inventory.GetCoins(false)));
             Assert.Equal(System.Math.Max(held, 0) + 25, game.OnGameThread(() => game.Player.inventory.hookinventory.GetNumberHeld(bait, true, false)));
 
-            game.Tap(PagePoint(page => ((UseButtonManager)F(page, "usebuttonmanager")).Usebutton));
+            Vector2 use = PagePoint(page => ((UseButtonManager)F(page, "usebuttonmanager")).Usebutton);
+            Assert.InRange(use.X, 0f, SEngine.Sengine.ReferenceScreenRes.X); // on the screen, where a finger reaches it
+            game.Tap(use);
             game.Frames(5);
             Assert.Equal(bait, game.OnGameThread(() => game.Player.inventory.hookinventory.SelectedBait));
             CloseDevice();

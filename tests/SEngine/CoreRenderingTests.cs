@@ -49,17 +49,18 @@ namespace Tests.SEngineTests
         }
 
         [Fact]
-        public void PortraitSwapsReferenceAndKeepsSpritesShareOfWidth()
+        public void PortraitKeepsTheLandscapeReferenceAndSpritesShareOfWidth()
         {
             SetScreen(1080, 1920);
-            GameObject go = new GameObject { vLocation = new Vector2(384f, 512f), DrawRect = new Rectangle(0, 0, 100, 10) };
+            GameObject go = new GameObject { vLocation = new Vector2(512f, 384f), DrawRect = new Rectangle(0, 0, 100, 10) };
             go.scale = OrientationMath.GetScaleToMatchRotation(2f);
             GameObjectPositionCalculator calc = new GameObjectPositionCalculator();
 
             calc.SetPositions(go, Vector2.Zero, false);
 
             Assert.False(Orientation.IsLandscape);
-            Assert.Equal(new Vector2(768f, 1024f), Sengine.ReferenceScreenRes);
+            // The game's platform is landscape (Flags), so portrait layouts span 1024 x 768 too.
+            Assert.Equal(new Vector2(1024f, 768f), Sengine.ReferenceScreenRes);
             Assert.Equal(new Vector2(540f, 960f), calc.ScreenPosition);
             // A sprite 200 units wide keeps the share of the width it has in the 1024 wide
             // landscape layout, and its shape.

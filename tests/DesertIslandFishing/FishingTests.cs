@@ -53,7 +53,7 @@ namespace Tests.DesertIslandFishing
 
         object Controller() { return ((object[])F(F(F(game.Game, "gamestatemanager"), "fishinggamemanager"), "gamecontrollermanager"))[0]; }
 
-        /// <summary>Taps each hook of the hook game as its pulse peaks, as a player watching it does: a tap goes to the hook closest to its peak.</summary>
+        /// <summary>Taps each hook of the hook game as its pulse peaks, as a player watching it does: a tap goes to the hook closest to its peak, and lands within a few frames of it.</summary>
         void HookTheFish()
         {
             for (int i = 0; i < 1200 && game.OnGameThread(() => P().livestats.getfishinggamestate()) == FishGameState.WaitingForBite; i++)
@@ -63,7 +63,7 @@ namespace Tests.DesertIslandFishing
                     object hooks = F(F(Controller(), "hookgame"), "hooksV2");
                     var next = ((System.Collections.IEnumerable)F(hooks, "hooksForGame")).Cast<global::DesertIslandFishing.FishingGameMode.HookCatchMiniGame.HookV2.HookAndLine>()
                         .Select(hook => hook.hookmover.posCalculator).Where(pos => !pos.HasTapped).OrderBy(pos => pos.GetCloseness()).FirstOrDefault();
-                    return next != null && next.PercentInWardPulse > 0.9f;
+                    return next != null && next.GetCloseness() < 0.05f;
                 });
                 if (due) game.Tap(new Vector2(512, 300), 1);
             }

@@ -86,13 +86,15 @@ namespace SEngine
                 res = ReferenceScreenRes;
             }
             ScreenRatio = res / ReferenceScreenRes;
-            PixelScale = res.X / (Orientation.IsLandscape ? LandscapeReferenceRes.X : portraitRes.X);
+            // The current orientation's own reference: sprites scale with its width.
+            Vector2 ownRes = Orientation.IsLandscape ? LandscapeReferenceRes : portraitRes;
+            PixelScale = res.X / ownRes.X;
             float longSide = System.Math.Max(res.X, res.Y);
             float shortSide = System.Math.Min(res.X, res.Y);
             LesserAspectRatio = shortSide / longSide;
 
             // k: the screen's aspect over the current orientation's own 4:3 or 3:4.
-            float k = Orientation.IsLandscape ? (res.X / res.Y) / (LandscapeReferenceRes.X / LandscapeReferenceRes.Y) : (res.X / res.Y) / (portraitRes.X / portraitRes.Y);
+            float k = (res.X / res.Y) / (ownRes.X / ownRes.Y);
             // The same k for the screen turned to portrait.
             float kPortrait = (shortSide / longSide) / (portraitRes.X / portraitRes.Y);
             Portrait_ScreenRatioUpwardsMultiplier = new Vector2(1f, kPortrait);

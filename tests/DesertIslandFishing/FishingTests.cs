@@ -61,9 +61,8 @@ namespace Tests.DesertIslandFishing
                 bool due = game.OnGameThread(() =>
                 {
                     object hooks = F(F(Controller(), "hookgame"), "hooksV2");
-                    var next = ((System.Collections.IEnumerable)F(hooks, "hooksForGame")).Cast<global::DesertIslandFishing.FishingGameMode.HookCatchMiniGame.HookV2.HookAndLine>()
-                        .Select(hook => hook.hookmover.posCalculator).Where(pos => !pos.HasTapped).OrderBy(pos => pos.GetCloseness()).FirstOrDefault();
-                    return next != null && next.GetCloseness() < 0.05f;
+                    return ((System.Collections.IEnumerable)F(hooks, "hooksForGame")).Cast<global::DesertIslandFishing.FishingGameMode.HookCatchMiniGame.HookV2.HookAndLine>()
+                        .Select(hook => hook.hookmover.posCalculator).Where(pos => !pos.HasTapped).Any(pos => pos.GetCloseness() < 0.05f);
                 });
                 if (due) game.Tap(new Vector2(512, 300), 1);
             }

@@ -178,6 +178,21 @@ namespace Tests.DesertIslandFishing
         }
 
         /// <summary>
+        /// A linked account unlocks Eric, the hero the sign-in page then selects; the map makes that
+        /// unlock when it opens with a linked Twitter account.
+        /// </summary>
+        [Fact]
+        public void LinkedAccount_UnlocksEric_WhenTheMapOpens()
+        {
+            Player player = NewPlayer();
+            player.herocontainer.Unl_HGP(Hero_Or_FriendName.CoralPerson);
+            player.socialmanager.GetUser().AddSocialType(Spring.Comms.SocialType.Twitter, "", "1", "", true);
+            IslandData.InitializeIslandArray();
+            new global::DesertIslandFishing.MapScreen.MapScreenManager(player);
+            Assert.True(player.herocontainer.IsThisHeroUnlocked(Hero_Or_FriendName.Eric, player));
+        }
+
+        /// <summary>
         /// The island's solid pixels come from a texture, which needs a graphics device; here the
         /// lower half of the island's rectangle is made solid instead.
         /// </summary>

@@ -105,13 +105,13 @@ namespace DesertIslandFishing.PlayerDir
         }
         public void LinkedAccountUnlock(bool IsVikings, Player player)
         {
-            // Only the viking hero can be unlocked through a linked account, and only when it is
-            // still locked.
+            // Only Eric can be unlocked through a linked account, and only when he is still
+            // locked.
             if (IsVikings)
             {
-                if (!herostatuses[(int)Hero_Or_FriendName.VikingPerson].IsThisHeroUnlocked())
+                if (!herostatuses[(int)Hero_Or_FriendName.Eric].IsThisHeroUnlocked())
                 {
-                    herostatuses[(int)Hero_Or_FriendName.VikingPerson].LinkedAccountUnlock(IsVikings, player);
+                    herostatuses[(int)Hero_Or_FriendName.Eric].LinkedAccountUnlock(IsVikings, player);
                 }
             }
         }

@@ -48,8 +48,9 @@ namespace Tests.DesertIslandFishing
             {
                 int owned = Enumerable.Range(0, player.fishdata.fish.Length).First(f => player.fishdata.fish[f].CanBePlaced);
                 player.collection.collectionentries[owned].LandedFish(owned);
+                GameFlags.IslandCustomizationFromPalmPilot = true;
             });
-            // Where the palm pilot's customize icon leads.
+            // Where the palm pilot's customize icon leads (it also sets the flag above).
             game.GoTo(GAMESTATE.PlacementCustomizationSetUp, GAMESTATE.PlacementCustomization);
             object ui = game.OnGameThread(() => Field(Screen("customizationManager"), "customiationUIManager"));
             game.OnGameThread(() =>

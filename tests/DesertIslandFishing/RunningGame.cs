@@ -72,17 +72,9 @@ namespace Tests.DesertIslandFishing
         class FrameHook : GameComponent
         {
             readonly RunningGame owner;
-            bool started;
             public FrameHook(Game game, RunningGame owner) : base(game) { this.owner = owner; UpdateOrder = -1; }
             public override void Update(GameTime gameTime)
             {
-                // The server answers the login before the second frame, as it does when the launcher starts
-                // the game: before the splash has loaded or made the player.
-                if (!started)
-                {
-                    started = true;
-                    SpinWait.SpinUntil(() => SpringCommManager.Singleton.ConnectedToServer, 10000);
-                }
                 Action step;
                 while (owner.frames.TryTake(out step)) step();
             }

@@ -53,7 +53,23 @@ namespace BrasaVel.Server
             SpringCommManager = SpringCommManager.Singleton;
             SocialManagerMain.commsManager = SpringCommManager;
             SpringCommManager.AddInterface(this);
-            SpringCommManager.Connect(inServer, MakeLogin(inSocialManager.GetUser()));
+            ConnectOncePlayerIsMade(inServer);
+        }
+
+        /// <summary>
+        /// Until the player has been loaded or made (it has the game's device account) the login
+        /// waits for the next pump, so it is made from that player and not from the empty one.
+        /// </summary>
+        void ConnectOncePlayerIsMade(Servers inServer)
+        {
+            bool HasGameAccount;
+            socialmanager.GetUser().GetThisSocialPair(SocialManagerMain.ThisGameSocial, out HasGameAccount);
+            if (!HasGameAccount)
+            {
+                SpringCommManager.RequestPump.AddEventToCall(state => ConnectOncePlayerIsMade(inServer), null);
+                return;
+            }
+            SpringCommManager.Connect(inServer, MakeLogin(socialmanager.GetUser()));
         }
 
         /// <summary>
@@ -75,19 +91,12 @@ namespace BrasaVel.Server
 
         /// <summary>
         /// Stores the account the server logged in (a new one on a first run) as the Selvanex pair.
-        /// Until the player has been loaded or made (it has the game's device account) the answer
-        /// waits for the next pump, so its save request comes once there is a player to save.
         /// </summary>
         public void LoginSucceded(LoginResponse inResponse)
         {
             UserData user = socialmanager.GetUser();
             bool HasGameAccount;
             SocialPair game = user.GetThisSocialPair(SocialManagerMain.ThisGameSocial, out HasGameAccount);
-            if (!HasGameAccount)
-            {
-                SpringCommManager.RequestPump.AddEventToCall(state => LoginSucceded(inResponse), null);
-                return;
-            }
             string newPix = SocialTypes.StripPrepend(inResponse.PIXID);
             bool HasPix;
             SocialPair pix = user.GetThisSocialPair(SocialType.Selvanex, out HasPix);

@@ -12,7 +12,8 @@ namespace Tests.PixelCharacter
     public class CustomisationScreenTests
     {
         const string Skeleton = "node,frames,default,child\nroot,1,0,hat\nhat,1,0\n";
-        const string Costumes = "name,x,y,w,h,height,offset,frames,node\nbody,0,0,8,10,0,,,root\nhat0,0,20,6,3,10,,,hat\nhat1,7,20,6,3,10,,,hat\n";
+        const string Costumes = "name,x,y,w,h,height,offset,frames,node\nbody,0,0,8,10,0,,,root\nhat0,0,20,6,3,10,,,hat\nhat1,7,20,6,3,10,,,hat\n" +
+            "hat2,0,20,6,3,10,,,hat\nhat3,0,20,6,3,10,,,hat\nhat4,0,20,6,3,10,,,hat\nhat5,0,20,6,3,10,,,hat\nhat6,0,20,6,3,10,,,hat\n";
 
         [Fact]
         public void PickingAPieceAndConfirmingHandsBackTheNewOutfit()
@@ -36,7 +37,17 @@ namespace Tests.PixelCharacter
             TouchInput touch = new TouchInput();
             screen.UpdateCharacterCreationMasterManager(0.1f, touch);
 
-            // The hats lie in a row at the foot of the screen; the second is right of centre.
+            // PREVIOUS, left of the frame at the foot of the screen, slides the first page of five
+            // hats off to the right and the last page, hats 5 and 6, in from the left.
+            touch.MultiTouchTapArray[0] = new Vector2(512 - 440, 384 + 230);
+            screen.UpdateCharacterCreationMasterManager(0.1f, touch);
+            for (int i = 0; i < 100; i++)
+            {
+                touch.EmptyTouchInput();
+                screen.UpdateCharacterCreationMasterManager(0.1f, touch);
+            }
+
+            // The two hats lie in a row at the foot of the screen; the second is right of centre.
             touch.MultiTouchTapArray[0] = new Vector2(512 + 75, 384 + 230);
             screen.UpdateCharacterCreationMasterManager(0.1f, touch);
             for (int i = 0; i < 4; i++)
@@ -51,7 +62,7 @@ namespace Tests.PixelCharacter
             screen.UpdateCharacterCreationMasterManager(0.1f, touch);
 
             Assert.NotNull(confirmed);
-            Assert.Contains(new System.Collections.Generic.KeyValuePair<string, int>("hat", 1), confirmed.currentOutfit);
+            Assert.Contains(new System.Collections.Generic.KeyValuePair<string, int>("hat", 6), confirmed.currentOutfit);
         }
 
         [Fact]

@@ -41,8 +41,6 @@ namespace PixelCharacter.CustomisationScreen
             // Starts on hats, matching the sub piece picker's first selected button.
             pieceCollection = new SelectablePieceCollection(SubPieceType.HAT, cosData, skelData);
             pieceContainer = new SelectablePieceContainer(gameFontPointer, pieceCollection,parentLocation, cosData, springFontPointer);
-            // Must run after the container exists, because the cycler is sized from its MaxPages.
-            RecreateCycler();
             // Subscribes to the shared event manager so sub piece taps and outfit confirm or
             // restore clear the current selection.
             CustomisationScreenMasterManager.eventManager.RegisterSubscriber(OnNewEvent);
@@ -129,6 +127,12 @@ namespace PixelCharacter.CustomisationScreen
         public void UpdateSelectablePiecePicker(float deltaTime, TouchInput touchInput, Vector2 locationOfParent)
         {
             parentLocation = locationOfParent;
+            // The first page's cycler is built on the first update, around the parent's location
+            // as after a type change; the parent has no location yet when this picker is built.
+            if (cycler == null)
+            {
+                RecreateCycler();
+            }
             // Arrows sit 440 units either side of centre; the container bounds at 390 keep pieces
             // inside them.
             nextButton.vLocation = vLocation + new Vector2(440, 0);

@@ -7,13 +7,13 @@ using Xunit;
 
 namespace Tests.SEngineText
 {
-    /// <summary>Three glyphs, 9 pixels tall: 'A' 5 wide, 'B' 4 wide, space 3 wide.</summary>
+    /// <summary>Four glyphs, 9 pixels tall: 'A' and 'X' 5 wide, 'B' 4 wide, space 3 wide.</summary>
     class FontSet_Test : FontBase
     {
         public FontSet_Test()
         {
             CharacterSet = CharSet.English;
-            startIndex = 32; endIndex = 66;
+            startIndex = 32; endIndex = 88;
         }
 
         public override void CreateFontSet(Dictionary<char, SpringFontCharacter> FontDictionary)
@@ -21,13 +21,16 @@ namespace Tests.SEngineText
             foreach (SpringFontCharacter c in new[] {
                 new SpringFontCharacter(' ', "Fonts/Test", new Rectangle(0, 0, 3, 9), CharacterSet, 1, 0, -0.5f, 0),
                 new SpringFontCharacter('A', "Fonts/Test", new Rectangle(4, 0, 5, 9), CharacterSet, 1, 0, -0.5f, 0),
-                new SpringFontCharacter('B', "Fonts/Test", new Rectangle(10, 0, 4, 9), CharacterSet, 1, 0, -0.5f, 0) })
+                new SpringFontCharacter('B', "Fonts/Test", new Rectangle(10, 0, 4, 9), CharacterSet, 1, 0, -0.5f, 0),
+                new SpringFontCharacter('X', "Fonts/Test", new Rectangle(4, 0, 5, 9), CharacterSet, 1, 0, -0.5f, 0) })
             {
                 FontDictionary.Add(c.Character, c);
             }
         }
     }
 
+    // One test turns the screen to 16:9; the screen globals are static.
+    [Collection("SEngine screen globals")]
     public class TextTests
     {
         private static SpringFont MakeFont()
@@ -60,6 +63,27 @@ namespace Tests.SEngineText
             ParagraphTeletext paragraph = new ParagraphTeletext(false);
             paragraph.SetUpParagraph(MakeFont(), "AB~~AB", 100f, 1f);
             Assert.Equal(new[] { "AB", "AB" }, paragraph.lines);
+        }
+
+        [Fact]
+        public void FramedParagraph_SitsItsLineMidFrameAt16By9()
+        {
+            Game1.ScreenResolution = new Vector2(1280, 720);
+            Orientation.SetLandscape(true);
+            Sengine.CalculateScreenRatios();
+            try
+            {
+                // Text is drawn centred on its line's y; the line spacing and frame grow for 16:9,
+                // so the margins above and below match only if the inset grows with them.
+                ParagraphTeletext paragraph = new ParagraphTeletext(true);
+                paragraph.SetUpParagraph(new Vector2(100, 100), 0f, MakeFont(), 2f, "AB", "AB", false, false, 2f, 1f);
+                Assert.Equal(paragraph.textframe.vLocation.Y + paragraph.textframe.WidthAndHeight.Y * 0.5f, paragraph.linemaker.vLocation.Y, 3);
+            }
+            finally
+            {
+                Game1.ScreenResolution = new Vector2(1024, 768);
+                Sengine.CalculateScreenRatios();
+            }
         }
 
         [Fact]

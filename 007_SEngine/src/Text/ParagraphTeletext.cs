@@ -62,7 +62,7 @@ namespace SEngine.Text
             float width = UseMaxWidth ? MaxWidth : measure(WidthTemplate);
             lines = WrapText(Text, width, measure);
             linemaker = new TeletextLineMaker(lines, springFont, FlashingCursorAtEnd, DropShadow, LineHeightModifier, scale);
-            float lineHeight = SpringFontUtil.MeasureString("X", springFont).Y * scale;
+            float lineHeight = linemaker.calculateLineHeight();
             Relayout = () => SetUpParagraph(Position, Padding, springFont, scale, Text, WidthTemplate, DropShadow, FlashingCursorAtEnd, FrameScale, LineHeightModifier, UseMaxWidth, MaxWidth);
             return FinishSetUp(Position, Padding, width * scale, lineHeight, FrameScale);
         }

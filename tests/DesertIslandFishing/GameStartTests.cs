@@ -1,3 +1,4 @@
+using System.Linq;
 using DesertIslandFishing;
 using Xunit;
 
@@ -14,7 +15,10 @@ namespace Tests.DesertIslandFishing
         {
             game.ReachMenu();
 
-            Assert.Equal(GAMESTATE.Menu, game.OnGameThread(() => Game1.gamestate));
+            // Whichever test ran first: from MainActivity the splash led to the logo screen and a tap there to
+            // the menu, with no screen switched by a test on the way.
+            GAMESTATE[] states = game.OnGameThread(() => game.StatesFromStart.ToArray());
+            Assert.Equal(new[] { GAMESTATE.SplashScreen, GAMESTATE.LogoScreen, GAMESTATE.Menu }, states);
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Threading;
@@ -30,6 +31,9 @@ namespace Tests.DesertIslandFishing
         readonly BlockingCollection<Action> frames = new BlockingCollection<Action>();
         readonly Thread thread;
         Exception crash;
+        /// <summary>The screens the game went through from its first frame until the menu or a test's first GoTo (read on the game thread).</summary>
+        internal readonly List<GAMESTATE> StatesFromStart = new List<GAMESTATE>();
+        bool startOver;
 
         public RunningGame()
         {
@@ -82,6 +86,11 @@ namespace Tests.DesertIslandFishing
                 {
                     started = true;
                     SpinWait.SpinUntil(() => SpringCommManager.Singleton.ConnectedToServer, 10000);
+                }
+                if (!owner.startOver && (owner.StatesFromStart.Count == 0 || owner.StatesFromStart[owner.StatesFromStart.Count - 1] != Game1.gamestate))
+                {
+                    owner.StatesFromStart.Add(Game1.gamestate);
+                    owner.startOver = Game1.gamestate == GAMESTATE.Menu;
                 }
                 Action step;
                 while (owner.frames.TryTake(out step)) step();
@@ -179,7 +188,7 @@ namespace Tests.DesertIslandFishing
         /// <summary>Switches the game to a screen as the game's own buttons do, and waits until it is there.</summary>
         internal void GoTo(GAMESTATE setUp, GAMESTATE reached)
         {
-            OnGameThread(() => { Game1.SetNextGameState(setUp); Game1.ForceCheckStateSwitch = true; });
+            OnGameThread(() => { startOver = true; Game1.SetNextGameState(setUp); Game1.ForceCheckStateSwitch = true; });
             WaitFor(() => Game1.gamestate == reached);
         }
 

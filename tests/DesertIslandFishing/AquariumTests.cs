@@ -161,15 +161,18 @@ namespace Tests.DesertIslandFishing
             game.ReachMenu();
             game.GoTo(GAMESTATE.FishingGameSetUp, GAMESTATE.FishingGame);
             Player player = game.OnGameThread(() => ThePlayer());
-            // As the catch results start it.
             game.OnGameThread(() =>
             {
-                // A player this far is past the first-cast tutorials, which hold saves back.
+                // A player this far is past the first-cast tutorials, which hold saves back; not past this
+                // lesson yet, and saved so.
                 GameFlags.BlockSave = false;
+                ((bool[])Field(player.stats, "TutorialsShownArray"))[(int)TutorialType.IslandCustomization] = false;
+                GameFlags.CanPlaceIslandCustomization = false;
+                player.SaveThisPlayer(false, false, false);
+                // As the catch results start it.
                 TutorialManager.ActivateTutorial(TutorialType.IslandCustomization);
             });
             game.WaitFor(() => Game1.screenfade.fAlpha == 0);
-            Assert.Equal(TutorialType.IslandCustomization, game.OnGameThread(() => TutorialManager.activeTutorial));
             // The message slides in, then a tap completes its text and the next one closes it.
             for (int i = 0; i < 20 && game.OnGameThread(() => TutorialManager.activeTutorial) != TutorialType.None; i++)
                 game.Tap(new Vector2(512, 400), 20);

@@ -252,7 +252,8 @@ namespace Tests.DesertIslandFishing
             object[] flagValues = game.OnGameThread(() => Array.ConvertAll(flags, f => f.GetValue(null)));
             try
             {
-                game.OnGameThread(() => Array.Clear((bool[])F(P().stats, "TutorialsShownArray")));
+                // A new player's tutorials and journal button (the rest of the flags are put back below).
+                game.OnGameThread(() => { Array.Clear((bool[])F(P().stats, "TutorialsShownArray")); GameFlags.UI_JournalEnabled = false; });
                 game.GoTo(GAMESTATE.MenuSetUp, GAMESTATE.Menu);
                 Assert.Equal(TutorialType.CastForTheFirstTime, game.OnGameThread(() => TutorialManager.activeTutorial));
 
@@ -361,15 +362,11 @@ namespace Tests.DesertIslandFishing
             game.GoTo(GAMESTATE.MenuSetUp, GAMESTATE.Menu);
         }
 
+        /// <summary>The HUD buttons no other test taps: the aquarium, and the shop icon, which opens the palm pilot on its shop.</summary>
         [Theory]
-        [InlineData(IconButtonType.Journal, "Journal")]
-        [InlineData(IconButtonType.TackleBox, "TackleView")]
-        [InlineData(IconButtonType.HeroSelect, "HeroSelection")]
-        [InlineData(IconButtonType.FishMap, "FishMap")]
-        [InlineData(IconButtonType.PalmPilot, "PalmPilot")]
-        [InlineData(IconButtonType.Aquarium, "Aquarium")]
-        [InlineData(IconButtonType.ShopIcon, "PalmPilot")]
-        public void Menu_EachHudButtonOpensItsScreen(IconButtonType button, string screen)
+        [InlineData(IconButtonType.Aquarium, "Aquarium", null)]
+        [InlineData(IconButtonType.ShopIcon, "PalmPilot", "Shop")]
+        public void Menu_EachHudButtonOpensItsScreen(IconButtonType button, string screen, string palmPilotPage)
         {
             ReachMenuAsSeasonedPlayer();
             Func<IconButton> icon = () => ((System.Collections.Generic.List<IconButton>)F(F(GameStateManager.gamehudmanager, "shortcutbuttons"), "iconbuttons")).Find(b => b.iconbttontype == button);
@@ -379,6 +376,8 @@ namespace Tests.DesertIslandFishing
             game.Tap(point);
 
             game.WaitFor(() => Game1.gamestate.ToString() == screen);
+            if (palmPilotPage != null)
+                Assert.Equal(palmPilotPage, game.OnGameThread(() => F(F(F(F(game.Game, "gamestatemanager"), "palmPilotManager"), "palmstatemanager"), "state").ToString()));
             game.GoTo(GAMESTATE.MenuSetUp, GAMESTATE.Menu);
         }
 

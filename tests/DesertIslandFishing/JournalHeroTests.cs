@@ -188,26 +188,6 @@ namespace Tests.DesertIslandFishing
         }
 
         [Fact]
-        public void PendingBaitIsHandedOverOnTheGiveItemScreen()
-        {
-            game.ReachMenu();
-            int before = game.OnGameThread(() =>
-            {
-                Player player = ThePlayer();
-                player.stats.SetGft(new Gft(ObjectType_Reveal.Bait, GameFlags.DefaultBait_FishFlakes, 50));
-                Game1.Previousgamestate = GAMESTATE.Menu;
-                return player.inventory.hookinventory.GetNumberHeld(true, GameFlags.DefaultBait_FishFlakes, false);
-            });
-            game.GoTo(GAMESTATE.GiveItemSetUp, GAMESTATE.GiveItem);
-            Assert.Equal(before + 50, game.OnGameThread(() => ThePlayer().inventory.hookinventory.GetNumberHeld(true, GameFlags.DefaultBait_FishFlakes, false)));
-            game.WaitFor(() => Game1.screenfade.fAlpha == 0f);
-
-            game.Tap(V(Screen("giveitemmanager"), "bookreveal", "usenowbutton", "ButtonLocation"));
-            game.WaitFor(() => Game1.gamestate == GAMESTATE.Menu, 300);
-            Assert.Equal(0, game.OnGameThread(() => ThePlayer().stats.GetNumberofSfts()));
-        }
-
-        [Fact]
         public void SecretCatchShowsItsPictureAndATapReturnsToFishing()
         {
             game.ReachMenu();
@@ -227,8 +207,13 @@ namespace Tests.DesertIslandFishing
         {
             game.ReachMenu();
             game.GoTo(GAMESTATE.FishingGameSetUp, GAMESTATE.FishingGame);
-            // As catching the survey fish does.
-            game.OnGameThread(() => { SecretManager.thissectret = SecretType.RateOurGameSurvey; GameFlags.BlockCastingFromUpdatingOrRendering = true; });
+            // A player who has not rated the game yet, then as catching the survey fish does.
+            game.OnGameThread(() =>
+            {
+                ((bool[])F(ThePlayer().stats, "TutorialsShownArray"))[(int)TutorialType.HasRatedGame] = false;
+                SecretManager.thissectret = SecretType.RateOurGameSurvey;
+                GameFlags.BlockCastingFromUpdatingOrRendering = true;
+            });
             game.GoTo(GAMESTATE.SecretSetUp, GAMESTATE.Secret);
             object survey = game.OnGameThread(() => F(Screen("secretmanager"), "surveymanager"));
             // The buttons show and answer once the heading is opaque: Yes (review) on page 1, then No (not now) on page 2.

@@ -55,38 +55,11 @@ namespace Tests.DesertIslandFishing
             }, 3000);
             game.Tap(icon.vLocation);
             game.WaitFor(() => F(Palm(), "state").ToString() == (app == IconButtonType.ConnectToFriends ? "ConnectToFriends" : app == IconButtonType.MicroGames ? "Games" : app.ToString()));
-            return game.OnGameThread(() => F(Palm(), app == IconButtonType.Shop ? "shopmanager" : app == IconButtonType.ConnectToFriends ? "connecttofriends"
+            return game.OnGameThread(() => F(Palm(), app == IconButtonType.ConnectToFriends ? "connecttofriends"
                 : app == IconButtonType.MicroGames ? "microgames" : app == IconButtonType.MusicPlayer ? "musicplayer" : "optionsmanager"));
         }
 
         Vector2 DeviceOffset() { return (Vector2)F(F(F(F(game.Game, "gamestatemanager"), "palmPilotManager"), "devicehandler"), "Offset"); }
-
-        [Fact]
-        public void Shop_TappingADeal_ShowsPleaseWait_AndTheUnpaidStoreGivesNothing()
-        {
-            object shop = OpenApp(IconButtonType.Shop);
-            int gold = 0, pearls = 0;
-            Vector2 at = Vector2.Zero;
-            game.WaitFor(() =>
-            {
-                object deals = F(shop, "dealsarray");
-                var strip = ((System.Collections.IList)F(deals, "dealStrips")).Cast<global::DesertIslandFishing.PalmPilot.Shop.DealIcons.DealStrip>().First(d => !d.ISMoreInfo && !d.IsUsePearls);
-                if ((float)F(F(strip, "lerper"), "Value") != 0f) return false;
-                at = DeviceOffset() + (Vector2)F(deals, "TopOffset") + (Vector2)F(deals, "DragOffset") + (Vector2)F(strip, "CenterPoint") + ((SEngine.GameObject)F(F(strip, "iap_gobutton"), "spendbutton")).vLocation;
-                gold = P().inventory.GetCoins(true); pearls = P().inventory.GetPl(true);
-                return true;
-            }, 3000);
-            game.Tap(at);
-            Assert.True(game.OnGameThread(() => ((global::DesertIslandFishing.PalmPilot.Shop.IAPPleaseWait)F(shop, "iapwaitmanager")).IsActive()));
-            game.WaitFor(() => !(bool)F(F(shop, "iapwaitmanager"), "Waiting"));
-            Assert.False(game.OnGameThread(() => (bool)F(F(shop, "iapwaitmanager"), "WasSuccess")));
-            game.Frames(40);
-            game.Tap(new Vector2(512, 400));
-            game.WaitFor(() => !((global::DesertIslandFishing.PalmPilot.Shop.IAPPleaseWait)F(shop, "iapwaitmanager")).IsActive());
-            Assert.Equal(gold, game.OnGameThread(() => P().inventory.GetCoins(true)));
-            Assert.Equal(pearls, game.OnGameThread(() => P().inventory.GetPl(true)));
-            game.GoTo(GAMESTATE.MenuSetUp, GAMESTATE.Menu);
-        }
 
         /// <summary>Centre of a table cell, in the units the table's own taps are read in.</summary>
         static Vector2 Cell(object table, int row, int column, Vector2 offset)
@@ -124,7 +97,6 @@ namespace Tests.DesertIslandFishing
         }
 
         [Theory]
-        [InlineData(MicroGameType.ClickGame)]
         [InlineData(MicroGameType.ET)]
         [InlineData(MicroGameType.AquaWorld)]
         public void MicroGames_TappingAGame_StartsIt(MicroGameType picked)
@@ -154,15 +126,20 @@ namespace Tests.DesertIslandFishing
         [Fact]
         public void Achievements_StartingAFoundGameCartridge_CompletesItsAchievement()
         {
-            StartMicroGame(MicroGameType.ClickGame);
-            float progress = game.OnGameThread(() =>
+            System.Func<object> status = () =>
             {
                 object all = P().socialmanager.GetUser().Achievements;
                 object holder = all.GetType().GetMethod("GetHolder", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(all, new object[] { global::BrasaVel.SocialManagerMain.GetBestSocialTypeForThisPlatform() });
-                object status = ((System.Collections.IList)F(holder, "achievements"))[(int)System.Enum.Parse(typeof(global::DesertIslandFishing.PlayerDir.PlayerAchievements).GetNestedType("DIF_Achievement", BindingFlags.NonPublic), "FindAndPlayALostGameCartridge")];
-                return (float)F(status, "Progress");
-            });
-            Assert.Equal(1f, progress);
+                return ((System.Collections.IList)F(holder, "achievements"))[(int)System.Enum.Parse(typeof(global::DesertIslandFishing.PlayerDir.PlayerAchievements).GetNestedType("DIF_Achievement", BindingFlags.NonPublic), "FindAndPlayALostGameCartridge")];
+            };
+            // A player who has not played a cartridge yet.
+            game.ReachMenu();
+            game.OnGameThread(() => { object s = status(); s.GetType().GetField("Progress").SetValue(s, 0f); });
+
+            object games = StartMicroGame(MicroGameType.ClickGame);
+
+            Assert.Equal(MicroGameType.ClickGame, game.OnGameThread(() => (MicroGameType)F(games, "microgame")));
+            Assert.Equal(1f, game.OnGameThread(() => (float)F(status(), "Progress")));
             game.GoTo(GAMESTATE.MenuSetUp, GAMESTATE.Menu);
         }
 

@@ -276,22 +276,10 @@ namespace Tests.BrasaVel
         }
 
         [Fact]
-        public void DailyEventsArriveAndTheirScoresReachTheServer()
-        {
-            UserEvent today = TodaysEvent();
-
-            user.userEvents.AddScoreTouserEvents(7, today.eventbase.EventUID);
-            Assert.Equal(7, today.GetScore());
-            user.userEvents.SubmitNewScoresToServer(user);
-            f.Pump(() => today.GetScore() == 0);
-
-            Assert.Equal(7, today.GetCollectiveScore());
-        }
-
-        [Fact]
         public void MyEventScoreComesBackFromTheLeaderboard()
         {
             UserEvent today = TodaysEvent();
+            int before = today.GetCollectiveScore();
             user.userEvents.AddScoreTouserEvents(3, today.eventbase.EventUID);
             user.userEvents.SubmitNewScoresToServer(user);
             f.Pump(() => today.GetScore() == 0);
@@ -300,7 +288,9 @@ namespace Tests.BrasaVel
             f.Social.GetMyScoreFromServer(today.eventbase.EventUID, out Started, 0);
             f.Pump(() => user.livestats.GetMyScoreFromThisLeaderBoard(user, today.eventbase.EventUID, false) != null);
 
-            Assert.True(user.livestats.GetMyScoreFromThisLeaderBoard(user, today.eventbase.EventUID, false).Score >= 3);
+            // The event adds scores up: the board holds all this player has scored, the 3 among it.
+            Assert.Equal(before + 3, today.GetCollectiveScore());
+            Assert.Equal(today.GetCollectiveScore(), user.livestats.GetMyScoreFromThisLeaderBoard(user, today.eventbase.EventUID, false).Score);
         }
 
         [Fact]

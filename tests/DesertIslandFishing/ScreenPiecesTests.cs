@@ -101,22 +101,36 @@ namespace Tests.DesertIslandFishing
             new GiveItemManager(player);
             Assert.Equal(0, player.stats.GetNumberofSfts());
 
+            // Opened from the journal with nothing pending: a tap once the reveal has faded in goes back there.
             Game1.Previousgamestate = GAMESTATE.Journal;
-            new GiveItemManager(player);
-            Assert.Equal(GAMESTATE.Journal, RewardRevealManager.previousgamestatetoreturntoAfterReveal);
+            Game1.SetNextGameState(GAMESTATE.GiveItem);
+            Game1.screenfade = new SEngine.ScreenFade(Game1.WHitePixelRect);
+            GiveItemManager reveal = new GiveItemManager(player);
+            for (int i = 0; i < 100; i++)
+                reveal.UpdateGiveItemManager(0.1f, player);
+            player.player.touchinput.MultiTouchTapArray[0] = new Vector2(512f, 384f);
+            reveal.UpdateGiveItemManager(0.1f, player);
+            Assert.Equal(GAMESTATE.Journal, Game1.GetNextGameState());
         }
 
         [Fact]
         public void FishMap_OpensItsScreen_AndTheTutorialClosesIt()
         {
             Player player = NewPlayer();
+            // Opened from the island, as its HUD button does.
+            GameFlags.IsInGame = false;
+            Game1.SetNextGameState(GAMESTATE.FishMapSetUp);
             Game1.gamestate = GAMESTATE.FishMapSetUp;
             FishMapManager map = new FishMapManager(fishdata, player);
             Assert.Equal(GAMESTATE.FishMap, Game1.gamestate);
 
+            // The map tutorial's last tap: the map slides off and the island comes back.
             GameFlags.ForceCLoseFishMap = true;
-            map.UpdateFishMapManager(player, 0.1f, new global::TaldeVan.TaldeVanManager());
-            Assert.False(GameFlags.ForceCLoseFishMap);
+            for (int i = 0; i < 100; i++)
+                map.UpdateFishMapManager(player, 0.1f, new global::TaldeVan.TaldeVanManager());
+            Assert.Equal(GAMESTATE.MenuSetUp, Game1.GetNextGameState());
+            // The forced switch is not left for the game the running-game tests start later.
+            Game1.ForceCheckStateSwitch = false;
         }
 
         [Fact]

@@ -99,14 +99,19 @@ namespace Tests.TaldeVan
         }
 
         [Fact]
-        public void RestoreAtStartFindsNoUnconsumedPurchases()
+        public void RestoreAtStartGrantsAPaidPurchaseWhoseAnswerNeverCame()
         {
+            // Paid on the store in an earlier run that closed before the purchase screen's answer came back.
+            InAppBillingService.BuyerPays(Pearls, "token-paid-earlier");
+            server.RegisterPurchaseToken("token-paid-earlier");
+            InAppBillingService.Instance.LaunchPurchaseFlow(new Android.App.Activity(), 1001, "com.aldezo.desertislandfishing", Pearls, "inapp");
+
             manager.GetAlreadyPurchasedConsumables(iapuser);
             manager.RetryAllUnconsumedPurchases(iapuser, 10);
-            Pump(() => true);
+            Pump(() => manager.GetPurchasesThatAreReadyToConsume_ByGame(iapuser).Count > 0);
 
-            Assert.Empty(manager.GetPurchasesThatAreReadyToConsume_ByGame(iapuser));
-            Assert.False(manager.GetWaitingToSave());
+            Assert.Single(manager.GetPurchasesThatAreReadyToConsume_ByGame(iapuser));
+            Assert.True(manager.GetWaitingToSave());
         }
 
         [Fact]

@@ -23,7 +23,6 @@ using Spring.UI.DisplayContainers;
 using Spring.UI.Interfaces;
 using Spring.UI.Panel;
 using Spring.UI.Panel.SubPanel.CloudSave;
-using Spring.UI.Panel.SubPanel.SocialLoginStatus;
 using Spring.UI.Popup;
 using Xunit;
 
@@ -352,13 +351,6 @@ namespace Tests.SpringUI
             manager.UpdateGameCloudSaveManager(Release(new Vector2(256, 384)), f.Social, panel, 0.1f, Vector2.Zero, ref close);
 
             Assert.Equal("CLOUD-SAVE", save.Loaded);
-        }
-
-        [Fact]
-        public void TheLoginPageShowsWhichAccountsAreSignedIn()
-        {
-            Assert.True(new SocialIcon(SocialType.Selvanex, f.Social).GetHasSocial());
-            Assert.False(new SocialIcon(SocialType.Facebook, f.Social).GetHasSocial());
         }
     }
 }

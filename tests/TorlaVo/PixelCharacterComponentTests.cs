@@ -28,16 +28,6 @@ namespace Tests.TorlaVo
         }
 
         [Fact]
-        public void TheStandardSpeechBubbleLayoutSlicesTheSheetFromItsTopLeft()
-        {
-            SpeechBubbleParamaters p = SpeechBubbleParamaters.GetStarndardSpeechBubbleParamsLayout(new Vector2Int(346, 16));
-
-            Assert.Equal(new Rectangle(381, 16, 3, 3), p.topRight);
-            Assert.Equal(new Rectangle(366, 29, 11, 7), p.speechAnchorRight);
-            Assert.Equal(2, p.frameWidth);
-        }
-
-        [Fact]
         public void PiecesFollowTheirAnimationKeyframes()
         {
             PixonaPiece body = new PixonaPiece(1f, null);

@@ -3,7 +3,8 @@ namespace SEngine
     /// <summary>
     /// Moves Value to TargetValue over a set time, after an optional delay, eased in and out.
     /// Value and TargetValue may also be written directly: a new target or value restarts the
-    /// move from where Value is, over the same time.
+    /// move from where Value is, over the same time. Before any lerp is set there is no time to
+    /// move over, so a value written directly stays until one is.
     /// </summary>
     public class LerpHandler_Float
     {
@@ -53,9 +54,9 @@ namespace SEngine
             {
                 this.Restart(this.LerpTime);
             }
-            if (this.Value == this.TargetValue)
+            if (this.Value == this.TargetValue || this.LerpTime == 0f)
             {
-                return true;
+                return this.Value == this.TargetValue;
             }
             if (this.Delay > 0f)
             {

@@ -65,11 +65,15 @@ namespace Tests.DesertIslandFishing
             game.WaitFor(() => ((dynamic)Field(ui, "customizationButtons")).ShowLerpComplete());
 
             game.Tap(game.OnGameThread(() => RenderMath.TranslateWorldSpaceToScreenSpace(IslandManager.island.vLocation + new Vector2(0f, -30f))));
+            // Save takes no tap before Done.
+            object buttons = game.OnGameThread(() => Field(Field(Field(ui, "confirmWindow"), "confirmWindowContent"), "buttonHolders"));
+            Vector2 save = game.OnGameThread(() => ((GameObject)Field(buttons, "saveChangesButton")).vLocation);
+            game.Tap(save);
+            Assert.Empty(game.OnGameThread(() => player.islandCustomization.GetThisIsland((int)GameFlags.GetIslandName()).GetThisIslandItems()));
             game.WaitFor(() => ((dynamic)Field(ui, "customizationButtons")).ShowLerpComplete() && ((LerpHandler_Float)Field(ui, "doneLerper")).Value == 0);
             game.Tap(game.OnGameThread(() => ((GameObject)Field(ui, "doneButton")).vLocation));
             game.Frames(200);
-            object buttons = game.OnGameThread(() => Field(Field(Field(ui, "confirmWindow"), "confirmWindowContent"), "buttonHolders"));
-            game.Tap(game.OnGameThread(() => ((GameObject)Field(buttons, "saveChangesButton")).vLocation));
+            game.Tap(save);
             game.WaitFor(() => Game1.gamestate == GAMESTATE.FishingGame);
 
             Assert.Single(game.OnGameThread(() => player.islandCustomization.GetThisIsland((int)GameFlags.GetIslandName()).GetThisIslandItems()));

@@ -1,14 +1,15 @@
+using System;
 using System.Collections;
 using System.Linq;
 using System.Reflection;
 using DesertIslandFishing;
 using DesertIslandFishing.Aquarium.Environment.FishTanks;
 using DesertIslandFishing.Aquarium.Environment.FishTanks.Tank;
-using DesertIslandFishing.Customization.FIleGenerator;
 using DesertIslandFishing.GeneralUI.GameHUD;
 using DesertIslandFishing.Tutorials;
 using DesertIslandFishing.WorldRenderer.Island;
 using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Input.Touch;
 using SEngine;
 using Xunit;
 using Game1 = DesertIslandFishing.Game1;
@@ -39,30 +40,31 @@ namespace Tests.DesertIslandFishing
             return Field(Field(game.Game, "gamestatemanager"), manager);
         }
 
-        [Fact]
-        public void PlacedItemStaysOnTheIslandAfterLeaving()
+        /// <summary>
+        /// Gives the player a placeable item and enters placement customization where the palm pilot's
+        /// customize icon leads (it also sets the flag), until its buttons are in; returns its UI.
+        /// </summary>
+        object EnterPlacementWithAnItem()
         {
             game.ReachMenu();
-            Player player = game.OnGameThread(() => ThePlayer());
             game.OnGameThread(() =>
             {
+                Player player = ThePlayer();
                 int owned = Enumerable.Range(0, player.fishdata.fish.Length).First(f => player.fishdata.fish[f].CanBePlaced);
                 player.collection.collectionentries[owned].LandedFish(owned);
                 GameFlags.IslandCustomizationFromPalmPilot = true;
             });
-            // Where the palm pilot's customize icon leads (it also sets the flag above).
             game.GoTo(GAMESTATE.PlacementCustomizationSetUp, GAMESTATE.PlacementCustomization);
             object ui = game.OnGameThread(() => Field(Screen("customizationManager"), "customiationUIManager"));
-            game.OnGameThread(() =>
-            {
-                // The art is blank (all sea), so the lower half of the island's rectangle is made ground.
-                IslandCollision collision = (IslandCollision)typeof(IslandDropCollision).GetField("islandcollsion", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
-                Rectangle rect = IslandManager.island.IslandMass.DrawRect;
-                for (int x = rect.X; x < rect.Right; x++)
-                    for (int y = rect.Y + rect.Height / 2; y < rect.Bottom; y++)
-                        collision.Collision[x, y] = true;
-            });
             game.WaitFor(() => ((dynamic)Field(ui, "customizationButtons")).ShowLerpComplete());
+            return ui;
+        }
+
+        [Fact]
+        public void PlacedItemStaysOnTheIslandAfterLeaving()
+        {
+            object ui = EnterPlacementWithAnItem();
+            Player player = game.OnGameThread(() => ThePlayer());
 
             game.Tap(game.OnGameThread(() => RenderMath.TranslateWorldSpaceToScreenSpace(IslandManager.island.vLocation + new Vector2(0f, -30f))));
             // Save takes no tap before Done.
@@ -79,8 +81,35 @@ namespace Tests.DesertIslandFishing
             Assert.Single(game.OnGameThread(() => player.islandCustomization.GetThisIsland((int)GameFlags.GetIslandName()).GetThisIslandItems()));
             object worldItems = game.OnGameThread(() => Field(Screen("worldrendermanager"), "custItems"));
             Assert.Equal(1, ((IList)Field(worldItems, "itemsBack")).Count + ((IList)Field(worldItems, "itemsFront")).Count);
+            game.GoTo(GAMESTATE.MenuSetUp, GAMESTATE.Menu);
+        }
 
-            game.OnGameThread(() => typeof(IslandDropCollision).GetField("islandcollsion", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null));
+        [Fact]
+        public void IslandPlacement_ItemDroppedOnTheIslandStays_IntoTheSeaGoesBackToTheCollection()
+        {
+            EnterPlacementWithAnItem();
+            Player player = game.OnGameThread(() => ThePlayer());
+            IList items = game.OnGameThread(() => (IList)Field(Field(Screen("customizationManager"), "itemdropmanager"), "items"));
+            int item = game.OnGameThread(() => player.livestats.ProductArrayIndexToPlace);
+            Func<int> held = () => game.OnGameThread(() => player.collection.collectionentries[item].GetCurrentTotalHeld(true));
+            int before = held();
+
+            // Left of the island's ground, the finger takes one out of the collection; let go, it falls into the sea and comes back.
+            Vector2 sea = game.OnGameThread(() => RenderMath.TranslateWorldSpaceToScreenSpace(IslandManager.island.vLocation + new Vector2(-400f, -30f)));
+            game.Touch(TouchLocationState.Pressed, sea);
+            game.Frames(2);
+            Assert.Equal(before - 1, held());
+            game.Touch(TouchLocationState.Released, sea);
+            game.Frames(300);
+            Assert.Equal(0, game.OnGameThread(() => items.Count));
+            Assert.Equal(before, held());
+
+            game.Tap(game.OnGameThread(() => RenderMath.TranslateWorldSpaceToScreenSpace(IslandManager.island.vLocation + new Vector2(0f, -30f))));
+            game.Frames(300);
+            Assert.Equal(1, game.OnGameThread(() => items.Count));
+            Assert.Equal(before - 1, held());
+
+            game.OnGameThread(() => GameFlags.IslandCustomizationFromPalmPilot = false);
             game.GoTo(GAMESTATE.MenuSetUp, GAMESTATE.Menu);
         }
 

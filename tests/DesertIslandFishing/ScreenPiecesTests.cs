@@ -1,14 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Linq;
-using System.Runtime.CompilerServices;
 using Microsoft.Xna.Framework;
 using DesertIslandFishing;
 using DesertIslandFishing.Audio;
-using DesertIslandFishing.Customization;
-using DesertIslandFishing.Customization.FIleGenerator;
-using DesertIslandFishing.Customization.ItemDrop;
 using DesertIslandFishing.FishMap;
 using DesertIslandFishing.GeneralUI.GameHUD.CurrentBaitHook;
 using DesertIslandFishing.GiveItem;
@@ -190,63 +185,6 @@ namespace Tests.DesertIslandFishing
             IslandData.InitializeIslandArray();
             new global::DesertIslandFishing.MapScreen.MapScreenManager(player);
             Assert.True(player.herocontainer.IsThisHeroUnlocked(Hero_Or_FriendName.Eric, player));
-        }
-
-        /// <summary>
-        /// The island's solid pixels come from a texture, which needs a graphics device; here the
-        /// lower half of the island's rectangle is made solid instead.
-        /// </summary>
-        [Fact]
-        public void IslandPlacement_ItemDroppedOnTheIslandStays_IntoTheSeaGoesBackToTheCollection()
-        {
-            Player player = NewPlayer();
-            SEngine.Sengine.WorldOriginandScale = new Vector3(0f, 0f, 1f);
-            SEngine.Sengine.ZoomOrigin = Vector2.Zero;
-            Island island = new Island();
-            island.scale = 2f;
-            island.vLocation = new Vector2(500f, 400f);
-            IslandManager.island = island;
-
-            Rectangle rect = island.IslandMass.DrawRect;
-            IslandCollision solid = (IslandCollision)RuntimeHelpers.GetUninitializedObject(typeof(IslandCollision));
-            solid.Collision = new bool[rect.Right + 1, rect.Bottom + 1];
-            for (int x = rect.X; x < rect.Right; x++)
-                for (int y = rect.Y + rect.Height / 2; y < rect.Bottom; y++)
-                    solid.Collision[x, y] = true;
-            typeof(IslandDropCollision).GetField("islandcollsion", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, solid);
-            IslandDropCollision drop = new IslandDropCollision();
-
-            FishCollisionPoints points = new FishCollisionPoints();
-            points.SetupCollisionPoints();
-            int item = Enumerable.Range(0, 558).First(i => fishdata.fish[i].CanBePlaced);
-            player.collection.collectionentries[item].LandedFish(item);
-            player.collection.collectionentries[item].LandedFish(item);
-            player.livestats.ProductArrayIndexToPlace = item;
-            IslandCustomizationManager.currentMode = CustomizationModes.Place;
-
-            ItemDropManager items = new ItemDropManager(player, points);
-            int placed = 0;
-            bool block = false;
-            Action<Vector2, bool> frame = (at, tap) =>
-            {
-                player.player.touchinput.MultiTouchTouchLocations[0] = at;
-                player.player.touchinput.MultiTouchTapArray[0] = tap ? at : new Vector2(-1f, -1f);
-                items.UpdateItemDropManager(player, 0.05f, drop, points, null, false, false, ref placed, ref block, false);
-            };
-            Action<Vector2> touchAndLetGo = at =>
-            {
-                frame(at, true);
-                for (int i = 0; i < 100; i++)
-                    frame(new Vector2(-1f, -1f), false);
-            };
-
-            touchAndLetGo(island.vLocation + new Vector2(0f, -150f));
-            Assert.Equal(1, placed);
-            Assert.Equal(1, player.collection.collectionentries[item].GetCurrentTotalHeld(true));
-
-            touchAndLetGo(island.vLocation + new Vector2(3000f, -150f));
-            Assert.Equal(1, placed);
-            Assert.Equal(1, player.collection.collectionentries[item].GetCurrentTotalHeld(true));
         }
     }
 }

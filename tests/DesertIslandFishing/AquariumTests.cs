@@ -74,7 +74,7 @@ namespace Tests.DesertIslandFishing
             Assert.Empty(game.OnGameThread(() => player.islandCustomization.GetThisIsland((int)GameFlags.GetIslandName()).GetThisIslandItems()));
             game.WaitFor(() => ((dynamic)Field(ui, "customizationButtons")).ShowLerpComplete() && ((LerpHandler_Float)Field(ui, "doneLerper")).Value == 0);
             game.Tap(game.OnGameThread(() => ((GameObject)Field(ui, "doneButton")).vLocation));
-            game.Frames(200);
+            game.WaitFor(() => ((LerpHandler_Float)Field(Field(ui, "confirmWindow"), "lerper")).Value == 0);
             game.Tap(save);
             game.WaitFor(() => Game1.gamestate == GAMESTATE.FishingGame);
 

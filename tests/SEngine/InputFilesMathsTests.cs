@@ -200,7 +200,7 @@ namespace Tests.SEngineTests
             player.touchinput.UpdateTouchInput(Touch(TouchLocationState.Released, 110, 200), Mouse(0, 0, false));
             Assert.True(player.touchinput.SwipeUp);
             Assert.False(player.touchinput.DragActive);
-            Assert.Equal(new Vector2(110, 200), player.touchinput.ReleaseTapArray[0]);
+            Assert.True(player.touchinput.ReleaseTapArray[0].X < 0); // the release ending a swipe is no tap
         }
 
         [Fact]

@@ -32,7 +32,8 @@ namespace SEngine.Input
         /// </summary>
         public Vector2[] MultiTouchTapArray = new Vector2[MaxTouches];
         /// <summary>
-        /// Where each finger came up, on that frame only.
+        /// Where each finger came up, on that frame only. The first finger let go after a drag of
+        /// more than 15 units gives none: that drag was a scroll or a swipe, not a tap.
         /// </summary>
         public Vector2[] ReleaseTapArray = new Vector2[MaxTouches];
 
@@ -159,7 +160,7 @@ namespace SEngine.Input
                     {
                         CancelNextTapRelease = false;
                     }
-                    else if (released < MaxTouches)
+                    else if (released < MaxTouches && (point.Id != primaryId || DragVector.Length() <= 15f))
                     {
                         ReleaseTapArray[released++] = point.Position;
                     }

@@ -112,6 +112,12 @@ namespace Tests.DesertIslandFishing
             ReachMenuWithShopUnlocked();
             game.OnGameThread(() => game.Player.inventory.GiveCoins(100 - game.Player.inventory.GetCoins(false)));
             OpenTackleBox();
+            // Dragging the rods row one rod along scrolls it, and the rod the drag ends on does not open.
+            Vector2 second = ProductPoint(ProductType.Rods, 1);
+            game.Drag(second, ProductPoint(ProductType.Rods, 0));
+            game.Frames(5);
+            Assert.Equal(TackleBoxState.Store, game.OnGameThread(() => (TackleBoxState)F(Tackle(), "state")));
+            Assert.True(ProductPoint(ProductType.Rods, 1).X < second.X - 100f);
             OpenProduct(ProductType.Bait, 1);
             const int bait = 10; // the second basic bait, 10 gold for 25
             int held = game.OnGameThread(() => game.Player.inventory.hookinventory.GetNumberHeld(bait, true, false));

@@ -85,7 +85,7 @@ namespace Tests.DesertIslandFishing
                     owner.startOver = Game1.gamestate == GAMESTATE.Menu;
                 }
                 Action step;
-                while (owner.frames.TryTake(out step)) step();
+                if (owner.frames.TryTake(out step)) step();
             }
         }
 
@@ -95,7 +95,7 @@ namespace Tests.DesertIslandFishing
             get { return ((Player[])typeof(Game1).GetField("players", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(Game))[0]; }
         }
 
-        /// <summary>Runs the action inside the next frame, before the game's own update, and waits for it.</summary>
+        /// <summary>Runs the action inside a frame of its own, after the game's own update, and waits for it.</summary>
         public T OnGameThread<T>(Func<T> action)
         {
             T result = default(T);

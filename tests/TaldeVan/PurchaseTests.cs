@@ -156,6 +156,7 @@ namespace Tests.TaldeVan
             Assert.Equal(PurchaseState.Failed, Buy());
 
             Assert.Equal(PurchaseState.AlreadyOwned, Buy());
+            Assert.Single(iapuser.Unvalidated);
             Pump(() => iapuser.Unvalidated.Count == 0);
             Assert.Empty(manager.GetPurchasesThatAreReadyToConsume_ByGame(iapuser));
         }

@@ -95,9 +95,10 @@ namespace Tests.DesertIslandFishing
             game.Drag(start, start - new Vector2(0, 500), 30);
             game.WaitFor(() => P().livestats.getfishinggamestate() == FishGameState.Tindrag || P().livestats.getfishinggamestate() == FishGameState.WaitingForBite);
             // Right takes the card's fish; a card that can only be passed goes left.
-            for (int i = 0; i < 20 && game.OnGameThread(() => P().livestats.getfishinggamestate()) == FishGameState.Tindrag; i++)
+            for (int i = 0; i < 20; i++)
             {
                 game.Frames(60);
+                if (game.OnGameThread(() => P().livestats.getfishinggamestate()) != FishGameState.Tindrag) break;
                 game.Drag(new Vector2(384, 400), new Vector2(i % 2 == 0 ? 750 : 20, 400));
             }
             game.WaitFor(() => P().livestats.getfishinggamestate() == FishGameState.WaitingForBite);

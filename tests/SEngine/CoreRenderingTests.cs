@@ -16,7 +16,7 @@ namespace Tests.SEngineTests
     [Collection("SEngine screen globals")]
     public class CoreRenderingTests : IDisposable
     {
-        static void SetScreen(int width, int height)
+        internal static void SetScreen(int width, int height)
         {
             global::SEngine.Game1.ScreenResolution = new Vector2(width, height);
             Orientation.SetLandscape(width >= height);

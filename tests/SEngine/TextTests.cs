@@ -68,9 +68,7 @@ namespace Tests.SEngineText
         [Fact]
         public void FramedParagraph_SitsItsLineMidFrameAt16By9()
         {
-            Game1.ScreenResolution = new Vector2(1280, 720);
-            Orientation.SetLandscape(true);
-            Sengine.CalculateScreenRatios();
+            Tests.SEngineTests.CoreRenderingTests.SetScreen(1280, 720);
             try
             {
                 // Text is drawn centred on its line's y; the line spacing and frame grow for 16:9,
@@ -81,8 +79,7 @@ namespace Tests.SEngineText
             }
             finally
             {
-                Game1.ScreenResolution = new Vector2(1024, 768);
-                Sengine.CalculateScreenRatios();
+                Tests.SEngineTests.CoreRenderingTests.SetScreen(1024, 768);
             }
         }
 

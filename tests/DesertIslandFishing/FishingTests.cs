@@ -392,6 +392,11 @@ namespace Tests.DesertIslandFishing
 
             game.WaitFor(() => Game1.gamestate == GAMESTATE.RadarView);
             game.Frames(60);
+            // The target fish's hint carries its depths, filled into the text's placeholders.
+            string hints = game.OnGameThread(() => string.Join("|", ((System.Collections.IList)F(F(F(F(game.Game, "gamestatemanager"), "RadarGuide"), "mainInfoPage"), "textentry"))
+                .Cast<object>().Select(entry => (string)F(F(entry, "buydescription"), "MasterText"))));
+            var target = game.OnGameThread(() => P().fishdata.fish[global::DesertIslandFishing.RadarGuide.Radar_BestFish.FishIndexForRadarTarget]);
+            Assert.Contains(target.MinDepth + " " + target.MaxDepth, hints);
             game.GoTo(GAMESTATE.MenuSetUp, GAMESTATE.Menu);
         }
     }

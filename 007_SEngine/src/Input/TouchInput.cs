@@ -22,6 +22,10 @@ namespace SEngine.Input
         /// swipe up.
         /// </summary>
         private const float SwipeLength = 50f;
+        /// <summary>
+        /// How far the first finger may drag and its release still count as a tap.
+        /// </summary>
+        private const float TapSlop = 15f;
 
         /// <summary>
         /// Where each finger is while it is down.
@@ -33,7 +37,7 @@ namespace SEngine.Input
         public Vector2[] MultiTouchTapArray = new Vector2[MaxTouches];
         /// <summary>
         /// Where each finger came up, on that frame only. The first finger let go after a drag of
-        /// more than 15 units gives none: that drag was a scroll or a swipe, not a tap.
+        /// more than TapSlop units gives none: that drag was a scroll or a swipe, not a tap.
         /// </summary>
         public Vector2[] ReleaseTapArray = new Vector2[MaxTouches];
 
@@ -160,7 +164,7 @@ namespace SEngine.Input
                     {
                         CancelNextTapRelease = false;
                     }
-                    else if (released < MaxTouches && (point.Id != primaryId || DragVector.Length() <= 15f))
+                    else if (released < MaxTouches && (point.Id != primaryId || DragVector.Length() <= TapSlop))
                     {
                         ReleaseTapArray[released++] = point.Position;
                     }

@@ -386,6 +386,10 @@ namespace Tests.DesertIslandFishing
         public void Menu_ObjectiveIconOpensTheRadarView()
         {
             ReachMenuAsSeasonedPlayer();
+            // Opening the journal offers the trades, as a new player's first visit does.
+            game.Tap(game.OnGameThread(() => ShortCutButtonManager.JournalLocation));
+            game.WaitFor(() => Game1.gamestate == GAMESTATE.Journal, 300);
+            game.GoTo(GAMESTATE.MenuSetUp, GAMESTATE.Menu);
 
             game.WaitFor(() => ((SEngine.LerpHandler_Float)F(F(GameStateManager.gamehudmanager, "objectiveIcon"), "lerper")).Value == 0f);
             game.Tap(game.OnGameThread(() => ObjectiveIconManager.Location));
@@ -397,6 +401,8 @@ namespace Tests.DesertIslandFishing
                 .Cast<object>().Select(entry => (string)F(F(entry, "buydescription"), "MasterText"))));
             var target = game.OnGameThread(() => P().fishdata.fish[global::DesertIslandFishing.RadarGuide.Radar_BestFish.FishIndexForRadarTarget]);
             Assert.Contains(target.MinDepth + " " + target.MaxDepth, hints);
+            // The target is a fish of an open trade's set.
+            Assert.True(game.OnGameThread(() => P().trades.CurrentTrades.Any(t => P().fishdata.fishbyset[(int)t.FishCategory].fish.Any(f => f.THisFishIndex == global::DesertIslandFishing.RadarGuide.Radar_BestFish.FishIndexForRadarTarget))));
             game.GoTo(GAMESTATE.MenuSetUp, GAMESTATE.Menu);
         }
     }

@@ -8,6 +8,7 @@ namespace DesertIslandFishing.PlayerDir
         CanCatch,
         IsThreshholdCatch,
         IsGiantThresholdCatch,
-        CustomerNormal
+        /// <summary>The radar's name for a catchable trade: the same value as CanCatch.</summary>
+        CustomerNormal = CanCatch
     }
 }

@@ -58,11 +58,13 @@ namespace Tests.SEngineText
         }
 
         [Fact]
-        public void SetUpParagraph_BreaksLinesAtDoubleTilde()
+        public void SetUpParagraph_BreaksLinesAtEachTilde()
         {
             ParagraphTeletext paragraph = new ParagraphTeletext(false);
-            paragraph.SetUpParagraph(MakeFont(), "AB~~AB", 100f, 1f);
-            Assert.Equal(new[] { "AB", "AB" }, paragraph.lines);
+            paragraph.SetUpParagraph(MakeFont(), "A~B", 100f, 1f);
+            Assert.Equal(new[] { "A", "B" }, paragraph.lines);
+            paragraph.SetUpParagraph(MakeFont(), "A~~B", 100f, 1f);
+            Assert.Equal(new[] { "A", "", "B" }, paragraph.lines);
         }
 
         [Fact]

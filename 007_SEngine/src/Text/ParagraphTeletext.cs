@@ -8,8 +8,9 @@ namespace SEngine.Text
     /// <summary>
     /// A paragraph word-wrapped to a width and typed out line by line by its TeletextLineMaker,
     /// optionally inside a TextFrame. Widths are in font pixels (scale 1): either a given maximum or
-    /// the width of a template string such as "XXXXXXXXXX". "~~" and '\n' force a line break; a
-    /// word wider than the width gets a line of its own.
+    /// the width of a template string such as "XXXXXXXXXX". Each '~' and '\n' forces a line break,
+    /// so "A~B" gives two lines and "A~~B" leaves an empty line between them; a word wider than the
+    /// width gets a line of its own.
     /// </summary>
     public class ParagraphTeletext
     {
@@ -94,7 +95,7 @@ namespace SEngine.Text
         public static List<string> WrapText(string Text, float Width, Func<string, float> Measure)
         {
             List<string> result = new List<string>();
-            foreach (string paragraph in Text.Replace("~~", "\n").Split('\n'))
+            foreach (string paragraph in Text.Split('~', '\n'))
             {
                 string line = "";
                 foreach (string word in paragraph.Split(' '))

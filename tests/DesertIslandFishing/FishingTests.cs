@@ -401,8 +401,8 @@ namespace Tests.DesertIslandFishing
                 .Cast<object>().Select(entry => (string)F(F(entry, "buydescription"), "MasterText"))));
             var target = game.OnGameThread(() => P().fishdata.fish[global::DesertIslandFishing.RadarGuide.Radar_BestFish.FishIndexForRadarTarget]);
             Assert.Contains(target.MinDepth + " " + target.MaxDepth, hints);
-            // The target is a fish of an open trade's set.
-            Assert.True(game.OnGameThread(() => P().trades.CurrentTrades.Any(t => P().fishdata.fishbyset[(int)t.FishCategory].fish.Any(f => f.THisFishIndex == global::DesertIslandFishing.RadarGuide.Radar_BestFish.FishIndexForRadarTarget))));
+            // The target is a fish of an open trade's set (FishData files each fish under its SetID).
+            Assert.Contains(target.SetID, game.OnGameThread(() => P().trades.CurrentTrades.Select(t => (int)t.FishCategory).ToList()));
             game.GoTo(GAMESTATE.MenuSetUp, GAMESTATE.Menu);
         }
     }

@@ -132,7 +132,8 @@ namespace DesertIslandFishing.Aquarium.Environment.FishTanks.Tank
             else if (TankSizeToCheckAgainst == TankSize.Small_Standard)
             {
                 if ((FishOptimalTankSize == TankSize.SmallHorizontal ||
-                    FishOptimalTankSize == TankSize.VerySmallSquare))
+                    FishOptimalTankSize == TankSize.VerySmallSquare ||
+                    FishOptimalTankSize == TankSize.Small_Standard))
                 {
                     return true;
                 }

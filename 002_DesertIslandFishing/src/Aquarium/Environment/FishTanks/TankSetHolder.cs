@@ -160,9 +160,9 @@ namespace DesertIslandFishing.Aquarium.Environment.FishTanks
                 // heights.
                 tanks[i].SetPositionsOnRotate(CenterX + Locs[i].X, Locs[i].Y);
             }
-            // The centre is passed through GetScaleToMatchRotation a second time here. The tanks
-            // do not get this, so the two are not positioned the same way.
-            spotlights.SetPositionsOnRotate(_scale, OrientationMath.GetScaleToMatchRotation(CenterX), OffsetForLight);
+            // The centre is already scaled, so the spotlights get it as is, the same as the
+            // tanks.
+            spotlights.SetPositionsOnRotate(_scale, CenterX, OffsetForLight);
             Center += OffsetForLight;
 
             // Lets the caller know how much gap this holder leaves on its right.

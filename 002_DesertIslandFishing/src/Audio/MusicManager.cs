@@ -240,6 +240,7 @@ namespace DesertIslandFishing.Audio
         {
             if (!CustomSoundtrack)
             {
+                MusicManager.FadeIn = false;
                 MusicManager.FadeOut = true;
                 MusicManager.fadetime = FadeOutTime;
                 // The volume at fade start is kept so the fade-out step is linear in time and so

@@ -19,6 +19,7 @@ class COD_About
         public COD_About(Player player)
         {
             this.frame = new DFram();
+            this.paragraph = new ParagraphTeletext();
             // "~~" separates the paragraphs of the about text.
             this.TextToWrite = "Daily Catch" + "~~" +
                 "Try and catch the target fish."
@@ -34,8 +35,8 @@ class COD_About
         public void DrawCOD_About(Vector2 Offset)
         {
             this.frame.DrawDFram(Offset, false);
-            // paragraph is only assigned outside this class, so it must be set before drawing or
-            // rotating.
+            // paragraph is created in the constructor and must be set up by SetPositionsOnRotate
+            // before drawing.
             this.paragraph.DrawParagraphTeletext(AssetContainer.springFont, AssetContainer.pointspritebatch, Offset + this.ExtraOffsetForParagraph, true);
         }
 

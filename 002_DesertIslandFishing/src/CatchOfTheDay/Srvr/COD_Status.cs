@@ -129,10 +129,17 @@ namespace DesertIslandFishing.CatchOfTheDay.Srvr
 
 
             /* they would of been equal if the server has not altered the potential packet */
+            RunningServerQuery = false;
             if(TimeWillEnd.Ticks != datewillend.Ticks)
             {
 
-                codHistory.Add(new CODPack(CurrentFishIndex, TimeWillEnd, CSX, Catchobf, ThisEventUID));
+                if (CurrentFishIndex != -1)
+                {
+                    codHistory.Add(new CODPack(CurrentFishIndex, TimeWillEnd, CSX, Catchobf, ThisEventUID));
+                }
+
+                Catchobf = new NumberObfiscatorV1(Game1.Rnd);
+                TTLCaught = 0;
 
                 CurrentFishIndex = FishIndex;
                 TimeWillEnd = new DateTime(datewillend.Ticks);

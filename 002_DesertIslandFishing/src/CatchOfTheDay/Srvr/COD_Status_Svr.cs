@@ -119,13 +119,19 @@ namespace DesertIslandFishing.CatchOfTheDay.Srvr
                 this.RunningServerQuery = false;
                 return;
             }
+            this.RunningServerQuery = false;
             // A response with the same end time is ignored, so a repeat answer never archives the
             // current day twice.
             if(this.TimeWillEnd.Ticks != datewillend.Ticks)
             {
                 // The outgoing day is archived before its fields are replaced.
-                this.codHistory.Add(new PlayerDir.CODPack(this.CurrentFishIndex, this.TimeWillEnd, this.CSX, this.Catchobf, this.ThisEventUID));
+                if(this.CurrentFishIndex != -1)
+                {
+                    this.codHistory.Add(new PlayerDir.CODPack(this.CurrentFishIndex, this.TimeWillEnd, this.CSX, this.Catchobf, this.ThisEventUID));
+                }
                 this.CurrentFishIndex = FishIndex;
+                this.TTLCaught = 0;
+                this.Catchobf = new NumberObfiscatorV1(Game1.Rnd);
                 this.TimeWillEnd = new DateTime(datewillend.Ticks);
                 this.RunningServerQuery = false;
                 this.ThisEventUID = EventUID;

@@ -273,8 +273,8 @@ namespace DesertIslandFishing.Customization.CustUI
             itemPortrait.UpdateItemSelectorPortrait(player);
 
             // While visible, input is ignored until the slide-in reaches 0, so taps during the
-            // animation do nothing. While hidden, input is still processed.
-            if (!Hide && lerper.Value != 0)
+            // animation do nothing. While hidden, input is ignored as well.
+            if (Hide || lerper.Value != 0)
                 return false;
 
             //check if tapped item box

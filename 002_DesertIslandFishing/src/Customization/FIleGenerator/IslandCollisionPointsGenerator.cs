@@ -54,10 +54,11 @@ namespace DesertIslandFishing.Customization.FIleGenerator
 
                 sw.WriteLine("        }");
 
-                // The emitted method body holds no return statement, so the generated file will
-                // not compile until one is added.
+                // The emitted method body reports no collision and returns 0.
                 sw.WriteLine("        public int GetFirstVerticalOpaquePixel(int island, int x, int y, out bool collide, bool scanDownwards = true, int MaxPixelScanFromStartPoint = 1)");
                 sw.WriteLine("        {");
+                sw.WriteLine("            collide = false;");
+                sw.WriteLine("            return 0;");
 
                 sw.WriteLine("        }");
                 sw.WriteLine("    }");

@@ -36,8 +36,8 @@ namespace DesertIslandFishing.Customization.FIleGenerator
                 {
                     // For vertical falls, location.Y together with the point's X gives the
                     // position across the island. This means location's axes are swapped relative
-                    // to the island here.
-                    float x = location.Y + collisionPoints[i].X;
+                    // to the island here. An upward fall takes location.Y with the opposite sign.
+                    float x = directionFalling == DirectionPressed.Down ? location.Y + collisionPoints[i].X : collisionPoints[i].X - location.Y;
                     //calculate the values
                     if (x <= IslandManager.island.IslandMass.DrawOrigin.X && -x <= islandrect.Width - IslandManager.island.IslandMass.DrawOrigin.X)
                     {
@@ -51,8 +51,8 @@ namespace DesertIslandFishing.Customization.FIleGenerator
                         else // fish is falling up
                         {
                             yDist = (int)(IslandManager.island.IslandMass.DrawOrigin.Y - (location.X + collisionPoints[i].Y));
-                            // For an upward fall the point's offsets are applied with the opposite
-                            // sign to the Down case.
+                            // For an upward fall location and the point's vertical offset are
+                            // applied with the opposite sign to the Down case.
                             xDist = (int)(IslandManager.island.IslandMass.DrawOrigin.X + (location.Y - collisionPoints[i].X));
                         }
                         //get collision points
@@ -151,11 +151,14 @@ namespace DesertIslandFishing.Customization.FIleGenerator
 
                 //get collision points
                 bool Success;
-                // Unlike the per-point check, this call neither clamps the start row to the island
-                // top nor bounds the result by the island bottom.
+                // Like the per-point check, the start row is clamped to the island top, but the
+                // result is not bounded by the island bottom.
+                int yPos = islandrect.Y + yDist;
+                if (yPos < islandrect.Y)
+                    yPos = islandrect.Y;
                 int TopArea =
                     islandcollsion.GetFirstVerticalOpaquePixel(
-                        islandrect.X + xDist, islandrect.Y + yDist, out Success, true, islandrect.Height - yDist);
+                        islandrect.X + xDist, yPos, out Success, true, islandrect.Height - yDist);
                 //check if there is a collision
                 if (Success)
                 {

@@ -191,15 +191,15 @@ namespace DesertIslandFishing.Customization
         }
 
         /// <summary>
-        /// Full means placed equals the maximum in the not-full state, but at least the maximum
-        /// once already full. After the maximum drops, for example from 10 slots to 8 with 10
+        /// Full means placed is at least the maximum, in the not-full state and once already
+        /// full. After the maximum drops, for example from 10 slots to 8 with 10
         /// placed, it stays full.
         /// </summary>
         void CheckIfSlotFull(Player player)
         {
             if (!SlotFull)
             {
-                if (NumberOfItemsPlaced == player.islandCustomization.GetMaxCustomizationSlots(GameFlags.GetIslandName(),player))
+                if (NumberOfItemsPlaced >= player.islandCustomization.GetMaxCustomizationSlots(GameFlags.GetIslandName(),player))
                 {
                     customiationUIManager.ShowSlotFullMessage();
 

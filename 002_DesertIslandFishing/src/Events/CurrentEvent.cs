@@ -74,6 +74,7 @@ namespace DesertIslandFishing.Events
 
 						this.Ref_ThisEvent = Events[0];
 						this.UID = this.Ref_ThisEvent.eventbase.EventUID;
+						this.HasEvent = true;
 						this.CurrentEventBase = this.Ref_ThisEvent.eventbase;
 						int Dnr = 0;
 						DIF_StringParser.GetEventBaseToEventData(this.Ref_ThisEvent.eventbase, out Dnr, out this.FishID);

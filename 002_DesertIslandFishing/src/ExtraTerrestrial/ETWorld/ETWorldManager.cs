@@ -29,7 +29,7 @@ namespace DesertIslandFishing.ExtraTerrestrial.ETWorld
             DrawRect = Game1.WHitePixelRect;
 
 
-            SetDrawOriginToPoint(DrawOriginPosition.BottomLeft);
+            SetDrawOriginToPoint(DrawOriginPosition.BottomCentre);
 
 
             vLocation.Y = ETData.FloorHeight;

@@ -258,13 +258,13 @@ namespace DesertIslandFishing
             {
                 tanksize = Tank.TankSize.LongVertical;
             }
-            else if (Width <= 134 - BorderWidth && Height <= 52 - BorderHeight)
-            {
-                tanksize = Tank.TankSize.LongHorizontal;
-            }
             else if (Width <= 72 - BorderWidth && Height <= 52 - BorderHeight)
             {
                 tanksize = Tank.TankSize.Small_Standard;
+            }
+            else if (Width <= 134 - BorderWidth && Height <= 52 - BorderHeight)
+            {
+                tanksize = Tank.TankSize.LongHorizontal;
             }
             else if (Width <= 134 - BorderWidth && Height <= 88 - BorderHeight)
             {
@@ -638,11 +638,11 @@ namespace DesertIslandFishing
                     {
                         if (ExclusiveBait == -1)
                         {
-                            ExclusiveBait = this.ExclusiveHook = GetThisMasterBait_ToSubListBait(baitsthisfishlikes[i], hookbaitdata, false);
+                            ExclusiveBait = GetThisMasterBait_ToSubListBait(baitsthisfishlikes[i], hookbaitdata, false);
                         }
                         else if (SecondExclusiveBait == -1)
                         {
-                            SecondExclusiveBait = this.ExclusiveHook = GetThisMasterBait_ToSubListBait(baitsthisfishlikes[i], hookbaitdata, false);
+                            SecondExclusiveBait = GetThisMasterBait_ToSubListBait(baitsthisfishlikes[i], hookbaitdata, false);
                         }
                     }
                 }

@@ -66,7 +66,7 @@ namespace DesertIslandFishing.FishMap.FishMapArray.FishDepthEntry
 			Draw(AssetContainer.pointspritebatch, AssetContainer.SpriteSheet, Offset, scale * ScaleMultiplier, fAlpha);
 			if (DrawExc)
 			{
-				Draw(AssetContainer.pointspritebatch, AssetContainer.SpriteSheet, Offset);
+				ExcObj.Draw(AssetContainer.pointspritebatch, AssetContainer.SpriteSheet, Offset);
 			}
 		}
 

@@ -31,15 +31,20 @@ namespace DesertIslandFishing.FishMap.FishMapArray
     public bool DrawOneMeterSet(Vector2 Offset, float ScaleMultiplier)
     {
 
-      // The loop returns on its first pass, so only the first marker's result comes back; an empty
+      // Every marker is drawn, but only the first marker's result comes back; an empty
       // list gives false.
+      bool Result = false;
       for (int i = 0; i < this.distances.Count; i++)
       {
         Vector2 ExtraSpacer = new Vector2(Location.X, Location.Y * ScaleMultiplier);
-        return this.distances[i].DrawDistanceMarker(Offset + ExtraSpacer);
+        bool Drawn = this.distances[i].DrawDistanceMarker(Offset + ExtraSpacer);
+        if (i == 0)
+        {
+          Result = Drawn;
+        }
       }
 
-      return false;
+      return Result;
     }
     public void SetPositionsOnRotate(float ZoomFactor)
     {

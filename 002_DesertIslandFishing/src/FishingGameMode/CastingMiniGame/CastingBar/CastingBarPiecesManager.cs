@@ -45,8 +45,8 @@ namespace DesertIslandFishing.FishingGameMode.CastingMiniGame.CastingBar
             int PerChunk = player.herocontainer.GetSelectedHeroLinMetersPerSet(player);
             Widest = 0;
             int Total = 0;
-            // For example, a 50 m line, a 10 m start and 20 m per chunk make chunks that count
-            // down 50, 30 and 10; the last holds 10 m, which is not full.
+            // For example, a 55 m line, a 10 m start and 20 m per chunk make chunks of 20, 20
+            // and 5 m; the last is not full.
             while (PassedDistance > StartingDepth)
             {
                 if(player.herocontainer.GetSelectedHeroLinWidth(ChunkIndex, player) > Widest)
@@ -54,8 +54,8 @@ namespace DesertIslandFishing.FishingGameMode.CastingMiniGame.CastingBar
                     Widest = player.herocontainer.GetSelectedHeroLinWidth(ChunkIndex, player);
                 }
                 bool FullChunk = false;
-                int RemovedDistance = PassedDistance;
-                if (PassedDistance > PerChunk)
+                int RemovedDistance = PassedDistance - StartingDepth;
+                if (RemovedDistance >= PerChunk)
                 {
                     RemovedDistance = PerChunk;
                     Total += PerChunk;
@@ -63,7 +63,7 @@ namespace DesertIslandFishing.FishingGameMode.CastingMiniGame.CastingBar
                 }
                 else
                 {
-                    Total += PassedDistance;
+                    Total += RemovedDistance;
                 }
 
                 // The width is taken as a fraction of the line plus one chunk, so even the top

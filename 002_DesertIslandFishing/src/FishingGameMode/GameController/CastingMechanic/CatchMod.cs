@@ -93,9 +93,10 @@ namespace DesertIslandFishing.FishingGameMode.GameController.CastingMechanic
                 }
                 else
                 {
-                    // The first bait merged fills each UID slot, and later merges never overwrite
-                    // it.
+                    // The first bait merged fills BaitUID, a later bait fills the empty second
+                    // slot, and later merges never overwrite a filled slot.
                     if (BaitUID == -1) { BaitUID = catchmod.BaitUID; }
+                    else if (SecondBaitUID == -1) { SecondBaitUID = catchmod.BaitUID; }
                     if (SecondBaitUID == -1) { SecondBaitUID = catchmod.SecondBaitUID; }
                     for (int i = 0; i < (BaseAdd.Length); i++)
                     {

@@ -150,9 +150,9 @@ namespace DesertIslandFishing.FishingGameMode.GameController.CatchingMechanic.Ca
             }
             if (SinMultiplier > Tgt)
             {
-                // While spare lives remain, green has never been hit this catch, and the shake is
-                // under 5.5, a life is spent instead of an escape, at most once per cast.
-                if (Special_Lives_IsOneLess >0 && !HasHitGreenAtLeastOnceThisCatch && SinMultiplier < 5.5f)
+                // While spare lives remain or one was spent this cast, green has never been hit this
+                // catch, and the shake is under 5.5, a life is spent instead of an escape, at most once per cast.
+                if ((Special_Lives_IsOneLess >0 || HasSubtractedLifeThisCast) && !HasHitGreenAtLeastOnceThisCatch && SinMultiplier < 5.5f)
                 {
                     if (!HasSubtractedLifeThisCast)
                     {

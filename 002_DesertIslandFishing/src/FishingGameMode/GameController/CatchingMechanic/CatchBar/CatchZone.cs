@@ -299,14 +299,18 @@ namespace DesertIslandFishing.FishingGameMode.GameController.CatchingMechanic.Ca
             {
                 vLocation.Y += BarMovementLastFrame;
 
-                // The bounds are checked only for the current direction, and hitting one turns the
-                // zone around.
+                // Hitting the bound in the current direction turns the zone around; the other
+                // bound only clamps.
                 if (ScrollDirection < 0)
                 {
                     if (vLocation.Y < MinPos)
                     {
                         vLocation.Y = MinPos;
                         ScrollDirection = 1;
+                    }
+                    else if (vLocation.Y > MaxPos)
+                    {
+                        vLocation.Y = MaxPos;
                     }
                 }
                 else
@@ -315,6 +319,10 @@ namespace DesertIslandFishing.FishingGameMode.GameController.CatchingMechanic.Ca
                     {
                         vLocation.Y = MaxPos;
                         ScrollDirection = -1;
+                    }
+                    else if (vLocation.Y < MinPos)
+                    {
+                        vLocation.Y = MinPos;
                     }
                 }
             }

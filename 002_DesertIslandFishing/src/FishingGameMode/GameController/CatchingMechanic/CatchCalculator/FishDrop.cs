@@ -68,7 +68,7 @@ namespace DesertIslandFishing.FishingGameMode.GameController.CatchingMechanic.Ca
             CatchMod MergerMod = new CatchMod();
             MergerMod.Merge(CatchMod_Bait0);
             MergerMod.Merge(CatchMod_Hook);
-            MergerMod.Merge(CatchMod_Bait0);
+            MergerMod.Merge(CatchMod_Bait1);
 
 
 
@@ -294,15 +294,21 @@ namespace DesertIslandFishing.FishingGameMode.GameController.CatchingMechanic.Ca
 
                 else if (player.stats.HasThisTutorialBeenCompleted(TutorialType.ShowFishMap) == false)
                 {
-                    // This increment and the save block are not guarded by
-                    // SkipRestCounterForRader, so a preview call reaching here also changes state.
+                    // This increment and the save block are guarded by
+                    // SkipRestCounterForRader, so a preview call reaching here leaves state as it was.
                     FishToNextObjective = 1;
-                    TutorialManager.TutorialForceTriggerCounter++;
-                    GameFlags.BlockSave = true;
+                    if (SkipRestCounterForRader == false)
+                    {
+                        TutorialManager.TutorialForceTriggerCounter++;
+                        GameFlags.BlockSave = true;
+                    }
                     FishIndex = GameFlags.FishDepthIndex;
 
                     specialdrop = SpecialDrop.FishMap;
-                    ShowFishMap.CatchingFishMap = true;
+                    if (SkipRestCounterForRader == false)
+                    {
+                        ShowFishMap.CatchingFishMap = true;
+                    }
 
                 }
 

@@ -172,12 +172,8 @@ namespace DesertIslandFishing.FishingGameMode.HookCatchMiniGame.HookV2
                             }
                             else
                             {
-                                Audio.SoundEffectsManager.PlaySpecificSound(Audio.SoundEffectType.HookOK, 0f, 1f);
+                                Audio.SoundEffectsManager.PlaySpecificSound(TapAcuracy == HookTapAcuracy.Perfect ? Audio.SoundEffectType.HookPerfect : Audio.SoundEffectType.HookOK, 0f, 1f);
                             }
-                        }
-                        else
-                        {
-                            Audio.SoundEffectsManager.PlaySpecificSound(Audio.SoundEffectType.HookPerfect, 0f, 1f);
                         }
                     }
                 }

@@ -37,8 +37,8 @@ class OceanPiece : GameObject
         OceanSpeed = 7 + _LayerIndex * 4;
         LayerIndex = _LayerIndex;
         BelndingOceanObject = new GameObject();
-        // This copies scale before it is assigned two lines down, so the blend object does not get
-        // PixelScale here.
+        // This copies scale before it is assigned two lines down; SetPositionsOnRotate below
+        // gives the blend object the base's scale.
         BelndingOceanObject.scale = scale;
         BelndingOceanObject.vLocation.Y = Yposition;
         TransitionIsActive = false;
@@ -170,6 +170,7 @@ class OceanPiece : GameObject
         {
             scale = SceneData.PixelScale * Sengine.Portrait_ScreenRatioUpwardsMultiplier.Y;
         }
+        BelndingOceanObject.scale = scale;
         
     }
 

@@ -109,9 +109,9 @@ namespace DesertIslandFishing.GeneralUI
                     else
                     {
                         // Example: 8 icons, 3 per row. TotalBeforeEndRow is 6, so 8 % 6 gives 2
-                        // icons in the last row. Down from index 3 or 4 jumps to index 7 instead
-                        // of stopping. With a full last row the modulo is 0 and Down stops at the
-                        // limit.
+                        // icons in the last row. Down from index 5 jumps to index 7 instead of
+                        // stopping. From the last row, or with a full last row (the modulo is 0),
+                        // Down stops at the limit.
                         int NumberInLastRow = 0;
                         if (TotalBeforeEndRow > 0)
                         {
@@ -119,7 +119,7 @@ namespace DesertIslandFishing.GeneralUI
                         }
 
 
-                        if (NumberInLastRow > 0)
+                        if (NumberInLastRow > 0 && Selected < TotalBeforeEndRow)
                         {
                             DeselectThis = Selected;
                             PreviousRow = Selected;

@@ -58,7 +58,7 @@ namespace DesertIslandFishing.GeneralUI
                 {
                     if (direction == DirectionPressed.Down)
                     {
-                        SelectedIndex = 0;
+                        SelSelectedIndex(0);
                         bChange = true;
                     }
                 }
@@ -67,19 +67,19 @@ namespace DesertIslandFishing.GeneralUI
             {
                 if (direction == DirectionPressed.Down)
                 {
-                    // If there is no cell directly below, Down jumps to the last entry. For
-                    // example, with 3 columns and 7 entries, Down from index 5 goes to 6.
+                    // If there is no cell directly below but a short last row is below, Down
+                    // jumps to the last entry. For example, with 3 columns and 7 entries, Down
+                    // from index 5 goes to 6.
                     if (SelectedIndex + Columns < TotalEntries)
                     {
                         CurrentRow += 1;
                         SelectedIndex = SelectedIndex + Columns;
                         bChange = true;
                     }
-                    else if(CurrentRow < this.TotalRows)
+                    else if(CurrentRow < this.TotalRows && TotalEntries % Columns != 0)
                     {
-                        // The column is left unchanged here, so after this jump the column can
-                        // differ from the index's actual column.
-                        SelectedIndex = TotalEntries - 1;
+                        // The row and column are set from the new index after this jump.
+                        SelSelectedIndex(TotalEntries - 1);
                         bChange = true;
                     }
                 }

@@ -57,6 +57,7 @@ namespace DesertIslandFishing.GeneralUI.GameHUD.CurrentBaitHook
             //Cycling Back out
             if(AutoCycling && lerper.Value == lerper.TargetValue)
             {
+                AutoCycling = false;
                 SetUp(player);
                 AutoCycle = true;
                 LerpOn();

@@ -299,9 +299,11 @@ namespace DesertIslandFishing.GeneralUI.GameHUD
                 CODicon.SetPositionsOnRotate();
                 junkmailUI.SetPositionsOnRotate();
                 goldcounter.SetPositionOnRotate(player, false);
-                // Called without the HasIAP check used elsewhere, so this needs the pearl counter
-                // to exist.
-                pearlcounter.SetPositionsOnRotate();
+                // The pearl counter exists only when HasIAP was set, so check for it.
+                if (pearlcounter != null)
+                {
+                    pearlcounter.SetPositionsOnRotate();
+                }
                 screenshotter.SetPositionsOnRotate();
             }
 

@@ -127,9 +127,9 @@ namespace DesertIslandFishing.GeneralUI.GameHUD
             {
                 for (int i = 0; i < iconbuttons.Count; i++)
                 {
-                    // With no special drop the palm pilot pops. A special drop pops the matching
+                    // A palm pilot drop pops the palm pilot. A special drop pops the matching
                     // button, and any other drop type pops the journal.
-                    if (player.livestats.FishDropFroLastCast.specialdrop == CatchCalculator.SpecialDrop.None)
+                    if (player.livestats.FishDropFroLastCast.specialdrop == CatchCalculator.SpecialDrop.PalmPilot)
                     {
                         if (iconbuttons[i].iconbttontype == IconButtonType.PalmPilot)
                         {

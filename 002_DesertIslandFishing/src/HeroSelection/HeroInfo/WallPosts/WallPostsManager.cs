@@ -202,6 +202,7 @@ namespace DesertIslandFishing.HeroSelection.HeroInfo.WallPosts
             else
             {
                 UsingSpringZone = false;
+                CurrentOffsetFromDragging = Vector2.Zero;
             }
         }
         public void SetPositionsOnRotate(float YBase)

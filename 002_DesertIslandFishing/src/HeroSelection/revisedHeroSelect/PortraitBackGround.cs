@@ -27,10 +27,10 @@ namespace DesertIslandFishing.HeroSelection.revisedHeroSelect
 
 		public void setPositionsOnRotate(float YBase,float YSacle)
 		{
-			// The 1000 wide scale with a right-near origin at X 512 spans well past both screen
-			// edges.
+			// The 1000 wide scale with a right-near origin half a width right of X 512 is centred
+			// on 512, spanning X 12 to 1012.
 			VScale = new Vector2 (1000,YSacle);
-			vLocation = new Vector2 (512, YBase);
+			vLocation = new Vector2 (512 + VScale.X / 2, YBase);
 		}
 	}
 }

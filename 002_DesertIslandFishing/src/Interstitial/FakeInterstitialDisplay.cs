@@ -80,7 +80,10 @@ namespace DesertIslandFishing.Interstitial
             {
                 if (player.player.touchinput.ReleaseTapArray[0].X >= 0 || player.inputmap.CancelPressed)
                 {
-                    INterstitialData.DoLink(PosterIndex);
+                    if (!player.inputmap.CancelPressed)
+                    {
+                        INterstitialData.DoLink(PosterIndex);
+                    }
                     LeaveInterstitial = true;
                 }
             }

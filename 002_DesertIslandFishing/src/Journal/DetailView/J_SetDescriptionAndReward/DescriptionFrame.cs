@@ -130,7 +130,9 @@ namespace DesertIslandFishing.Journal.DetailView.J_SetDescriptionAndReward
                     // right to leave room on its left.
                     ExtraXWidthForSteam = GeneralUI.DeviceStuff.MobileDeviceFrame.WindowWidth - (LandscapeOffset + (ExtraBit * 3));
 
-                    WhiteBoxScale = new Vector2(ExtraXWidthForSteam, LandscapeOffset);
+                    // The text starts 40 (scaled) below the top, under the heading, so the box is
+                    // at least 68 tall and otherwise holds the text plus a 15 margin.
+                    WhiteBoxScale = new Vector2(ExtraXWidthForSteam, MathHelper.Max(LandscapeOffset, ParagraphHeight + (40f + ExtraBit) * FlagSettings.ScaleFactorForSteam));
                     FrameBorderTop = 4 * FlagSettings.ScaleFactorForSteam;
                     ExtraOffset.X = (LandscapeOffset + ExtraBit + ExtraBit) * 0.5f;
                 }

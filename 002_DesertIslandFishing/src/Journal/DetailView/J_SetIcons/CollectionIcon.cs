@@ -26,6 +26,7 @@ namespace DesertIslandFishing.Journal.DetailView.J_SetIcons
 
         float DelayTimer;
         bool BlockText;
+        float IconYShift;
 
         MiniRadarIcon miniradar;
 
@@ -163,10 +164,13 @@ namespace DesertIslandFishing.Journal.DetailView.J_SetIcons
                 iconimage.scale *= FlagSettings.ScaleFactorForSteam;
             }
             // 5 is the half-scale collection layout, where the icon image moves 10 units down.
+            iconimage.vLocation.Y -= IconYShift;
+            IconYShift = 0f;
             if (ScaleMultX10 == 5)
             {
-                iconimage.vLocation.Y += 10f;
+                IconYShift = 10f;
             }
+            iconimage.vLocation.Y += IconYShift;
 
             if (miniradar != null)
             {

@@ -202,7 +202,7 @@ namespace DesertIslandFishing.Journal.Entries
 			specialIconPressed = FishSetCategory.None;
 
 			//cycle the mode
-			if (itemswanted.UpdateItemsWantedButton(Offset + SidewaysLerpOffset, player, DeltaTime) && collectionviewmode != CollectionViewMode.Trades)
+			if (itemswanted.UpdateItemsWantedButton(Offset + SidewaysLerpOffset + CurrentDragOfset, player, DeltaTime) && collectionviewmode != CollectionViewMode.Trades)
 			{
 				SellYourStuff.SetSelected(false);
 				itemswanted.SetSelected(true);
@@ -216,7 +216,7 @@ namespace DesertIslandFishing.Journal.Entries
 
 			if (!BlockSellYourStuff)
 			{
-				if (Orientation.IsLandscape && LandscapeOnly_Collection.UpdateItemsWantedButton(Offset + SidewaysLerpOffset, player, DeltaTime) && collectionviewmode != CollectionViewMode.CollectionView)
+				if (Orientation.IsLandscape && LandscapeOnly_Collection.UpdateItemsWantedButton(Offset + SidewaysLerpOffset + CurrentDragOfset, player, DeltaTime) && collectionviewmode != CollectionViewMode.CollectionView)
 				{
 					itemswanted.SetSelected(false);
 					LandscapeOnly_Collection.SetSelected(true);
@@ -227,7 +227,7 @@ namespace DesertIslandFishing.Journal.Entries
 					collectionviewmode = CollectionViewMode.CollectionView;
 				}
 
-				if (SellYourStuff.UpdateItemsWantedButton(Offset + SidewaysLerpOffset, player, DeltaTime) && collectionviewmode != CollectionViewMode.SellYourStuff)
+				if (SellYourStuff.UpdateItemsWantedButton(Offset + SidewaysLerpOffset + CurrentDragOfset, player, DeltaTime) && collectionviewmode != CollectionViewMode.SellYourStuff)
 				{
 					itemswanted.SetSelected(false);
 					if (Orientation.IsLandscape)
@@ -479,7 +479,7 @@ namespace DesertIslandFishing.Journal.Entries
 				CurrentDragOfset.Y = 0f;
 			}
 			else {
-				MaxDrag -= 700f;
+				MaxDrag = Math.Max(0f, MaxDrag - 700f);
 			}
 
 			MaxDrag *= -1f;

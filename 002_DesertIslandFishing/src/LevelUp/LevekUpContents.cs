@@ -36,7 +36,7 @@ namespace DesertIslandFishing.LevelUp
             Lerper.UpdateLerpHandler(DeltaTime);
 
             DesertIslandFishing.PlayerDir.HeroSkillType Openthis = barContainer.UpdateLevelBarHolder(DeltaTime,
-                    player, BannerSpace + Offset, out PressedAddStat, out heroskillmodified);
+                    player, BannerSpace + Offset + new Vector2(0f, Lerper.Value * 768f), out PressedAddStat, out heroskillmodified);
 
             // A new skill page is opened only while the lerp sits fully at 0, so a tap during the
             // slide cannot replace the page that is moving.

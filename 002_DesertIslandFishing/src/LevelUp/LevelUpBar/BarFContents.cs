@@ -37,7 +37,7 @@ namespace DesertIslandFishing.LevelUp.LevelUpBar
             RoundedValue *= 10;
             for (int i = 0; i < barbits.Length; i++)
             {
-                    if (FinalBarValueButRounded > RoundedValue)
+                    if (FinalBarValueButRounded > RoundedValue / 10)
                     {
                         if ((FinalBarValue > i) && (FinalBarValueButRounded == RoundedValue))
                         {

@@ -267,9 +267,9 @@ namespace DesertIslandFishing.LevelUp
         public void DrawLevelUpScreen()
         {
             Vector2 DrawOffset = DragOffset;
-            // In landscape the vertical drag is not applied when drawing, so content draws at the
+            // In portrait the vertical drag is not applied when drawing, so content draws at the
             // device offset only.
-            if (Orientation.IsLandscape) DrawOffset = Vector2.Zero;
+            if (!Orientation.IsLandscape) DrawOffset = Vector2.Zero;
 
             Bg.DrawBGroundPix(devicehandler.Offset);
 

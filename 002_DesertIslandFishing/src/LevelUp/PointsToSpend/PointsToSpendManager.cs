@@ -80,7 +80,7 @@ namespace DesertIslandFishing.LevelUp.PointsToSpend
 
                     }
                 }
-                else if (PressedAdd == false && PointsLeftStatus < PointsLeft)
+                else if (PressedAdd == false && PointsLeftStatus < PointsLeft && PointsSpentSoFar > 0)
                 {
                     number.AddOrRemoveValue(1);
                     pointstospend.PressedButton(heroskill, PressedAdd, heroname);

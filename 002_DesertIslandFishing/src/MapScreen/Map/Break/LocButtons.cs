@@ -102,7 +102,7 @@ namespace DesertIslandFishing.MapScreen.Map.Break
         {
             ForceExitToVisitNewIsland = false;
             // Gamepad buttons 18 and 19 act the same as tapping slot 0 and slot 1.
-            if (player.inputmap.GamePadButtonTypePressedThisFrame[18]) TryToSelectHero(ref TryToBuyHero, ref SelectIsland, ref SwitchToMessageView, islandStatsHeight);
+            if (buttons.Count > 0 && player.inputmap.GamePadButtonTypePressedThisFrame[18]) TryToSelectHero(ref TryToBuyHero, ref SelectIsland, ref SwitchToMessageView, islandStatsHeight);
             if (player.inputmap.GamePadButtonTypePressedThisFrame[19]) SwitchToMessageView = true;
 
             // The flash stops as soon as the messages have been read, and it does not come back
@@ -156,7 +156,7 @@ namespace DesertIslandFishing.MapScreen.Map.Break
         bool TryToSelectHero(ref bool TryToBuyHero, ref bool SelectIsland, ref bool SwitchToMessageView, float islandStatsHeight)
         {
             // Requires at least one button; when Treasure Island's junk mail tutorial is not done,
-            // no button is added and the gamepad shortcut would index an empty list.
+            // no button is added, so the gamepad shortcut skips this call.
             if (buttons[0].buttontype == ButtonTypeForAmaz.Locked)
             {
                 TryToBuyHero = true;

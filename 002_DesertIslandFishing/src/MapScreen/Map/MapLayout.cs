@@ -124,6 +124,7 @@ namespace DesertIslandFishing.MapScreen.Map
             {
 
                 SelectedIsland = SelectedIslandTest;
+                SelectedIslandAsIntFromDisplayOrderArray = IslandData.GetThisIslandToDosplayOrder(SelectedIsland);
                 selectedislandBreakOut.ActivateBreakOut(SelectedIslandTest,player,mappieces);
             }
 

@@ -47,6 +47,12 @@ namespace DesertIslandFishing.MapScreen.Map
         public void RefreshIslandStats(Player player, IslandName islandname)
         {
             islandstats = new IslandStats(player, islandname);
+            IslandStatsHeight = 0;
+            islandstats.SetPositionsOnRotate(ref IslandStatsHeight);
+            if (locbutton != null)
+            {
+                locbutton.SetPositionsOnRotate(IslandStatsHeight);
+            }
 
         }
         public void ActivateBreakOut(IslandName islandname, Player player, MapPiece[] mappieces)

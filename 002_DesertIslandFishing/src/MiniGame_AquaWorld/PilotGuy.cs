@@ -71,7 +71,7 @@ namespace DesertIslandFishing.MiniGame_AquaWorld
                 if(vLocation.X < 150)
                 {
                     vLocation.X += DeltaTime * 200;
-                    if(vLocation.X > 150)
+                    if(vLocation.X >= 150)
                     {
                         // The pilot is clamped to 150 and switched to Playing in the same frame.
                         // The sprite is reset to the base frame so no spawn flicker frame is left

@@ -49,8 +49,8 @@ namespace DesertIslandFishing.PalmPilot.AddFriendsFromSocial.FriendAdder
 					}
 					break;
 			}
-			// With no request made, Update goes straight to the table, which needs returnedfriends
-			// and display set first.
+			// With no request made, the table is never built, so Update and Draw skip it until
+			// display is set.
 			if (RequestMade)
 			{
 				WaitingForSoacialsToBeReturned = true;
@@ -72,7 +72,7 @@ namespace DesertIslandFishing.PalmPilot.AddFriendsFromSocial.FriendAdder
 					SetUpTable(player);
 				}
 			}
-			if (!WaitingForSoacialsToBeReturned)
+			if (!WaitingForSoacialsToBeReturned && display != null)
 			{
 				MainOffset.Y += VerticalDragOffset;
 				int row, column;
@@ -161,7 +161,7 @@ namespace DesertIslandFishing.PalmPilot.AddFriendsFromSocial.FriendAdder
 		{
 			Offset.X += 1024;
 			backandheading.DrawBackButtonAndHeading(Offset);
-			if (WaitingForSoacialsToBeReturned != true)
+			if (WaitingForSoacialsToBeReturned != true && display != null)
 			{
 				Offset.Y += VerticalDragOffset;
 				display.DrawDisplayContainer(Offset, GeneralUI.DeviceStuff.MobileDeviceFrame.BottomOfViewableSpace);

@@ -57,9 +57,7 @@ namespace DesertIslandFishing.PalmPilot.FreindDisplayManager
             celltype = cellInfo.celltype;
 
             this.HasText = false;
-            // Plain Image cells set HasImage but create no ImageComponent, so ToggleImage,
-            // DrawCell and SetPositionsOnRotate reach a null impagecomponent for them; only
-            // ToggleStateImage cells get one.
+            // Both Image and ToggleStateImage cells set HasImage and get an ImageComponent.
             if (celltype == CellType.CheckBox)
             {
                 this.HasCheckBox = true;
@@ -69,6 +67,7 @@ namespace DesertIslandFishing.PalmPilot.FreindDisplayManager
             else if (celltype == CellType.Image)
             {
                 this.HasImage = true;
+                impagecomponent = new ImageComponent(cellInfo.rectangles, cellInfo.Texture, cellInfo.ImageBaseScale);
             }
             else if (celltype == CellType.ToggleStateImage)
             {

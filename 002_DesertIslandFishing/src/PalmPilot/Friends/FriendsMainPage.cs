@@ -47,7 +47,7 @@ namespace DesertIslandFishing.PalmPilot.Friends
 
             /// signed input buttons
             SocialType LinkedGameSocialPressed;
-            signedinButtonHolder.UpdaetSignedInButtonsHolder(player, DeltaTime, Offset, out LinkedGameSocialPressed);
+            signedinButtonHolder.UpdaetSignedInButtonsHolder(player, DeltaTime, Offset + LinkedGameManager.Offset, out LinkedGameSocialPressed);
 
             if (LinkedGameSocialPressed != SocialType.None)
             {

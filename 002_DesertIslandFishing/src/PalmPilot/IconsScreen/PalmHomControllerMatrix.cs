@@ -129,8 +129,8 @@ namespace DesertIslandFishing.PalmPilot.IconsScreen
                         {
                             // With nothing directly below, the highlight jumps to the last icon if
                             // a partial row exists. TotalBeforeEndRow is zero when there are fewer
-                            // icons than one row, and the modulo would then throw.
-                            if (iconArray.iconbuttons.Count % TotalBeforeEndRow > 0)
+                            // icons than one row, and no jump is made then.
+                            if (TotalBeforeEndRow > 0 && iconArray.iconbuttons.Count % TotalBeforeEndRow > 0)
                             {
                                 iconArray.SelectThis(Selected, false);
                                 PreviousRow = Selected;

@@ -118,6 +118,7 @@ namespace DesertIslandFishing.PalmPilot.Shop.DealIcons
                 if (IsBigFrame)
                 {
                     VSCale.Y *= 2;
+                    OuterVSCale.Y = VSCale.Y + v1.Y * 2;
                 }
             }
             else

@@ -240,9 +240,9 @@ namespace DesertIslandFishing.PalmPilot.Shop
             }
             else { MaxDrag = 0; }
 
-            if (DragOffset.Y > MaxDrag)
+            if (DragOffset.Y < -MaxDrag)
             {
-                DragOffset.Y = MaxDrag;
+                DragOffset.Y = -MaxDrag;
             }
         }
     }

@@ -105,9 +105,9 @@ namespace DesertIslandFishing.Pearls
                     // Finger lifted after hovering: this acts as the second way to open the shop.
                     if(MouseOver)
                     {
-                        // This check uses != WaitingToCasst, the opposite of the release-tap path
+                        // This check uses == WaitingToCasst, the same as the release-tap path
                         // above.
-                        if (Game1.gamestate != GAMESTATE.FishingGame || player.livestats.getfishinggamestate() != DesertIslandFishing.FishingGameMode.GameController.FishGameState.WaitingToCasst)
+                        if (Game1.gamestate != GAMESTATE.FishingGame || player.livestats.getfishinggamestate() == DesertIslandFishing.FishingGameMode.GameController.FishGameState.WaitingToCasst)
                         {
                             if (FlagSettings.HasIAP && TutorialManager.activeTutorial == TutorialType.None)
                             {

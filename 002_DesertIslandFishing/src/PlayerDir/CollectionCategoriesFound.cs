@@ -130,15 +130,13 @@ namespace DesertIslandFishing.PlayerDir
         }
 
         /// <summary>
-        /// Rebuilds every set from scratch, which clears saved completion counts and flags.
+        /// Rebuilds every set's fish list, keeping saved completion counts and flags.
         /// </summary>
         public void ScrubMasterCategories(CollectionEntry[] collectionentries, FishData fishdata)
         {
-            SetInfo = new CollectionCatagorySetArray[114];//size for fishcategory
-
-            for (int i = 0; i < 114; i++)
+            for (int i = 0; i < SetInfo.Length; i++)
             {
-                SetInfo[i] = new CollectionCatagorySetArray();
+                SetInfo[i].FishInThisSet.Clear();
             }
 
             MasterCategoriesUnlocked = new bool[9];//Size for MasterFishCategories
@@ -148,16 +146,15 @@ namespace DesertIslandFishing.PlayerDir
             {
                 if(collectionentries[i].HasBeenCaughtAtLeastOnce())
                 {
-                    // Only the first caught fish of a set unlocks its master category; later fish
-                    // in the same set skip this.
+                    // Only a set not yet discovered is flagged as newly discovered; every caught
+                    // fish unlocks its master category.
                     if (SetInfo[fishdata.fish[i].SetID].IsDiscovered == false)
                     {
                         SetInfo[fishdata.fish[i].SetID].IsDiscovered = true;
                         SetInfo[fishdata.fish[i].SetID].SetIsNewlyDiscovered = true;
-
-
-                        MasterCategoriesUnlocked[(int)FishCategories.GetMasterCategoryFromFishCategory((FishSetCategory)fishdata.fish[i].SetID)] = true;
                     }
+
+                    MasterCategoriesUnlocked[(int)FishCategories.GetMasterCategoryFromFishCategory((FishSetCategory)fishdata.fish[i].SetID)] = true;
                 }
             }
 

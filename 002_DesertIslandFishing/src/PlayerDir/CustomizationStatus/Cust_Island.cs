@@ -55,8 +55,8 @@ namespace DesertIslandFishing.PlayerDir.CustomizationStatus
         }
 
         /// <summary>
-        /// Removes only the last matching entry, scanning backwards; the upload flag is left
-        /// unchanged.
+        /// Removes only the last matching entry, scanning backwards; the upload flag is cleared
+        /// when an entry is removed.
         /// </summary>
         public void RemoveThisEntry(SEngine.Vector3Int originalPosData)
         {
@@ -67,6 +67,7 @@ namespace DesertIslandFishing.PlayerDir.CustomizationStatus
                 {
                     foundPos = true;
                     X_Y_ObjectIndex.RemoveAt(i);
+                    HasBeenUploadedToDataBase = false;
                 }
             }
         }

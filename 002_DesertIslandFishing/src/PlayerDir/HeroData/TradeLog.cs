@@ -115,9 +115,9 @@ namespace DesertIslandFishing.PlayerDir.HeroData
 
                 if (tradesDone.GetUnvallidatedValue() > StartWait)
                 {
-                    // The third argument is passed alongside the decrement, with GetCycle() as its
+                    // The third argument is passed alongside the decrement, with 0 as its
                     // value. Characters with cycle 0 are ready again after every counted trade.
-                    tradesUntilActive.SmartAddValue_MinimumThreshold(false, -1, GetCycle());
+                    tradesUntilActive.SmartAddValue_MinimumThreshold(false, -1, 0);
                 }
             }
         }

@@ -99,9 +99,9 @@ namespace DesertIslandFishing.PlayerDir
                 return true;
             }
             
-            // The default secondary is -1, not flakes, so on this check a fresh inventory counts
+            // The default secondary is -1, not flakes, so an empty secondary slot does not count
             // as having something equipped.
-            if (SelectedSecondaryBait != GameFlags.DefaultBait_FishFlakes)
+            if (SelectedSecondaryBait != -1 && SelectedSecondaryBait != GameFlags.DefaultBait_FishFlakes)
             {
                 return true;
             }

@@ -446,7 +446,7 @@ namespace DesertIslandFishing.PlayerDir
                 AnalogueLStickDragActive = true;
                 //When the player pushes up on the stick, start to collect value very quickly up to a max of 1
 
-                if (VerticalDragThisFrame > 0f) //The player is currently dragginup...Max is 1f.
+                if (genericinput.LStick_Filtered.Y > 0f) //The player is currently dragginup...Max is 1f.
                 {
                     if (DragAccelerator < 0f)
                     {
@@ -465,7 +465,7 @@ namespace DesertIslandFishing.PlayerDir
                 // Example: stick Y 1, DeltaTime 0.016, accelerator 1 gives a drag of 1 × 0.016 ×
                 // 20 × 1 = 0.32 this frame.
                 DragAccelerator = Microsoft.Xna.Framework.MathHelper.Clamp(DragAccelerator,-1f,1f);
-                VerticalDragThisFrame = genericinput.LStick_Filtered.Y * DeltaTime * 20f * DragAccelerator;
+                VerticalDragThisFrame = genericinput.LStick_Filtered.Y * DeltaTime * 20f * Math.Abs(DragAccelerator);
                 
 
             }

@@ -706,15 +706,16 @@ namespace DesertIslandFishing.PlayerDir
         {
             WasNewbest = false;
             int ScoreGot = ETScore.GetUnvallidatedValue();
-            // The comparison uses BestClickyScore, not a separate ET best. The validated read is
-            // done only when the quick value is higher.
-            if (BestClickyScore < ScoreGot)
+            // The comparison uses the stored ET best. The validated read is done only when the
+            // last score beats the quick value.
+            if (ScoreGot < LastScore)
             {
-                WasNewbest = true;
                 ScoreGot = ETScore.SmartGetValue(false, 0);
-                if (BestClickyScore < ScoreGot)
+                if (ScoreGot < LastScore)
                 {
-                    ETScore.ForceSetNewValue(Game1.Rnd, ScoreGot);
+                    WasNewbest = true;
+                    ETScore.ForceSetNewValue(Game1.Rnd, LastScore);
+                    ScoreGot = LastScore;
                 }
             }
 

@@ -34,10 +34,11 @@ namespace DesertIslandFishing.RadarGuide.MainInfoPage
             }
             else
             {   
-                // Failed and NotTriggered are ignored, so the method keeps returning false until
+                // NotTriggered is ignored, so the method keeps returning false until
                 // some other result arrives.
-                if (SpringAdvert.AdvertManager.GetAdvertResult(false) != SpringAdvert.AdvertResult.Failed && SpringAdvert.AdvertManager.GetAdvertResult(false) != SpringAdvert.AdvertResult.NotTriggered)
+                if (SpringAdvert.AdvertManager.GetAdvertResult(false) != SpringAdvert.AdvertResult.NotTriggered)
                 {
+                    WatchingVideo = false;
                     // Passing true here differs from the two reads above, which pass false; the
                     // reward check uses the true form.
                     if (SpringAdvert.AdvertManager.GetAdvertResult(true) == SpringAdvert.AdvertResult.AllowReward)

@@ -44,7 +44,7 @@ namespace DesertIslandFishing.StartScreen.LocationSPlash
             {
                 // The first tap finishes the typing at once; only a tap after that sets the timer
                 // so the fade starts on the next frame.
-                if (islandteletype.TryToComplete() == true)
+                if (HasStartedExit == false && islandteletype.TryToComplete() == true)
                 {
                     AutoEndTimer = 0.99f; //not exactly, so it healds back for one frame, so it should be 1.
                 }

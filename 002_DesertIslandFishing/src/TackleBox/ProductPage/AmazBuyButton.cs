@@ -226,8 +226,11 @@ namespace DesertIslandFishing.TackleBox.ProductPage
 			
 			// Every label change goes back through layout, so that scale, text offset and
 			// fit-to-width are worked out again for the current DrawRect. Change DrawRect before
-			// calling this, or the layout uses the old frame size.
+			// calling this, or the layout uses the old frame size. The button keeps the location it
+			// was given.
+			Vector2 placed = vLocation;
 			SetPositionsOnRotate (Vector2.Zero);
+			vLocation = placed;
 		}
 
 		public void SetUpAsMoreInfo()

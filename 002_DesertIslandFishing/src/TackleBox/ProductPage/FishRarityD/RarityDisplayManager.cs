@@ -106,8 +106,8 @@ namespace DesertIslandFishing.TackleBox.ProductPage.FishRarityD
         }
 
         /// <summary>
-        /// The landscape values are set first; portrait then overrides them. ExtraOffset and the
-        /// white line are set only in portrait.
+        /// The landscape values are set first; portrait then overrides them. ExtraOffset is zero
+        /// in landscape; the white line is set only in portrait.
         /// </summary>
         public void SetPoistionsOnRotate()
         {
@@ -119,6 +119,7 @@ namespace DesertIslandFishing.TackleBox.ProductPage.FishRarityD
             this.SmallText.scale = OrientationMath.GetScaleToMatchRotation(2, false);
             this.SmallText.vLocation = new Vector2(0, 20);
             this.Position = new Vector2(100, 200);
+            this.ExtraOffset = Vector2.Zero;
 
             if(!Orientation.IsLandscape)
             {

@@ -25,7 +25,7 @@ namespace DesertIslandFishing.TackleBox.ProductPage.FishSecrets
             // -1 means there is no exclusive item, so the best regular hook is shown instead.
             if (player.fishdata.fish[Index].ExclusiveHook != -1)
             {
-                PerfectCatchFrame pcf = new PerfectCatchFrame(player.fishdata.fish[Index].ExclusiveHook, true, player,SecretType.ExclusiveHook);
+                PerfectCatchFrame pcf = new PerfectCatchFrame(player.fishdata.fish[Index].ExclusiveHook, false, player,SecretType.ExclusiveHook);
                 icons.Add(pcf);
             }
             else

@@ -134,8 +134,9 @@ namespace DesertIslandFishing.TackleBox.ProductPage.PortaritStatus
 
         public void UpdatePortraitStatusManager(float DeltaTime)
         {
-            // Throws when no counter exists, since heldcounter is not null-checked.
-            heldcounter.UpdateHeldCounter();
+            // Only updates when a counter exists.
+            if (heldcounter != null)
+                heldcounter.UpdateHeldCounter();
         }
 
         public void DrawPortraitStatusManager(Vector2 Offset)

@@ -34,7 +34,7 @@ namespace DesertIslandFishing.TackleBox.RowContainer.Buttons
 
             // The drag line updates first so the edge flags used by the buttons below are current
             // this frame.
-            dragline.UpdateDragline(player, DeltaTime, true);
+            dragline.UpdateDragline(player, DeltaTime, ThisRowIsSelectedWithCOntroller);
 
 
             bool LeftPressed = LeftArrow.UpdateArrowButtonThing(Offset, player, dragline.IsOnFarLeft, DeltaTime);

@@ -77,8 +77,8 @@ namespace DesertIslandFishing.TackleBox.RowContainer.Products
 
             if (ProductName > 0)
             {
-				// The count and the max are concatenated with no separator between them.
-				productname = new ProductName(Localization.GetText(689) + ": " + ProductName + player.collection.GetMaxCanHold());
+				// The count and the max are separated by a slash.
+				productname = new ProductName(Localization.GetText(689) + ": " + ProductName + "/" + player.collection.GetMaxCanHold());
             }
             else
             {
@@ -113,11 +113,12 @@ namespace DesertIslandFishing.TackleBox.RowContainer.Products
         }
 
         /// <summary>
-        /// Calls price without a null check, so it throws for fish rows that have no price.
+        /// Updates the price when there is one; fish rows have no price.
         /// </summary>
         public void UpdateProductTextBlock(Player player, float dt)
         {
-            price.UpdatePrice(player);
+            if (price != null)
+                price.UpdatePrice(player);
             productname.UpdateProductName(dt);
         }
 

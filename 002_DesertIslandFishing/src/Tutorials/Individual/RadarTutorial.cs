@@ -46,6 +46,7 @@ namespace DesertIslandFishing.Tutorials.Individual
 					{
 						GameFlags.UI_BlockJournalTap = false;
 						GameFlags.BlockCastingFromUpdatingOrRendering = false;
+						GameFlags.UI_BlockAquariumTap = false;
 						TutorialManager.activeTutorial = TutorialType.None;
 					}
 				}
@@ -64,6 +65,7 @@ namespace DesertIslandFishing.Tutorials.Individual
 					if (renderer.TryToComplete_ReturnTrueIfAlradyComplete())
 					{
 						ThisIndex++;
+						GameFlags.UI_BlockAquariumTap = false;
 						GameFlags.UI_BlockJournalTap = false;
 						GameFlags.BlockCastingFromUpdatingOrRendering = false;
 						TutorialManager.DeactivateTutorial(player);

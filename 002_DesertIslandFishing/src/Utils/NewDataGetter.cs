@@ -13,8 +13,8 @@ namespace DesertIslandFishing.Utils
         { }
         public static void GetDate(SEngine.Time.DateTimeManager datetimemanager, bool IsExternalCall = true)
         {
-            // Only one date request may be open at a time; this flag is cleared when an error
-            // packet arrives or the send fails.
+            // Only one date request may be open at a time; this flag is cleared when the answer
+            // has been handled or the send fails.
             if (GettingDate)
             { return; }
 
@@ -41,11 +41,13 @@ namespace DesertIslandFishing.Utils
 
                         var y = x as Spring.Comms.Request.GetDateFromServer_Response;
                         datetimemanager.ForceDataTmeFromSpringserver(y.DTIME);
+                        GettingDate = false;
                     }
                     catch
                     {
                         // Any exception while reading the answer sets the game clock from the
                         // device clock in UTC.
+                        GettingDate = false;
                         datetimemanager.ForceDataTmeFromSpringserver(DateTime.UtcNow);
                     }
                 }, true))

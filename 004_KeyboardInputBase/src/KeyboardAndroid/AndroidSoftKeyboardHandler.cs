@@ -222,9 +222,9 @@ namespace KeyboardAndroid {
 			{
 				// This refreshes the shared Rect to the window area left visible by the keyboard.
 				_editTextView.GetWindowVisibleDisplayFrame(_viewRect);
-				// The result is clamped, so it is never negative. For example, with an edit text
-				// of 100 px and a visible frame 1800 px high, the result is 0 rather than -1700.
-				return Math.Max(0, _editTextView.Height - (_viewRect.Height()));
+				// The result is clamped, so it is never negative. For example, with a root view
+				// of 1800 px and a visible frame 1800 px high, the result is 0.
+				return Math.Max(0, _editTextView.RootView.Height - (_viewRect.Height()));
 			}
 		}
 
@@ -238,7 +238,7 @@ namespace KeyboardAndroid {
 			if (_viewIsAttachedToContext) {
 				_editTextView.RequestFocus ();
 				// Forced asks the IME to show even when the system would not do so on its own.
-				_softKeyboard.ShowSoftInput (keyboardViewLayout, ShowFlags.Forced, _softKBResultReceiver);
+				_softKeyboard.ShowSoftInput (_editTextView, ShowFlags.Forced, _softKBResultReceiver);
 			} else {
 				_mainActivity.AddContentView (_editTextView, new ViewGroup.LayoutParams (ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent));
 				_viewIsAttachedToContext = true;

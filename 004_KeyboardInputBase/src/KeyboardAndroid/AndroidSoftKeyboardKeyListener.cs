@@ -37,7 +37,7 @@ namespace KeyboardAndroid
 
 		///  <summary>	/// Inherited from IOnKeyListener interface
 		/// 
-		/// Checks the keycode that has been pressed on key down, and appends its name to the current
+		/// Checks the key that has been pressed on key down, and appends its typed character to the current
 		/// string when it matches a printable ASCII character.
 		/// </summary>
         public bool OnKey(View view, Keycode keyCode, KeyEvent keyEvent)
@@ -47,12 +47,12 @@ namespace KeyboardAndroid
             if (keyEvent.Action != KeyEventActions.Down)
                 return false;
 
-            // This is the enum name, not the typed character. For example, Keycode.A gives "A" and
-            // Keycode.Num1 gives "Num1".
-            string keyCodeString = keyCode.ToString();
+            // This is the typed character, taking meta state such as shift into account. Keys that
+            // produce no character, such as shift itself, give an empty string.
+            string keyCodeString = keyEvent.UnicodeChar != 0 ? ((char)keyEvent.UnicodeChar).ToString() : string.Empty;
 
-			// IsMatch succeeds if any single character of the name is in range, and then the whole
-			// name is appended.
+			// IsMatch succeeds if the typed character is in range, and then that character is
+			// appended.
 			if (regex.IsMatch(keyCodeString)) {
               
                 currentString += keyCodeString;

@@ -26,8 +26,8 @@ namespace KeyboardAndroid
         OnUserEditingComplete _onUserEditingCompleteCalback;
 
         /// <summary>
-        /// Maps Android keycodes to XNA Keys; a mapped key's text is its enum name, so Keycode.A
-        /// yields "A" and Keycode.Num5 yields "NumPad5".
+        /// Maps Android keycodes to XNA Keys; a mapped key's text comes from KeyText, so Keycode.A
+        /// yields "A" and Keycode.Num5 yields "5".
         /// </summary>
         Dictionary<Keycode, Microsoft.Xna.Framework.Input.Keys> _keyMap;
 
@@ -94,6 +94,15 @@ namespace KeyboardAndroid
 
             _keyMap.Add(Keycode.ShiftLeft, Keys.LeftShift);
             _keyMap.Add(Keycode.ShiftRight, Keys.RightShift);
+        }
+
+        private static string KeyText(Keys key)
+        {
+            if (key >= Keys.NumPad0 && key <= Keys.NumPad9) return ((char)('0' + (key - Keys.NumPad0))).ToString();
+            if (key == Keys.OemPeriod) return ".";
+            if (key == Keys.OemComma) return ",";
+            if (key == Keys.LeftShift || key == Keys.RightShift) return string.Empty;
+            return key.ToString();
         }
 
         /// <summary>
@@ -263,7 +272,7 @@ namespace KeyboardAndroid
             if(_keyMap.ContainsKey(keyCode))
             {
                 var key = _keyMap[keyCode];
-                toAdd = key.ToString();
+                toAdd = KeyText(key);
             }
 
             // Backspace is reported only to the backspace listeners and never reaches the

@@ -323,6 +323,7 @@ namespace PixelCharacter
 		{
 			// A copy always starts facing right, whatever the source faces.
 			this.FacingRightMultiplier = 1.0f;
+			this.BaseScale_ForCharacter_Unnassigned = copyThisCharacter.BaseScale_ForCharacter_Unnassigned;
 			this.numOfFrames = copyThisCharacter.numOfFrames;
 			this.frameRateMultiplier = copyThisCharacter.frameRateMultiplier;
 			this.frameRate = copyThisCharacter.frameRate;
@@ -1017,7 +1018,10 @@ namespace PixelCharacter
 						}
 						else if (WillWorldOffsetDistanceDraw)
 						{
-							this.WorldOffsetDistanceDraw(pointspritebatch, CostumeSheet, false, WorldOffsetDistanceDrawXOnly, WorldOffsetDistanceDrawYOnly);
+							// A piece's own vLocation is never set, so each is drawn at the character's
+							// location and scale, as the base sprite is.
+							float multiplierToUse = Orientation.IsLandscape ? Sengine.ScreenRatioUpwardsMultiplier.Y : Sengine.ScreenRationReductionMultiplier.Y;
+							CharacterPieces[i].WorldOffsetDistanceDraw(pointspritebatch, CostumeSheet, false, new Vector2(scale * FacingRightMultiplier, scale * multiplierToUse), false, this.vLocation, false, WorldOffsetDistanceDrawXOnly, WorldOffsetDistanceDrawYOnly, 0);
 						}
 						else
 						{
@@ -1114,7 +1118,10 @@ namespace PixelCharacter
 						}
 						else if (WillWorldOffsetDistanceDraw)
 						{
-							this.WorldOffsetDistanceDraw(pointspritebatch, CostumeSheet, false, WorldOffsetDistanceDrawXOnly, WorldOffsetDistanceDrawYOnly);
+							// A piece's own vLocation is never set, so each is drawn at the character's
+							// location and scale, as the base sprite is.
+							float multiplierToUse = Orientation.IsLandscape ? Sengine.ScreenRatioUpwardsMultiplier.Y : Sengine.ScreenRationReductionMultiplier.Y;
+							CharacterPieces[i].WorldOffsetDistanceDraw(pointspritebatch, CostumeSheet, false, new Vector2(scale * FacingRightMultiplier, scale * multiplierToUse), false, this.vLocation, false, WorldOffsetDistanceDrawXOnly, WorldOffsetDistanceDrawYOnly, 0);
 						}
 						else
 						{

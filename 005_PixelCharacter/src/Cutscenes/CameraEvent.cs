@@ -83,7 +83,7 @@ namespace PixelCharacter.Cutscenes
 					if (UseCameraStart) {
 						CameraManager.HardSetCameraPosition (startLocation, false);
 					}
-					CameraManager.SetCameraPositionWithLerp (endLocation, lerpSpeed, true);
+					CameraManager.SetCameraPositionWithLerp (endLocation, eventData.eventInterrupted ? lerpSpeed * eventData.skipMultiplier : lerpSpeed, true);
 				} 
 
 				if (eventData.canInterrupt) {

@@ -202,6 +202,7 @@ namespace PixelCharacter
 
             public void ResetTextBoxDimensions()
             {
+                currentSBP.bottomRight.X += currentSBP.bottomRight.Width - defaultBottomRightWidth;
                 currentSBP.bottomRight.Width = defaultBottomRightWidth;
                 currentSBP.bottomLeft.Width = defaultBottomLeftWidth;
                 SetSpeechBubbleParametersOnly(currentSBP, 6);

@@ -98,6 +98,10 @@ namespace TorlaVo.Components.Animation
             FramesAreOnMultipleRows = _FramesAreOnMultipleRows;
             NumerOfFramesOnFirstRow = _NumerOfFramesOnFirstRow;
             AnimationFinished = false;
+            if (PlayOnlyOnce)
+            {
+                this.PlayOnlyOnce = true;
+            }
             if (IsAnimating)
             {
                 CurrentAnimationFrameTime = 0f;
@@ -230,10 +234,9 @@ namespace TorlaVo.Components.Animation
                             Frame += FrameIncrementor;
                             if (PingPong)
                             {
-                                // Ping-pong bounces only once Frame passes MaxFrames, so Frame
-                                // equals MaxFrames for one step before turning back; e.g. with 4
-                                // frames the sequence runs 0,1,2,3,4,3,2,1,0,1.
-                                if (Frame > MaxFrames)
+                                // Ping-pong bounces as soon as Frame reaches MaxFrames; e.g. with 4
+                                // frames the sequence runs 0,1,2,3,2,1,0,1.
+                                if (Frame >= MaxFrames)
                                 {
                                     Frame -= 2;
                                     FrameIncrementor = -1;

@@ -2,6 +2,7 @@ using Microsoft.Xna.Framework;
 using SEngine;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace TorlaVo.Components.Animation.PieceBased
 {
@@ -48,7 +49,7 @@ namespace TorlaVo.Components.Animation.PieceBased
                         }
                         else if (ParseStep == 1)
                         {
-                            thePair.EndLocation.X = (float)Convert.ToDouble(theString);
+                            thePair.EndLocation.X = (float)Convert.ToDouble(theString, CultureInfo.InvariantCulture);
                             if (IsNegetive)
                             {
                                 thePair.EndLocation.X *= -1;
@@ -59,7 +60,7 @@ namespace TorlaVo.Components.Animation.PieceBased
                         }
                         else if (ParseStep == 2)
                         {
-                            thePair.EndLocation.Y = (float)Convert.ToDouble(theString);
+                            thePair.EndLocation.Y = (float)Convert.ToDouble(theString, CultureInfo.InvariantCulture);
                             if (IsNegetive)
                             {
                                 thePair.EndLocation.Y *= -1;
@@ -115,7 +116,7 @@ namespace TorlaVo.Components.Animation.PieceBased
                         {
                             TimeString = OverrideTime + "";
                         }
-                        FinalString = TimeString + "," + animationdatapairs[0].EndLocation.X + "," + animationdatapairs[0].EndLocation.Y + "," + theString2 + "/";
+                        FinalString = TimeString + "," + animationdatapairs[0].EndLocation.X.ToString(CultureInfo.InvariantCulture) + "," + animationdatapairs[0].EndLocation.Y.ToString(CultureInfo.InvariantCulture) + "," + theString2 + "/";
 
                     }
                     else
@@ -152,7 +153,7 @@ namespace TorlaVo.Components.Animation.PieceBased
                         theString2 = AnimationDataChunkThing.GetCurveToString(OverrideWIthThisCurve);
                     }
 
-                    FinalString = TimeString + "," + CurrentOffset.X + "," + CurrentOffset.Y + "," + theString2 + "/";
+                    FinalString = TimeString + "," + CurrentOffset.X.ToString(CultureInfo.InvariantCulture) + "," + CurrentOffset.Y.ToString(CultureInfo.InvariantCulture) + "," + theString2 + "/";
                 }
             }
             return FinalString;

@@ -29,7 +29,8 @@ namespace TorlaVo.Components.Animation.PieceBased
         /// </summary>
         List<Vector2Int> NextAnimationsFromBlends_XisAnimation_YIsSeoncdaryFlag;
         /// <summary>
-        /// -1 means no main animation is playing, for example while a blend runs.
+        /// -1 means no main animation is playing, for example while a blend to a main animation
+        /// runs.
         /// </summary>
         int CurrentAnimation;
         int NextAnimation;
@@ -197,9 +198,9 @@ namespace TorlaVo.Components.Animation.PieceBased
             {
                 AnimationToBlend.AddNewAnimationData(NewPositions[i].PieceName, NewPositions[i].AnimationData);
             }
-            // The main animation stops for the blend's duration. The blend completion starts the
-            // target later.
-            CurrentAnimation = -1;
+            // A blend to a main animation stops the current main animation for the blend's
+            // duration. The blend completion starts the target later.
+            if (NewAnimationShouldBeAScondaryAnimation == false) CurrentAnimation = -1;
             int SecondaryCheck = 0;
             if (NewAnimationShouldBeAScondaryAnimation == true) SecondaryCheck = 1;
             NextAnimationsFromBlends_XisAnimation_YIsSeoncdaryFlag.Add(new Vector2Int(NewAnimationID, SecondaryCheck));

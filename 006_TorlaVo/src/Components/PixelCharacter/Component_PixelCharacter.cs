@@ -519,7 +519,7 @@ namespace TorlaVo.Components.PixelCharacter
             {
                 if (animationContainer[i].GetMaxFrames(AnimationName) > TotalFramesInAnimation)
                 {
-                    TotalFramesInAnimation = -1;//It seems silly , but in case the program appends the wrong Animation bit
+                    TotalFramesInAnimation = animationContainer[i].GetMaxFrames(AnimationName);//It seems silly , but in case the program appends the wrong Animation bit
                 }
                 int frameCount = animationContainer[i].GetFirstFrameWithSocket(AnimationName, SpecialSocketSetName);
                 if (frameCount > -1)

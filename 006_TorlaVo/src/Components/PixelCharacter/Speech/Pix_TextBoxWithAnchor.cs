@@ -33,18 +33,19 @@ namespace TorlaVo.Components.PixelCharacter.Speech
         static SpeechBubbleParamaters defaultSBP;
 
         /// <summary>
-        /// Widths captured when parameters are applied, so ResetTextBoxDimensions can undo the
-        /// widening done by SetAnchorToCentreOfTextBox.
+        /// Widths and the bottom-right X captured when parameters are applied, so
+        /// ResetTextBoxDimensions can undo the widening done by SetAnchorToCentreOfTextBox.
         /// </summary>
         int defaultBottomLeftWidth;
         int defaultBottomRightWidth;
+        int defaultBottomRightX;
 
         /// <summary>This allows the anchor to be a child of something</summary>
         Vector2 offsetToDrawFromAnchor = Vector2.Zero;
 
         /// <summary>
-        /// Passing a non-null GameFont overwrites the shared static font. When both fonts are null,
-        /// no textbox is built and later calls on textbox will throw.
+        /// Passing a non-null GameFont overwrites the shared static font. When both fonts are null and
+        /// no static spring font is set, no textbox is built and later calls on textbox will throw.
         /// </summary>
         public Pix_TextBoxWithAnchor(SpriteFont GameFont, Vector2 vLocationOfSource, string StringToDraw, bool isSpeechBubble,
                                      string StringLength = "XXXXXXXXXXXXXXX", bool _AtTop = false, float textScale = 4f,
@@ -56,9 +57,12 @@ namespace TorlaVo.Components.PixelCharacter.Speech
             }
             else
             {
-                // Only the font that is actually passed is stored, so a null GameFont with a null
-                // springFont leaves the static spring font set to null.
-                springFontReference = springFont;
+                // Only a non-null springFont replaces the static spring font, so one set through
+                // SetSpriteFontToUse is kept.
+                if (springFont != null)
+                {
+                    springFontReference = springFont;
+                }
             }
 
             Position = vLocationOfSource;
@@ -66,7 +70,7 @@ namespace TorlaVo.Components.PixelCharacter.Speech
             {
                 MakeNewTextBox(GameFont, StringToDraw, isSpeechBubble, StringLength, textScale, flashingCursor, LineHeightModifier);
             }
-            else if (springFont != null)
+            else if (springFont != null || springFontReference != null)
             {
                 MakeNewTextBox(springFont, StringToDraw, isSpeechBubble, StringLength, textScale, flashingCursor, LineHeightModifier);
             }
@@ -212,10 +216,11 @@ namespace TorlaVo.Components.PixelCharacter.Speech
         /// <summary>Restores the textbox with anchor with all of its original textbox dimensions</summary>
         public void ResetTextBoxDimensions()
         {
-            // Restores the widths captured by the last SetSpeechBubbleParameters; X changes made
-            // by ResizeTextbox are not restored. The scale is hard-coded to 6 and not passed on,
+            // Restores the widths and bottom-right X captured by the last SetSpeechBubbleParameters.
+            // The scale is hard-coded to 6 and not passed on,
             // because SetSpeechBubbleParametersOnly ignores frameScale.
             currentSBP.bottomRight.Width = defaultBottomRightWidth;
+            currentSBP.bottomRight.X = defaultBottomRightX;
             currentSBP.bottomLeft.Width = defaultBottomLeftWidth;
             SetSpeechBubbleParametersOnly(this.currentSBP, 6);
         }
@@ -303,6 +308,7 @@ namespace TorlaVo.Components.PixelCharacter.Speech
             // Records the baseline widths that ResetTextBoxDimensions later restores.
             defaultBottomLeftWidth = currentSBP.bottomLeft.Width;
             defaultBottomRightWidth = currentSBP.bottomRight.Width;
+            defaultBottomRightX = currentSBP.bottomRight.X;
         }
 
         public bool CheckTextBoxForTap(SEngine.Input.TouchInput touchInput,

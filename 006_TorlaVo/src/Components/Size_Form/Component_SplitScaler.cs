@@ -56,9 +56,10 @@ namespace TorlaVo.Components.Size_Form
             YSplitPoint = YSplit;
             IsSplitVertical = false;
             IsSplitHorizontal = false;
+            IsSplit = false;
 
-            // With both lengths zero, IsSplit keeps its earlier value, so an earlier split is not
-            // cleared by this call.
+            // With both lengths zero, IsSplit stays false, so an earlier split is cleared by this
+            // call.
             if (SplitWidth_StretchLength != 0 || SplitHeight_StretchLength != 0)
             {
                 IsSplit = true; IsSplitHorizontal = true; IsSplitVertical = true;
@@ -222,9 +223,8 @@ namespace TorlaVo.Components.Size_Form
                     }
                     else
                     {
-                        // The width here is XSplitPoint, not the remaining width right of the
-                        // split.
-                        piece.DrawRect = new Rectangle(OriginalDrawRect.X + XSplitPoint, OriginalDrawRect.Y + YSplitPoint, XSplitPoint, 1);
+                        // The width here is the remaining width right of the split.
+                        piece.DrawRect = new Rectangle(OriginalDrawRect.X + XSplitPoint, OriginalDrawRect.Y + YSplitPoint, OriginalDrawRect.Width - XSplitPoint, 1);
                         DrawOffset.X += HorizontalSplitLength * OriginalVScale.X;
                     }
                     piece.vScale = new Vector2(OriginalVScale.X, OriginalVScale.Y * VerticalSpltLength);
@@ -245,6 +245,11 @@ namespace TorlaVo.Components.Size_Form
                 // advances once for the whole composite.
                 piece.DrawRect = OriginalDrawRect; piece.vScale = OriginalVScale;
                 Depth++;
+            }
+            else
+            {
+                // A split cleared by a new setup gives the piece back its normal draw.
+                piece.SetSkipDraw(false);
             }
         }
 

@@ -583,6 +583,7 @@ namespace TorlaVo.PixelCharacter
                 {
                     animationentry.IsMasterForAnimationTimer = true;
                 }
+                WorkString = "";
             }
 
         }

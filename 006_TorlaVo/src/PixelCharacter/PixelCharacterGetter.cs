@@ -82,7 +82,7 @@ namespace TorlaVo.PixelCharacter
         /// </summary>
         public static Component_PixelCharacter CreateCharacterFromSelvanexProfile(PixelCharacterProfile pixelcharacterprofile,  Random Rnd,  PxelCharacterDataSet pixelharacterdataset, out PixonaPiece pixelcharacterasSelvanexPiece, float MainScale, List<Texture2D> texturesByIndex, int GameSpecificFlagCount = 0, bool WillWorldOffsetDraw = true, SocketDataSetMultiHolder Sockets = null, SocketDataSetMultiHolder MountPoints = null, float WalkSpeed = 150, List<List_SocketDataSet> extrasocketdata = null, float DefaultFramRate = 0.083333f)
         {
-            Component_PixelCharacter ReturnPixelCharacter = pixelharacterdataset.CreatePixelCharacterFromSaveProfile(pixelcharacterprofile, Rnd, out pixelcharacterasSelvanexPiece, MainScale, texturesByIndex, GameSpecificFlagCount, WillWorldOffsetDraw, Sockets, MountPoints, null, DefaultFramRate );
+            Component_PixelCharacter ReturnPixelCharacter = pixelharacterdataset.CreatePixelCharacterFromSaveProfile(pixelcharacterprofile, Rnd, out pixelcharacterasSelvanexPiece, MainScale, texturesByIndex, GameSpecificFlagCount, WillWorldOffsetDraw, Sockets, MountPoints, extrasocketdata, DefaultFramRate );
 
             ReturnPixelCharacter.SetUpForSImplaeNavigation_WillAddComponenetToPiece(ref pixelcharacterasSelvanexPiece, WalkSpeed);
             ReturnPixelCharacter.AddAnimationController(ref pixelcharacterasSelvanexPiece);

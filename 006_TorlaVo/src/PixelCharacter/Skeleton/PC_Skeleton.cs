@@ -86,13 +86,13 @@ namespace TorlaVo.PixelCharacter.Skeleton
                     case FlightDe.Speed:
                         if (Speed == 0)
                         {
-                            // Parsed as an int, so fractional speeds in the string throw a
-                            // FormatException.
-                            Speed = Convert.ToInt32(WorkString);
+                            // Parsed as a float, so fractional speeds in the string are
+                            // accepted.
+                            Speed = Convert.ToSingle(WorkString);
                         }
                         else
                         {
-                            SpeedMax = Convert.ToInt32(WorkString);
+                            SpeedMax = Convert.ToSingle(WorkString);
                         }
 
                         if (!IsUpperValue)
@@ -305,7 +305,7 @@ namespace TorlaVo.PixelCharacter.Skeleton
             }
 
             // Closes the final slot when the string does not end in '+'.
-            if (false == SEngine.TextFunctions.IsNullOrWhiteSpace(WorkString) || growthdata.SkeletonPieceName != "")
+            if (false == SEngine.TextFunctions.IsNullOrWhiteSpace(WorkString) || !string.IsNullOrEmpty(growthdata.SkeletonPieceName))
             {
                 SetEntry('+', ref WorkString, ref DoingNumber, ref growthdata, ref CanGrowInToThesePieces, LineNumber);
             }

@@ -401,7 +401,7 @@ namespace TorlaVo
         }
         public void SetAlphaForAllPieces(bool SetTargetAlphaOnly, float StartingAlpha, float TargetAlpha, float blendTime)
         {
-            SetAlpha(false, blendTime, StartingAlpha, TargetAlpha);
+            SetAlpha(SetTargetAlphaOnly, blendTime, StartingAlpha, TargetAlpha);
             for (int i = 0; i < pixonachildpieces.Count; i++)
             {
                 pixonachildpieces[i].SetAlphaForAllPieces(SetTargetAlphaOnly, StartingAlpha, TargetAlpha, blendTime);
@@ -497,8 +497,10 @@ namespace TorlaVo
         {
             Texture2D SavedTex = DrawTexture;
             DrawTexture = OverrideWithThisTexture_IfPossibleSetTexture;
+            Texture2D[] SavedChildTex = new Texture2D[pixonachildpieces.Count];
             for (int i = 0; i < pixonachildpieces.Count; i++)
             {
+                SavedChildTex[i] = pixonachildpieces[i].DrawTexture;
                 pixonachildpieces[i].SetTexture(OverrideWithThisTexture_IfPossibleSetTexture);
             }
 
@@ -507,7 +509,7 @@ namespace TorlaVo
             DrawTexture = SavedTex;
             for (int i = 0; i < pixonachildpieces.Count; i++)
             {
-                pixonachildpieces[i].SetTexture(SavedTex);
+                pixonachildpieces[i].SetTexture(SavedChildTex[i]);
             }
         }
         /// <summary>

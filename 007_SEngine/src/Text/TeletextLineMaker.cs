@@ -48,6 +48,7 @@ namespace SEngine.Text
         private void SetUpTeletextLineMaker(List<string> strings, bool DrawCursorAtEnd, bool _DrawWithDropShadow = true, float _LineHeightModifier = 1f, float Scale = 4f, SpriteFont GameFont=null, SpringFont springFont = null)
         {
             LineHeightModifier = _LineHeightModifier;
+            DrawWithDropShadow = _DrawWithDropShadow;
             teletext = new TeleText[strings.Count];
 
             ParagraphComplete = false;

@@ -55,6 +55,7 @@ namespace SEngine.Text
             timer = 0f;
             VerticalScale = 0f;
             ActiveForUpdate = true;
+            Deactivating = false;
             if (SetToUppere)
             {
                 // Upper-casing happens before the paragraph is built, so the line layout is

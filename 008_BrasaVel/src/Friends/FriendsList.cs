@@ -116,7 +116,7 @@ namespace BrasaVel.Friends
 
         /// <summary>
         /// Each pair is matched against every friend, giving (friend index, pair index) entries.
-        /// With no match the new entry is built but never added. With exactly one match, every
+        /// With no match a new entry is built and added. With exactly one match, every
         /// other pair is merged into that friend. With several matches the friend list is not
         /// changed.
         /// </summary>
@@ -143,6 +143,7 @@ namespace BrasaVel.Friends
             {
                 // All new Friend
                 FriendEntry temp = new FriendEntry(socialPairs_UID_Name_Type);
+                friends.Add(temp);
             }
             else if (SameFriends.Count == 1)
             {

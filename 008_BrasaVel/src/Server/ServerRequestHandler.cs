@@ -59,8 +59,11 @@ namespace BrasaVel.Server
         public virtual void OnFailed(ErrorDataPacket error)
         {
             Console.WriteLine("ServerRequestHandler<RESP>:: OnFailed");
-            Console.WriteLine(error.MsgHeadStacks[0]);
-            Console.WriteLine(error.MsgBodyStacks[0]);
+            if (error != null)
+            {
+                Console.WriteLine(error.MsgHeadStacks[0]);
+                Console.WriteLine(error.MsgBodyStacks[0]);
+            }
         }
     }
 }

@@ -44,6 +44,7 @@ namespace BrasaVel.ServerQuery.Events
                     {
                         System.Console.WriteLine("Set_GameEventSubmitEventRequest FAILED");
 						inCallback(ServerRequestErrorType.NoInternet);
+						return;
                     }
 
                     // Both outcomes report success, so a reply that did not update the stored

@@ -18,8 +18,8 @@ namespace BrasaVel.ServerQuery.Events
         
         
         /// <summary>
-        /// Snapshot of the queue taken when a submit starts. On completion it decides which queued
-        /// entries to remove.
+        /// Copy of the queued score being sent, taken when a submit starts. On completion it
+        /// decides which queued entries to remove.
         /// </summary>
         static internal List<EventScoreInfo> TheseScoresAreSubmitting;
         
@@ -122,8 +122,8 @@ namespace BrasaVel.ServerQuery.Events
         
         
         /// <summary>
-        /// Snapshots the whole queue into TheseScoresAreSubmitting but sends only the first
-        /// request.
+        /// Sends only the first queued score and keeps only that one in
+        /// TheseScoresAreSubmitting.
         /// </summary>
         internal static void SubmitScoresNow(UserData user)
         {
@@ -149,10 +149,11 @@ namespace BrasaVel.ServerQuery.Events
      
             // Must be set before sending. A failed send calls ServerRespondedToSubmitScores
             // synchronously, and setting the flag afterwards would leave it stuck at true.
-            IsWaiting = true;
             
             if(Requests.Count() > 0)
             {
+                IsWaiting = true;
+                TheseScoresAreSubmitting.RemoveRange(1, TheseScoresAreSubmitting.Count - 1);
                 new DoSendScoreRequests(Requests[0], ServerRespondedToSubmitScores);            
             }
 

@@ -52,8 +52,8 @@ namespace BrasaVel.ServerQuery.SubAccountDelete
                 }
 
 
-                // The queue is not cleared here, so the same replies are handled again on the next
-                // call.
+                // The queue is cleared here, so each reply is handled only once.
+                responses.Clear();
                 return true;
             }
 

@@ -144,12 +144,22 @@ namespace BrasaVel.ServerQuery.userNames
 #if DEBUG
                 System.Diagnostics.Debug.WriteLine("!!!!!!!Error - Server Responded with invalid JSON - Get OWN display Name !!!!");
 #endif
+                 if (BrasaVel.AccountConflict.AccountConflictStatus.AccountNeedsToRefreshData)
+                 {
+                     BrasaVel.AccountConflict.AccountConflictStatus.DisplayNameRefreshed = false;
+                     BrasaVel.AccountConflict.AccountConflictStatus.IsRefreshing = false;
+                 }
             }
             else
             {
 #if DEBUG
                 System.Diagnostics.Debug.WriteLine("!!!!! getting own display name from server failed!! - reason: " + GetNameResponse.error.ToString() + " !!!!!!!");
 #endif
+                 if (BrasaVel.AccountConflict.AccountConflictStatus.AccountNeedsToRefreshData)
+                 {
+                     BrasaVel.AccountConflict.AccountConflictStatus.DisplayNameRefreshed = false;
+                     BrasaVel.AccountConflict.AccountConflictStatus.IsRefreshing = false;
+                 }
             }
 
             return true;

@@ -112,7 +112,8 @@ namespace BrasaVel
 
             iOS_gamecentermanager = new IOSGameCenterManager();
             sharemanager = new Sharemanager();
-            facebookmanager = new FacebookManager();
+            if (facebookmanager == null)
+                facebookmanager = new FacebookManager();
             socialplatformmanager = new SocialPlatformManager();
 
             pixManager = new SelvanexManager(this);
@@ -502,13 +503,14 @@ namespace BrasaVel
                 }
             }
 
+            sharemanager.UpdateShareManager(screenshotmanager);
+
             // While Play Services still reports SIGNING_IN this whole block is skipped and the
             // flag remains set, so it is retried on the next frame.
             if (SigningInToGooglePlayCenter_TempVariable && BrasaVel.PlayServices.PlayServicesManager.lastKnownSignInStatus
 
                     != BrasaVel.PlayServices.SignInStatusKind.SIGNING_IN)
             {
-                sharemanager.UpdateShareManager(screenshotmanager);
 
                 switch (BrasaVel.PlayServices.PlayServicesManager.lastKnownSignInStatus)
                 {

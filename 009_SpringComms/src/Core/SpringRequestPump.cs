@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Threading;
 
 
 using Newtonsoft.Json;
@@ -19,7 +20,7 @@ namespace Spring.Comms.Core
     {
         public object QueueLock = new object();
 
-        public bool ProcessingLock = false;
+        public volatile bool ProcessingLock = false;
         
         public void AddEventToCall(RequestProcessed requestToProcessor,object toPassBack)
         {
@@ -27,7 +28,7 @@ namespace Spring.Comms.Core
             // the lock below still guards the queue itself.
             do
             {
-
+                Thread.Sleep(0);
             }
             while (ProcessingLock);
 

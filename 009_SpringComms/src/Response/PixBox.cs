@@ -36,9 +36,15 @@ namespace Spring.Comms.Response
                 bool processed = true;
                 foreach (SpringPixBoxInteface inter in SpringPixBoxIntefaceManager.Singleton.PixBoxList)
                 {
-                    // The listener results are combined but never used; every message is confirmed
-                    // no matter what the listeners return.
+                    // The listener results are combined; a message is confirmed only if every
+                    // listener processed it.
                     processed &= inter.MsgRecieved(pixPackage);
+                }
+
+                if (!processed)
+                {
+                    inResponse.PMSG.RemoveAt(i);
+                    i--;
                 }
             }
 
@@ -48,11 +54,13 @@ namespace Spring.Comms.Response
         }
 
         /// <summary>
-        /// A failed inbox check does nothing, so polling stops until CheckInbox is called again.
+        /// A failed inbox check retries after the interval.
         /// </summary>
         public override void HandleFailedResponse(ErrorDataPacket inFailedResponse)
         {
-            
+            System.Threading.Thread.Sleep(SpringCommManager.Singleton.mPixBoxCheckTime);
+
+            SpringCommManager.Singleton.CheckInbox();
         }
     }
 

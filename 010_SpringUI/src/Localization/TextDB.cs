@@ -972,7 +972,7 @@ namespace Spring.UI.Localization
             Japanese[84] = "クランが見つかりませんでした。";
             Japanese[85] = "クランに参加しました！";
             Japanese[86] = "クラン参加に失敗しました！";
-            Japanese[87] = "成功！あなたのハンドルネームは｛０｝になりました！";
+            Japanese[87] = "成功！あなたのハンドルネームは{0}になりました！";
             Japanese[88] = "ハンドルネームを変更できませんでしたしばらく時間を置いてから、もう一度お試しください。";
             Japanese[89] = "サーバーに接続できません。";
             Japanese[90] = "本当にニックネームを{0}に変更しますか?";
@@ -1043,7 +1043,7 @@ namespace Spring.UI.Localization
             Russian[42] = "Contact Us";
             Russian[43] = "Друзья";
             Russian[44] = "Опции";
-            Russian[45] = "Звук";
+            Russian[45] = "Язык";
             Russian[46] = "Звук";
             Russian[47] = "Титры";
             Russian[48] = "Выбрать Язык";

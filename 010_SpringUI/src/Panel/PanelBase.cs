@@ -34,8 +34,8 @@ namespace Spring.UI.Panel
             }            
             frame.SetLocation(frame.GetLocation() + position);
             header = new PanelHeader(headerText, frame.GetLocation(), Width, hasBackButton);
-            // The header is placed at the already-shifted frame location and then shifted by
-            // position again, so it ends up offset twice.
+            // The header frame is placed at the already-shifted frame location; location is then
+            // shifted by position again, but nothing reads it after construction.
             header.location.X += position.X;
             header.location.Y += position.Y;
         }
@@ -83,9 +83,9 @@ namespace Spring.UI.Panel
                 frame.SetColour(ThemeManager.CurrentTheme.PanelColour);
             }            
             frame.SetLocation(frame.GetLocation() + position);            
-            // The back button follows the global flag here, overriding hasBackButton from the
-            // constructor; HasBackButton and PanelText are read but not used.
-            header.SetBackButtonActive(FlagSettings.BackButtonOnMainPanel);
+            // The back button keeps its current state, or is enabled by the global flag;
+            // PanelText is read but not used.
+            header.SetBackButtonActive(HasBackButton || FlagSettings.BackButtonOnMainPanel);
             header.SetPositionsOnRotate(position, frame.GetWidth());
         }
 

@@ -107,10 +107,10 @@ namespace Spring.UI.Panel
                 ButtonPositionY += ButtonList[i].GetHeight() + ButtonSpacing;
             }
 
-            float ScreenBottomY = ButtonPositionY;
+            float ScreenBottomY = ButtonPositionY - rootPanel.GetPanelStartY();
 
-            // The overflow is measured against the old zone size, before SizeOfZone is replaced a
-            // few lines down.
+            // The overflow is measured against the new zone size, relative to the panel start.
+            dragHandler.SizeOfZone = rootPanel.GetPanelSize();
             if (ScreenBottomY > dragHandler.SizeOfZone.Y)
             {
                 float Diff = ScreenBottomY - dragHandler.SizeOfZone.Y;
@@ -124,7 +124,6 @@ namespace Spring.UI.Panel
                 canScroll = false;
             }
             
-            dragHandler.SizeOfZone = rootPanel.GetPanelSize();
             dragHandler.OverWriteMinMax(maxButtons, minButtons);
         }
     }

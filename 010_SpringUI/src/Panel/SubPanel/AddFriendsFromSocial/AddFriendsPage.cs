@@ -83,9 +83,9 @@ namespace Spring.UI.Panel.SubPanel.AddFriendsFromSocial
             }
 
             exit = false;
-            // Polls every frame until the platform reports it is no longer waiting, then builds
-            // the table once.
-            if (WaitingForSoacialsToBeReturned)
+            // Polls every frame until the platform reports it is no longer waiting and the table
+            // exists, then builds the table once.
+            if (WaitingForSoacialsToBeReturned || displayContainer == null)
             {
                 bool waitForFreinds = false;
                 returnedfriends = socialmanager.socialplatformmanager.GetAllFreindsFromRequestedPltforms(out waitForFreinds, true);
@@ -180,7 +180,7 @@ namespace Spring.UI.Panel.SubPanel.AddFriendsFromSocial
             {
                 Offset.X += Sengine.ReferenceScreenRes.X;
             }
-            if (!WaitingForSoacialsToBeReturned)
+            if (!WaitingForSoacialsToBeReturned && displayContainer != null)
             {
                 displayContainer.Draw(Offset + new Vector2(rootPanel.GetPanelStartX(),rootPanel.GetPanelStartY()), 0f, springfont, spritebatch);
                 bottomBarButtonManager.DrawBottomBarButtonManager(Offset, springfont, spritebatch);

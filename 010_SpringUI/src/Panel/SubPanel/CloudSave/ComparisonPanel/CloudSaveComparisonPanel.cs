@@ -95,9 +95,11 @@ namespace Spring.UI.Panel.SubPanel.CloudSave.ComparisonPanel
 
         public void DrawCloudSaveComparisonPanel(Vector2 offset, Texture2D spritesheet, SEngine.SpringFont springfont, SpriteBatch spritebatch)
         {
-            this.Draw(spritebatch, spritesheet, offset + this.vLocation, this.vScale);
+            Vector2 lerpOffset = new Vector2(0, this.lerper.Value * 768);
 
-            this.button.DrawButtonBase(offset, springfont, spritebatch);
+            this.Draw(spritebatch, spritesheet, offset + this.vLocation + lerpOffset, this.vScale);
+
+            this.button.DrawButtonBase(offset + this.vLocation + lerpOffset, springfont, spritebatch);
 
             this.header.DrawComparisonPanelHeader(offset, springfont, spritebatch);
         }

@@ -172,6 +172,10 @@ namespace Spring.UI.Panel.SubPanel.CloudSave
                             DoPopUp(TextDB.GetText(StringID.CloudSaveFailed) + " " + TextDB.GetText(StringID.CloudsaveBlocked));
                             throw new Exception("Need to format StringID.CloudsaveBlocked to remove the {0} and {1}");
                         }
+                        else if (CloudSaveManager.cloudesavestate == CloudSaveState.NOTFOUND)
+                        {
+                            DoPopUp(TextDB.GetText(StringID.LoadFailed) + " " + TextDB.GetText(StringID.CloudsaveBlocked));
+                        }
                         else
                         {
                             throw new Exception("NOT HANDLED????");
@@ -345,10 +349,11 @@ namespace Spring.UI.Panel.SubPanel.CloudSave
             }
             else
             {
-                // WAITING is set before the request, but currentState is not changed here, so this
-                // method leaves the screen in its current state.
+                // WAITING is set before the request, and the screen then waits in the Drive
+                // waiting state.
                 CloudSaveManager.cloudesavestate = CloudSaveState.WAITING;
                 CloudSaveManager.TryToOpenGoogleDrive(PlayerUID, "", GetCloudSaveFileName());
+                this.currentState = CloudSaveManagerState.WAITING_GDRIVE;
             }
         }
 

@@ -119,6 +119,11 @@ namespace Spring.UI.Panel.SubPanel.FriendCode
         {
             myFriendCodeManager.SetPositionsOnRotate(rootPanel);
 
+            if (addFriendWithCodeManager != null)
+            {
+                addFriendWithCodeManager.SetPositionsOnRotate(rootPanel);
+            }
+
             addButton.SetPositionsOnRotate(1);
             // Uses a fixed 100 above the panel end, unlike the constructor, which used the
             // button's height.

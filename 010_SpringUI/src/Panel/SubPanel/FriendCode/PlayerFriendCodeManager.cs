@@ -53,9 +53,9 @@ namespace Spring.UI.Panel.SubPanel.FriendCode
 
             textObject = new GameObject();
             textObject.scale = 4;
-            // The code is drawn in the inverse of the theme text colour, over the black box below,
-            // so it contrasts with both.
-            textObject.SetAllColours(Vector3.One - ThemeManager.CurrentTheme.TextColour);
+            // The code is drawn in white, over the black box below,
+            // so it can be read whatever the theme text colour is.
+            textObject.SetAllColours(Vector3.One);
             textObject.vLocation = new Vector2(panel.GetPanelCenterX(), panel.GetPanelCenterY() - 100);
 
             descTextObject = new GameObject();

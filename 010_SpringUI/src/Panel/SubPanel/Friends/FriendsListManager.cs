@@ -94,9 +94,9 @@ namespace Spring.UI.Panel.SubPanel.Friends
 
             var user = socialmanager.GetUser();
 
-            // attempted is never incremented, so the popup always receives 0 for it; only removed
+            // attempted is the number of checked UIDs; only removed
             // counts successes.
-            int attempted = 0;
+            int attempted = uids.Count;
             int removed = 0;
             for(int i = 0; i < uids.Count; i++)
             {

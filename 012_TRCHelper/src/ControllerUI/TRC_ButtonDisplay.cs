@@ -234,20 +234,20 @@ namespace TRC_Helper.ControllerUI
                 Rectangle TempRect = new Rectangle(0, 0, 0, 0);
 
 
-                if (animations[ThisIndex].IsButtonNotStick)
+                if (animations[i].IsButtonNotStick)
                 {
-                    TempRect = ControllerButtonData.GetControllerIcon(animations[ThisIndex].controllertype,
-                                                                                    animations[ThisIndex].IsPressed,
-                                                                                    animations[ThisIndex].controllerbutton,
-                                                                                    animations[ThisIndex].buttonstyle,
-                                                                                    animations[ThisIndex].switchcontrollerstatus);
-                    ScaleMul = animations[ThisIndex].ScaleMultiplier;
+                    TempRect = ControllerButtonData.GetControllerIcon(animations[i].controllertype,
+                                                                                    animations[i].IsPressed,
+                                                                                    animations[i].controllerbutton,
+                                                                                    animations[i].buttonstyle,
+                                                                                    animations[i].switchcontrollerstatus);
+                    ScaleMul = animations[i].ScaleMultiplier;
                 }
                 else
                 {
-                     TempRect = stickanimator.GetRect(0,
-                                                            animations[ThisIndex].IncludeCentrePoint,
-                                                            animations[ThisIndex].SkipFirstFrame);
+                     TempRect = ControllerJoysticData.GetAnimationForStick(animations[i].buttonstyle, animations[i].controllertype, animations[i].joystickmovement, out int Frames).GetRect(0,
+                                                            animations[i].IncludeCentrePoint,
+                                                            animations[i].SkipFirstFrame);
                 }
 
 

@@ -5,6 +5,7 @@ using System.Reflection;
 using DesertIslandFishing;
 using DesertIslandFishing.Aquarium.Environment.FishTanks;
 using DesertIslandFishing.Aquarium.Environment.FishTanks.Tank;
+using DesertIslandFishing.Aquarium.Environment.FishTanks.TankUI.TankViewer.FishTray;
 using DesertIslandFishing.GeneralUI.GameHUD;
 using DesertIslandFishing.Tutorials;
 using DesertIslandFishing.WorldRenderer.Island;
@@ -186,6 +187,21 @@ namespace Tests.DesertIslandFishing
             Assert.True(placed >= 0);
             Assert.False(game.OnGameThread(() => player.collection.collectionentries[placed].GetIsCurrentlyHeld()));
             game.GoTo(GAMESTATE.MenuSetUp, GAMESTATE.Menu);
+        }
+
+        [Fact]
+        public void AHeldFishIsOfferedForATankOfItsOwnSize()
+        {
+            game.ReachMenu();
+            Player player = game.OnGameThread(() => ThePlayer());
+            bool offered = game.OnGameThread(() =>
+            {
+                // A fish whose best tank is a small standard one, as the four-tank layout holds.
+                int f = Enumerable.Range(0, player.fishdata.fish.Length).First(i => player.fishdata.fish[i].GetTankSize() == TankSize.Small_Standard);
+                player.collection.collectionentries[f].LandedFish(f);
+                return SelectNewFishManager.GetFishThatFitInThisTank(TankSize.Small_Standard, false, player).Any(p => p.FishIndex == f);
+            });
+            Assert.True(offered);
         }
 
         [Fact]

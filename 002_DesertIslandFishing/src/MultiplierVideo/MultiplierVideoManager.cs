@@ -51,10 +51,9 @@ namespace DesertIslandFishing.MultiplierVideo
                     SpringAdvert.AdvertManager.PlayVideoAd();
                 }
             }
-            // Waits until the ad result is neither Failed nor Showing; a Failed result leaves
-            // WatchingVideo set, so the contents page stays frozen.
+            // Waits until the ad result is no longer Showing; a Failed result also ends the video
+            // state, and the contents report it.
             if( WatchingVideo &&
-                SpringAdvert.AdvertManager.GetAdvertResult(false)!= SpringAdvert.AdvertResult.Failed &&
                 SpringAdvert.AdvertManager.GetAdvertResult(false) != SpringAdvert.AdvertResult.Showing )
             {
                 if (SpringAdvert.AdvertManager.GetAdvertResult(false) == SpringAdvert.AdvertResult.Succeeded)

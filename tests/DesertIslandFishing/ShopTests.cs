@@ -246,12 +246,26 @@ namespace Tests.DesertIslandFishing
             object screen = game.OnGameThread(() => F(F(game.Game, "gamestatemanager"), "multipliervideo"));
             BaseDevicePageHandler device = game.OnGameThread(() => (BaseDevicePageHandler)F(screen, "device"));
             game.WaitFor(() => device.lerper.Value == 0f, 300);
-
-            game.Tap(game.OnGameThread(() =>
+            System.Func<Vector2> watchButton = () =>
             {
                 object watch = F(F(screen, "videostuff"), "watchbutt");
                 return (Vector2)F(watch, "Position") + ((AmazBuyButton)F(watch, "buybutton")).vLocation;
-            }));
+            };
+
+            // An ad that fails to play ends the video state, so the page takes taps again.
+            game.OnGameThread(() => SpringAdvert.AdvertManager.ViewerOutcome = SpringAdvert.AdvertResult.Failed);
+            try
+            {
+                game.Tap(game.OnGameThread(watchButton));
+                game.Frames(5);
+            }
+            finally
+            {
+                game.OnGameThread(() => SpringAdvert.AdvertManager.ViewerOutcome = SpringAdvert.AdvertResult.Success);
+            }
+            Assert.False(game.OnGameThread(() => (bool)F(screen, "WatchingVideo")));
+
+            game.Tap(game.OnGameThread(watchButton));
             game.Frames(5);
 
             // The stand-in service played the ad to the end; the reward code gave the timed multiplier.

@@ -99,6 +99,21 @@ namespace Tests.SEngineText
         }
 
         [Fact]
+        public void TextBox_OpensAgainWhenSetUpAfterClosing()
+        {
+            TextBox box = new TextBox();
+            box.SetUpTextBox("AB", MakeFont(), Vector2.Zero, "AB", 1f);
+            box.UpdateTextBox(1f);
+            Assert.Equal(1f, box.VerticalScale);
+            box.DeactivateBox();
+            box.UpdateTextBox(1f);
+            Assert.Equal(0f, box.VerticalScale);
+            box.SetUpTextBox("BA", MakeFont(), Vector2.Zero, "AB", 1f);
+            box.UpdateTextBox(1f);
+            Assert.Equal(1f, box.VerticalScale);
+        }
+
+        [Fact]
         public void GetText_AnswersInTheLoadedLanguage()
         {
             Localization.ContentRoot = "SEngine";

@@ -293,6 +293,29 @@ namespace Tests.BrasaVel
             Assert.Equal(today.GetCollectiveScore(), user.livestats.GetMyScoreFromThisLeaderBoard(user, today.eventbase.EventUID, false).Score);
         }
 
+        int ServerScore(UserEvent inEvent)
+        {
+            bool HasPix;
+            lock (f.Server.State)
+            {
+                return f.Server.State.EventScores.TryGetValue(inEvent.eventbase.EventUID, out var scores) && scores.TryGetValue(user.GetPixUID(out HasPix), out var entry) ? entry.Score : 0;
+            }
+        }
+
+        [Fact]
+        public void ScoresForTwoEventsBothReachTheServer()
+        {
+            UserEvent today = TodaysEvent();
+            UserEvent other = user.userEvents.GetAllEvents().First(e => e != today);
+            int todayBefore = ServerScore(today), otherBefore = ServerScore(other);
+            user.userEvents.AddScoreTouserEvents(2, today.eventbase.EventUID);
+            user.userEvents.AddScoreTouserEvents(5, other.eventbase.EventUID);
+            f.Pump(() => { user.userEvents.SubmitNewScoresToServer(user); return !user.userEvents.StillHasScoresToSubmitToServer(); });
+
+            Assert.Equal(todayBefore + 2, ServerScore(today));
+            Assert.Equal(otherBefore + 5, ServerScore(other));
+        }
+
         [Fact]
         public void PixBoxMessagesAreSentAndReceived()
         {

@@ -352,5 +352,23 @@ namespace Tests.SpringUI
 
             Assert.Equal("CLOUD-SAVE", save.Loaded);
         }
+
+        [Fact]
+        public void TheDriveSaveButtonShowsItsResult()
+        {
+            PanelBase panel = new PanelBase("", false, Vector2.Zero, 600, 700);
+            GameCloudSaveManager manager = new GameCloudSaveManager(f.Social, panel);
+            bool close = false, back = false;
+
+            // The third button saves to Google Drive.
+            float buttonHeight = OrientationMath.GetVectorToRotation_RetainSize_Ex_768_1204IsFullScreenPortrait(new Vector2(400, 40), true, true, true).Y;
+            Vector2 drive = new Vector2(panel.GetPanelCenterX(), panel.GetPanelStartY() + 40 + (buttonHeight + 20) * 2);
+            manager.UpdateGameCloudSaveManager(Tap(drive), f.Social, panel, 0.1f, Vector2.Zero, ref close);
+            // The next frame: the popup queue comes first, as in SpringUI_Main.
+            PopupQueueManager.Singleton.UpdatePopupQueueManager(NoTouch(), f.Social, 0.1f, ref back);
+            manager.UpdateGameCloudSaveManager(NoTouch(), f.Social, panel, 0.1f, Vector2.Zero, ref close);
+
+            Assert.True(PopupQueueManager.Singleton.PopupActive());
+        }
     }
 }

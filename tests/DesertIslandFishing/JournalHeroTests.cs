@@ -228,20 +228,26 @@ namespace Tests.DesertIslandFishing
             game.GoTo(GAMESTATE.MenuSetUp, GAMESTATE.Menu);
         }
 
+        /// <summary>Opens the map from the island's Pixona icon and taps the island's flag on it; returns the map.</summary>
+        object OpenMapAndSelect(IslandName island)
+        {
+            game.Tap(game.OnGameThread(() => ShortCutButtonManager.PixonaLocation));
+            game.WaitFor(() => Game1.gamestate == GAMESTATE.HeroSelection, 300);
+            object hero = Screen("heroselectionmanager");
+            game.WaitFor(() => ((Vector2)F(hero, "Offset")).X == 0f);
+            object map = game.OnGameThread(() => F(hero, "mapscreenmanager", "maplayout"));
+            object piece = game.OnGameThread(() => F(map, "mappieces", ((int)island).ToString()));
+            game.Tap(V(piece, "miniislandflag", "vLocation") + V(piece, "miniislandflag", "OffsetToCentre") + V(piece, "ThisMapLocation"));
+            game.WaitFor(() => (IslandName)F(map, "SelectedIsland") == island, 30);
+            return map;
+        }
+
         [Fact]
         public void MapVisitToAnotherIslandSwapsToItsHero()
         {
             ReachMenuHolding(0);
             game.OnGameThread(() => ThePlayer().herocontainer.Unl_HGP(Hero_Or_FriendName.CoralPerson));
-            game.Tap(game.OnGameThread(() => ShortCutButtonManager.PixonaLocation));
-            game.WaitFor(() => Game1.gamestate == GAMESTATE.HeroSelection, 300);
-            object hero = Screen("heroselectionmanager");
-            game.WaitFor(() => ((Vector2)F(hero, "Offset")).X == 0f);
-
-            object map = game.OnGameThread(() => F(hero, "mapscreenmanager", "maplayout"));
-            object coral = game.OnGameThread(() => F(map, "mappieces", ((int)IslandName.CoralIsland).ToString()));
-            game.Tap(V(coral, "miniislandflag", "vLocation") + V(coral, "miniislandflag", "OffsetToCentre") + V(coral, "ThisMapLocation"));
-            game.WaitFor(() => (IslandName)F(map, "SelectedIsland") == IslandName.CoralIsland, 30);
+            object map = OpenMapAndSelect(IslandName.CoralIsland);
             object breakout = game.OnGameThread(() => F(map, "selectedislandBreakOut"));
             game.WaitFor(() => ((LerpHandler_Float)F(breakout, "lerper")).Value == ((LerpHandler_Float)F(breakout, "lerper")).TargetValue);
             Vector2 visit = game.OnGameThread(() => (Vector2)F(breakout, "locbutton", "buttons", "0", "vLocation")
@@ -253,6 +259,35 @@ namespace Tests.DesertIslandFishing
             Assert.Equal(IslandName.CoralIsland, game.OnGameThread(() => GameFlags.GetIslandName()));
             game.OnGameThread(() => ThePlayer().herocontainer.SetCurentlySelectedHero(Hero_Or_FriendName.AlexSelkirk));
             game.GoTo(GAMESTATE.CharacterSwap, GAMESTATE.Menu);
+        }
+
+        [Fact]
+        public void MapVisitKeyOnTreasureIslandBeforeItsJunkMailKeepsTheMapOpen()
+        {
+            ReachMenuHolding(0);
+            bool[] shown = game.OnGameThread(() => (bool[])F(ThePlayer().stats, "TutorialsShownArray"));
+            bool hadJunkMail = game.OnGameThread(() => shown[(int)TutorialType.GotFirstJunkMail]);
+            try
+            {
+                // Before the first junk mail, Treasure Island's panel has no buttons.
+                game.OnGameThread(() => shown[(int)TutorialType.GotFirstJunkMail] = false);
+                OpenMapAndSelect(IslandName.TreasureIsland);
+
+                // The keyboard's W, which the game reads as the pad's Y: the panel's first-button shortcut.
+                var keys = (System.Collections.Generic.List<Microsoft.Xna.Framework.Input.Keys>)typeof(Microsoft.Xna.Framework.Input.Keyboard)
+                    .GetField("_keys", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+                game.OnGameThread(() => keys.Add(Microsoft.Xna.Framework.Input.Keys.W));
+                game.Frames(3);
+                game.OnGameThread(() => keys.Remove(Microsoft.Xna.Framework.Input.Keys.W));
+                game.Frames(3);
+
+                Assert.Equal(GAMESTATE.HeroSelection, game.OnGameThread(() => Game1.gamestate));
+            }
+            finally
+            {
+                game.OnGameThread(() => shown[(int)TutorialType.GotFirstJunkMail] = hadJunkMail);
+                game.GoTo(GAMESTATE.MenuSetUp, GAMESTATE.Menu);
+            }
         }
     }
 }

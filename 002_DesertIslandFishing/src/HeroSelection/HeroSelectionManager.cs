@@ -85,7 +85,7 @@ namespace DesertIslandFishing.HeroSelection
             lerper.UpdateLerpHandler(DeltaTime);
             Offset = new Vector2(lerper.Value, 0f);
 
-            bool ShowDPad = false;
+            bool ForceExitToVisitNewIsland = false;
 
             buttonmatrix.UpdateHeroButtonMatrix(DeltaTime, player, gfxcontainer.bannerandstuff.revisedheroselection, Offset,gfxcontainer.wallpostsmanager,gfxcontainer.aboutmanager,ViewingMapScreen,mapscreenmanager.maplayout);
 
@@ -108,8 +108,8 @@ namespace DesertIslandFishing.HeroSelection
 
                 bool Buypopupclicked = false;
 
-                bool doForceExit;
-                mapscreenmanager.UpdateMapScreenManager(player, DeltaTime, ref ViewingButNeedToTGoBackToHero, Offset, ref Buypopupclicked,out doForceExit,out ShowDPad);
+                bool ForceToNewIsland;
+                mapscreenmanager.UpdateMapScreenManager(player, DeltaTime, ref ViewingButNeedToTGoBackToHero, Offset, ref Buypopupclicked,out ForceToNewIsland,out ForceExitToVisitNewIsland);
 
 
                 if(ViewingButNeedToTGoBackToHero)
@@ -170,8 +170,8 @@ namespace DesertIslandFishing.HeroSelection
                 bool ExitButtonHit;
                
                 device.UpdateDevice(Offset, player, DeltaTime, out ExitButtonHit);
-                // ShowDPad set by the map screen also counts as an exit request.
-                if (MobileDeviceFrame.CheckExitButton(player) || ExitButtonHit || ShowDPad)
+                // A visit to another island, requested by the map screen, also counts as an exit request.
+                if (MobileDeviceFrame.CheckExitButton(player) || ExitButtonHit || ForceExitToVisitNewIsland)
                 {
                     Exiting = true;
 

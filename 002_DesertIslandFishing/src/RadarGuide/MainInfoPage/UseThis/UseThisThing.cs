@@ -83,8 +83,8 @@ namespace DesertIslandFishing.RadarGuide.MainInfoPage.UseThis
         
         public void DrawUseThisThing(Vector2 Offset)
         {
-            // The outer bar is drawn at vLocation enlarged by Buffer; the inner bar is drawn at
-            // Offset alone.
+            // The outer bar is drawn at vLocation enlarged by Buffer; the inner bar's Draw adds its
+            // own vLocation.
             Outer.Draw(AssetContainer.pointspritebatch, AssetContainer.SpriteSheet, Offset + vLocation, Buffer + vscale);
             Draw(AssetContainer.pointspritebatch, AssetContainer.SpriteSheet, Offset, vscale);
             

@@ -85,8 +85,8 @@ namespace DesertIslandFishing.Aquarium.Environment.FishTanks.TankUI.TankViewer.T
         public void DrawFishInTankIcon(Vector2 Offset)
         {
             FrameFrame.Draw(AssetContainer.pointspritebatch, AssetContainer.SpriteSheet, vLocation + Offset, FramevScale);
-            // The white body is drawn at Offset alone, without vLocation, unlike the frame and the
-            // fish.
+            // Draw adds the body's own vLocation, so it lands at vLocation + Offset like the frame and
+            // the fish.
             Draw(AssetContainer.pointspritebatch, AssetContainer.SpriteSheet, Offset, vScale);
             Fish.Draw(AssetContainer.pointspritebatch, AssetContainer.FishTexture, vLocation + Offset); //this is the fish
         }

@@ -294,21 +294,18 @@ namespace DesertIslandFishing.FishingGameMode.GameController.CatchingMechanic.Ca
 
                 else if (player.stats.HasThisTutorialBeenCompleted(TutorialType.ShowFishMap) == false)
                 {
-                    // This increment and the save block are guarded by
+                    // The increment, the save block and the fish map flag are guarded by
                     // SkipRestCounterForRader, so a preview call reaching here leaves state as it was.
                     FishToNextObjective = 1;
                     if (SkipRestCounterForRader == false)
                     {
                         TutorialManager.TutorialForceTriggerCounter++;
                         GameFlags.BlockSave = true;
+                        ShowFishMap.CatchingFishMap = true;
                     }
                     FishIndex = GameFlags.FishDepthIndex;
 
                     specialdrop = SpecialDrop.FishMap;
-                    if (SkipRestCounterForRader == false)
-                    {
-                        ShowFishMap.CatchingFishMap = true;
-                    }
 
                 }
 

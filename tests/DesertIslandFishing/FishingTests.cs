@@ -164,6 +164,25 @@ namespace Tests.DesertIslandFishing
         }
 
         [Fact]
+        public void Fishing_CastAfterAKeptCatch_PlaysTheWholeCastAnimation()
+        {
+            ReachMenuAsSeasonedPlayer();
+            CastAndHook();
+            TapResultButton("RightButton");
+            game.WaitFor(() => P().livestats.getfishinggamestate() == FishGameState.WaitingToCasst);
+            game.Frames(30);
+            object rod = game.OnGameThread(() => F(F(global::DesertIslandFishing.WorldRenderer.WorldRenderManager.peoplemanager.heromanager[0], "heroguy"), "rod"));
+
+            Vector2 start = game.OnGameThread(() => CastingBarPiecesManager.StartPoint);
+            game.Drag(start, start - new Vector2(0, 500), 30);
+            game.WaitFor(() => F(rod, "currentanimationstate").ToString() == "Cast" && !(bool)F(rod, "IsAnimating"));
+
+            // The cast sheet's 30 frames play to the last one, as on the first cast.
+            Assert.Equal(29, game.OnGameThread(() => (int)F(rod, "CurrentFrame")));
+            game.GoTo(GAMESTATE.MenuSetUp, GAMESTATE.Menu);
+        }
+
+        [Fact]
         public void BaitAdvert_OutOfBait_TheTVAtTheResultGivesFiftyFishFlakes()
         {
             ReachMenuAsSeasonedPlayer();

@@ -156,9 +156,6 @@ namespace DesertIslandFishing.Heroes
         public void StartCast(Player player)
         {
             IsAnimating = true;
-            // Set before GetHeroRod refreshes TotalCastingFrames, so this takes the frame count
-            // left by the previous state.
-            TotalFrames = TotalCastingFrames;
             currentanimationstate = AnimationType.Cast;
             player.livestats.animationsynch.BlockDepthAsCastAnimationIsPlaying = true;
 
@@ -166,6 +163,7 @@ namespace DesertIslandFishing.Heroes
                 out TotalCastingFrames, out TotalFramesOnLayerZero, out this.DrawOrigin, out FrameRate,
                 out ANimationWilLoop, out PlayBackwards);
 
+            TotalFrames = TotalCastingFrames;
 
             CurrentFrame = 0;
             DrawRect = BaseRect;

@@ -47,6 +47,38 @@ namespace Tests.TorlaVo
         }
 
         [Fact]
+        public void AChainListedChildFirstCarriesEachParentsOffsetDownToTheTip()
+        {
+            PixonaPiece body = new PixonaPiece(1f, null);
+            PieceBasedAnimationController controller = new PieceBasedAnimationController();
+            controller.Initialize(
+                Csv("PieceName,DrawRect,Depth,OriginX10,Texture,DefaultPositionX10\narm,\"0,0,4,4\",0,\"0,0\",0,\"0,0\"\nhand,\"0,0,4,4\",0,\"0,0\",0,\"0,0\"\nfinger,\"0,0,4,4\",0,\"0,0\",0,\"0,0\"\n"),
+                Csv("AnimationName,PieceName,Speed,PositionData,Loops,MovementData,EventData\nwave,arm,100,\"0,0,0,C/100,10,0,C/\",F,N,N\n"),
+                Csv("Piece,Root\nfinger,hand\nhand,arm\narm,\n"),
+                ref body, new List<Texture2D> { null }, 1f);
+            PixonaPiece finger = controller.GetPieceByName("finger", body);
+
+            controller.StartAnimation("wave");
+            body.UpdatePixonaPiece(0.5f, player, Vector2.Zero);
+
+            Assert.Equal(5f * finger.GetScale(), finger.GetLocalOffset_ResetToZeroEveryFrame().X, 3);
+        }
+
+        [Fact]
+        public void APieceHangingStraightFromTheRootIsFoundByName()
+        {
+            PixonaPiece body = new PixonaPiece(1f, null);
+            PieceBasedAnimationController controller = new PieceBasedAnimationController();
+            controller.Initialize(
+                Csv("PieceName,DrawRect,Depth,OriginX10,Texture,DefaultPositionX10\narm,\"0,0,4,4\",0,\"0,0\",0,\"0,0\"\n"),
+                Csv("AnimationName,PieceName,Speed,PositionData,Loops,MovementData,EventData\nwave,arm,100,\"0,0,0,C/100,10,0,C/\",F,N,N\n"),
+                Csv("Piece,Root\narm,Root\n"),
+                ref body, new List<Texture2D> { null }, 1f);
+
+            Assert.Same(body.pixonachildpieces[0], controller.GetPieceByName("arm", body));
+        }
+
+        [Fact]
         public void AMovementControllerWalksThePieceOntoItsTarget()
         {
             PixonaPiece piece = new PixonaPiece(1f, null);

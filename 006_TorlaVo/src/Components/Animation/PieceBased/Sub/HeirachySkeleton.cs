@@ -29,7 +29,8 @@ namespace TorlaVo.Components.Animation.PieceBased.Sub
                 }
             }
             // When a piece's parent sits at a later index, the piece is moved to the parent's slot
-            // and the entries between shift up one, which puts the parent before it.
+            // and the entries between shift up one, which puts the parent before it. The entry
+            // shifted into slot i is then checked from i + 1 on.
             for (int i = 0; i < piece_hierarchy.Count; i++)
             {
                 for (int j = 0; j < piece_hierarchy.Count; j++)
@@ -42,6 +43,7 @@ namespace TorlaVo.Components.Animation.PieceBased.Sub
                             piece_hierarchy[h] = piece_hierarchy[h + 1];
                             piece_hierarchy[h + 1] = holder;
                         }
+                        j = i;
                     }
                 }
             }
@@ -49,16 +51,13 @@ namespace TorlaVo.Components.Animation.PieceBased.Sub
 
         public PixonaPiece GetPieceByName(PixonaPiece Parentpiece, string PieceName)
         {
-            for (int i = 0; i < piece_hierarchy.Count; i++)
+            for (int j = 0; j < Parentpiece.pixonachildpieces.Count; j++)
             {
-                for (int j = 0; j < Parentpiece.pixonachildpieces.Count; j++)
+                // Expects the first component of every child piece to be a
+                // PieceBasedAnimator_Data.
+                if (((TorlaVo.Components.Animation.PieceBased.PieceBasedAnimator_Data)Parentpiece.pixonachildpieces[j].components[0]).PieceName == PieceName)
                 {
-                    // Expects the first component of every child piece to be a
-                    // PieceBasedAnimator_Data.
-                    if (((TorlaVo.Components.Animation.PieceBased.PieceBasedAnimator_Data)Parentpiece.pixonachildpieces[j].components[0]).PieceName == PieceName)
-                    {
-                        return Parentpiece.pixonachildpieces[j];
-                    }
+                    return Parentpiece.pixonachildpieces[j];
                 }
             }
             return null;

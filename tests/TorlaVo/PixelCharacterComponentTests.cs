@@ -8,6 +8,7 @@ using SEngine.FileInOut;
 using TorlaVo;
 using TorlaVo.Components.Animation;
 using TorlaVo.Components.PixelCharacter;
+using TorlaVo.Components.PixelCharacter.Speech;
 using TorlaVo.PixelCharacter;
 using TorlaVo.PixelCharacter.Skeleton;
 using Xunit;
@@ -76,6 +77,27 @@ namespace Tests.TorlaVo
                 ref body, new List<Texture2D> { null }, 1f);
 
             Assert.Same(body.pixonachildpieces[0], controller.GetPieceByName("arm", body));
+        }
+
+        [Fact]
+        public void CentringOneBubbleLeavesTheNextBubbleOnItsSpeaker()
+        {
+            SpringFont font = new SpringFont();
+            font.AddFontBase(new Tests.SEngineText.FontSet_Test());
+            Pix_TextBoxWithAnchor.SetDefaultSpeechBubbleParams(SpeechBubbleParamaters.GetStarndardSpeechBubbleParamsLayout(new Vector2Int(346, 16)));
+            Pix_TextBoxWithAnchor first = new Pix_TextBoxWithAnchor(null, new Vector2(400, 400), "Hello", true, springFont: font);
+            first.SetSpeechBubbleDefaultParams(Pix_SpeechDirection.On_RIGHTAbove, true, 4f);
+            first.SetAnchorToCentreOfTextBox(Pix_SpeechDirection.On_RIGHTAbove);
+
+            Pix_TextBoxWithAnchor second = new Pix_TextBoxWithAnchor(null, new Vector2(400, 400), "Hello", true, springFont: font);
+            second.SetSpeechBubbleDefaultParams(Pix_SpeechDirection.On_LEFTAbove, true, 4f);
+            second.UseSpeechAnchorAsVLocation();
+
+            // The left-pointing bubble sits just left of its speaker, so a tap near its right end hits it.
+            SEngine.Input.TouchInput touch = new SEngine.Input.TouchInput();
+            float height = second.textbox.paragraph.textframe.WidthAndHeight.Y;
+            touch.MultiTouchTapArray[0] = new Vector2(400 + second.textbox.paragraph.textframe.WidthAndHeight.X - 40, 400 - height * 0.5f - 28);
+            Assert.True(second.CheckTextBoxForTap(touch));
         }
 
         [Fact]

@@ -46,5 +46,12 @@ namespace TorlaVo.Components.PixelCharacter
             cornerSize = _CornerSize;
             frameWidth = _FrameWidth;
         }
+        /// <summary>
+        /// Every field is a value, so the copy shares nothing with this one.
+        /// </summary>
+        public SpeechBubbleParamaters Copy()
+        {
+            return (SpeechBubbleParamaters)MemberwiseClone();
+        }
     }
 }

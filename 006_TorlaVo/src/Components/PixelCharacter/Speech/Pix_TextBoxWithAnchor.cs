@@ -27,8 +27,8 @@ namespace TorlaVo.Components.PixelCharacter.Speech
         SpeechBubbleParamaters currentSBP;
 
         /// <summary>
-        /// Shared by all instances; each bubble starts from this object rather than a copy, so
-        /// width edits through currentSBP reach every bubble using the default.
+        /// Shared by all instances; each bubble takes its own copy, so width edits through
+        /// currentSBP stay with that bubble.
         /// </summary>
         static SpeechBubbleParamaters defaultSBP;
 
@@ -127,7 +127,7 @@ namespace TorlaVo.Components.PixelCharacter.Speech
             // be null.
             if (defaultSBP != null)
             {
-                currentSBP = defaultSBP;
+                currentSBP = defaultSBP.Copy();
             }
             SpriteFont fontToUse = fontReference;
             if (GameFont != null)
@@ -151,7 +151,7 @@ namespace TorlaVo.Components.PixelCharacter.Speech
         {
             if (defaultSBP != null)
             {
-                currentSBP = defaultSBP;
+                currentSBP = defaultSBP.Copy();
             }
             SpringFont fontToUse = springFontReference;
             if (springFont != null)
@@ -197,7 +197,7 @@ namespace TorlaVo.Components.PixelCharacter.Speech
         {
             if (defaultSBP != null)
             {
-                this.SetSpeechBubbleParameters(defaultSBP, direction, isSpeechBubble, frameScale);
+                this.SetSpeechBubbleParameters(defaultSBP.Copy(), direction, isSpeechBubble, frameScale);
             }
         }
         public void SetDirection(Pix_SpeechDirection direction)
@@ -295,9 +295,9 @@ namespace TorlaVo.Components.PixelCharacter.Speech
             }
             else
             {
-                // Falls back to defaultSBP, which may itself be null if
+                // Falls back to a copy of defaultSBP, which throws if
                 // SetDefaultSpeechBubbleParams was never called.
-                currentSBP = defaultSBP;
+                currentSBP = defaultSBP.Copy();
             }
             // The rectangles are applied before the scale is assigned; frameScale is not used by
             // SetSpeechBubbleParametersOnly.

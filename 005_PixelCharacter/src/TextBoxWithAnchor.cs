@@ -121,12 +121,12 @@ namespace PixelCharacter
 
             public void MakeNewTextBox(SpriteFont GameFont, string StringToDraw, bool isSpeechBubble, string StringLength = "XXXXXXXXXXXXXXX", float textScale = 4.0f, bool flashingCursor = true, float LineHeightModifier = 1.0f, SEngine.SpringFont springFont = null)
             {
-                // SpeechBubbleParamaters is a reference type, so currentSBP and defaultSBP become the
-                // same object. Widths changed by ResizeTextbox are then seen by every bubble
-                // sharing it until ResetTextBoxDimensions puts them back.
+                // SpeechBubbleParamaters is a reference type, so each bubble takes its own copy of
+                // defaultSBP. Widths changed by ResizeTextbox then stay with this bubble until
+                // ResetTextBoxDimensions puts them back.
                 if (defaultSBP != null)
                 {
-                    currentSBP = defaultSBP;
+                    currentSBP = defaultSBP.Copy();
                 }
 
                 textbox = new SEngine.Text.TextBox();
@@ -183,7 +183,7 @@ namespace PixelCharacter
                 {
                     // Without a default this does nothing, leaving currentSBP null and the frame
                     // without rectangles.
-                    SetSpeechBubbleParameters(defaultSBP, direction, isSpeechBubble, frameScale);
+                    SetSpeechBubbleParameters(defaultSBP.Copy(), direction, isSpeechBubble, frameScale);
                 }
             }
 
@@ -281,7 +281,7 @@ namespace PixelCharacter
                 }
                 else
                 {
-                    currentSBP = defaultSBP;
+                    currentSBP = defaultSBP.Copy();
                 }
 
                 SetSpeechBubbleParametersOnly(currentSBP, frameScale);

@@ -121,19 +121,19 @@ namespace DesertIslandFishing
 
             if (player.inputmap.GamePadButtonTypeHeld[(int)GamePadButtonType.AnyLeft])
             {
-                ReturnDirection = DirectionPressed.Up;
+                ReturnDirection = DirectionPressed.Left;
             }
             else if (player.inputmap.GamePadButtonTypeHeld[(int)GamePadButtonType.AnyRight])
             {
-                ReturnDirection = DirectionPressed.Down;
+                ReturnDirection = DirectionPressed.Right;
             }
             else if (player.inputmap.GamePadButtonTypeHeld[(int)GamePadButtonType.AnyUp])
             {
-                ReturnDirection = DirectionPressed.Left;
+                ReturnDirection = DirectionPressed.Up;
             }
             else if (player.inputmap.GamePadButtonTypeHeld[(int)GamePadButtonType.AnyDown])
             {
-                ReturnDirection = DirectionPressed.Right;
+                ReturnDirection = DirectionPressed.Down;
             }
 
             return ReturnDirection;

@@ -71,12 +71,12 @@ namespace DesertIslandFishing.GeneralUI
         {
             if (bActive)
             {
-                // vLocation keeps the caller's point before any world-to-screen conversion, so it
-                // stays in the caller's space.
+                // vLocation takes the caller's point, converted from world to screen space when
+                // IsInWorldSpace is set.
                 vLocation = TipLocation;
                 if (IsInWorldSpace)
                 {
-                    TipLocation = RenderMath.TranslateWorldSpaceToScreenSpace(TipLocation);
+                    vLocation = RenderMath.TranslateWorldSpaceToScreenSpace(TipLocation);
                 }
 
                 Vector2 PositionOffset;

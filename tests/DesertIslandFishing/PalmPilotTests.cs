@@ -107,6 +107,27 @@ namespace Tests.DesertIslandFishing
         }
 
         [Fact]
+        public void ClickGame_ATapAsTheRoundEnds_KeepsTheResultsOnScreen()
+        {
+            object games = StartMicroGame(MicroGameType.ClickGame);
+            object controller = game.OnGameThread(() => F(F(games, "clickgame"), "clickgamecontroller"));
+            Vector2 left = game.OnGameThread(() => DeviceOffset() + new Vector2(256f, 400f));
+            game.Tap(left);
+            Assert.Equal("Playing", game.OnGameThread(() => F(controller, "gamestate").ToString()));
+
+            // The player is still tapping when the round's time runs out.
+            game.WaitFor(() => F(controller, "gamestate").ToString() == "IsGameOver", 1200);
+            game.Tap(left);
+            Assert.Equal("IsGameOver", game.OnGameThread(() => F(controller, "gamestate").ToString()));
+
+            // A later tap leaves the results for the start screen.
+            game.Frames(60);
+            game.Tap(left);
+            Assert.Equal("StartScreen", game.OnGameThread(() => F(controller, "gamestate").ToString()));
+            game.GoTo(GAMESTATE.MenuSetUp, GAMESTATE.Menu);
+        }
+
+        [Fact]
         public void MicroGames_InHousePosters_EachOfTheEightComesOnceBeforeAnyRepeats()
         {
             var shown = game.OnGameThread(() =>

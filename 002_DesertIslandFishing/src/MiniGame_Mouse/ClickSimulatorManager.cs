@@ -84,6 +84,7 @@ namespace DesertIslandFishing.MiniGame_Mouse
             // frame.
             if (clickgamecontroller.UpdateClickGameController(DeltaTime) == true)
             {
+                GOTimer = 0.5f;
                 int EmptyToIgPas;
                 scoredisplay.StartGameOrEndResults(rewardtgt.GetNextReward(player.stats.GetTotalScoreForClickGame(true), 2,out EmptyToIgPas));
                 if (resultsscreen==null)

@@ -60,12 +60,11 @@ namespace DesertIslandFishing.CatchOfTheDay.Rendering
                     bool hadanyresults = false;
                     BrasaVel.UserData data = player.socialmanager.GetUser();
                     data.socialpaircontainer.GetThisSocialPair(Spring.Comms.SocialType.Facebook, out hadanyresults);
-                    // The requests below pass today's event UID, not yesterday's.
                     if (hadanyresults)
                     {
-                        player.socialmanager.GetClanMembersIndivdualScoresFromServer(player.livestats.currentEvent_ConstructedFromSocialManager.UID, Spring.Comms.PartyType.DIF_Clan);
-                        player.socialmanager.GetMyClanScoreFromServer(player.livestats.currentEvent_ConstructedFromSocialManager.UID, data, Spring.Comms.PartyType.DIF_Clan, 0);
-                        player.socialmanager.GetClanScoreByRank(player.livestats.currentEvent_ConstructedFromSocialManager.UID, 1, 0);
+                        player.socialmanager.GetClanMembersIndivdualScoresFromServer(player.livestats.YesterdaysEvent_ConstructedFromSocialManager.UID, Spring.Comms.PartyType.DIF_Clan);
+                        player.socialmanager.GetMyClanScoreFromServer(player.livestats.YesterdaysEvent_ConstructedFromSocialManager.UID, data, Spring.Comms.PartyType.DIF_Clan, 0);
+                        player.socialmanager.GetClanScoreByRank(player.livestats.YesterdaysEvent_ConstructedFromSocialManager.UID, 1, 0);
                     }
                 }
             }

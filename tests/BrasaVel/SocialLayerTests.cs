@@ -344,6 +344,28 @@ namespace Tests.BrasaVel
         }
 
         [Fact]
+        public void AMessageQueuedThenSavedAndLoadedIsStillSent()
+        {
+            Account eve = f.OtherAccount("Eve");
+            bool Success;
+            SendableMessageFromClient message = new SendableMessageFromClient();
+            message.ConstructAsFriendRemoved(user, eve.PixID, out Success);
+            Assert.True(Success);
+
+            // Saved before a frame could send it, as when the game closes straight after, and loaded on the next start.
+            f.Social.pixBoxManager.SendMessage(message, user);
+            SEngine.Writer writer = new SEngine.Writer("pendingmessages", true);
+            f.Social.SaveSocialManager(writer);
+            SEngine.Reader reader = new SEngine.Reader();
+            reader.FromString(writer.PrepareAndGetDataToWrite(0));
+            f.Social.LoadSocialManager(reader, false);
+
+            f.Pump(() => eve.Inbox.Count == 1);
+            Assert.Equal(GenericPixBoxBaseMessageType.RemoteUserDeletedFriendFromFriendsList.ToString(), eve.Inbox[0].PT);
+            f.Pump(() => user.pendingsandablemessages.GetTotalMessagesWaitingToSend() == 0);
+        }
+
+        [Fact]
         public void CloudSaveIsMissingThenSavedAndLoaded()
         {
             bool HasPix, Sent;

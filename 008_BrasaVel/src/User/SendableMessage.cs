@@ -33,9 +33,9 @@ namespace BrasaVel.User
             }
 
             /// <summary>
-            /// Writes the five package strings in a fixed order: SID, PPID, PT, PLOH, PLO.
-            /// LoadSendableMessage reads them back in that same order, so the two methods must
-            /// change together.
+            /// Writes the five package strings in a fixed order: SID, PPID, PT, PLOH, PLO, then the
+            /// recipient. LoadSendableMessage reads them back in that same order, so the two methods
+            /// must change together.
             /// </summary>
             public void SaveSendableMessage(Writer writer)
             {
@@ -44,6 +44,7 @@ namespace BrasaVel.User
                 writer.WriteString("p", pxmessageToSend.PT);
                 writer.WriteString("p", pxmessageToSend.PLOH);
                 writer.WriteString("p", pxmessageToSend.PLO);
+                writer.WriteString("r", SendToThisUser);
             }
             void LoadSendableMessage(Reader reader)
             {
@@ -64,6 +65,7 @@ namespace BrasaVel.User
                 pxmessageToSend.PLOH = outstr;
                 reader.ReadString("p", ref outstr);
                 pxmessageToSend.PLO = outstr;
+                reader.ReadString("r", ref SendToThisUser);
             }
         }
     }

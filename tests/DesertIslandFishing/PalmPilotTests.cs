@@ -335,6 +335,49 @@ namespace Tests.DesertIslandFishing
             game.GoTo(GAMESTATE.MenuSetUp, GAMESTATE.Menu);
         }
 
+        /// <summary>Lets the PixBox checks run now, as their timer does, until the server's inbox for pix holds no such message.</summary>
+        void CheckPixBoxUntilTaken(string pix, System.Func<Spring.Comms.PixPackage, bool> message)
+        {
+            game.WaitFor(() =>
+            {
+                lock (game.Server.State) { if (!game.Server.State.Find(pix).Inbox.Any(message)) return true; }
+                global::BrasaVel.ServerQuery.ServerQueryManager.CheckPixBox();
+                return false;
+            }, 1200);
+        }
+
+        /// <summary>Lets the PixBox checks run now until the gift pack's message is on screen, then taps its button as the player does.</summary>
+        void TakeGiftPackMessage()
+        {
+            game.WaitFor(() =>
+            {
+                if (TRC_Helper.TRC_Main.CurrentMessage != null) return true;
+                global::BrasaVel.ServerQuery.ServerQueryManager.CheckPixBox();
+                return false;
+            }, 1200);
+            game.Tap(game.OnGameThread(() => TRC_Helper.TRC_Main.CurrentMessage.ButtonRect.Center.ToVector2()));
+            game.WaitFor(() => TRC_Helper.TRC_Main.CurrentMessage == null);
+        }
+
+        [Fact]
+        public void GiftPack_FromAnotherPlayer_IsGivenAndAnswered()
+        {
+            game.ReachMenu();
+            GameServer.Account dee;
+            lock (game.Server.State) { dee = game.Server.State.CreateAccount(); dee.Name = "Dee"; }
+            string pix = game.OnGameThread(() => { bool valid; return P().socialmanager.GetUser().GetPixUID(out valid); });
+            int gold = game.OnGameThread(() => P().inventory.GetCoins(false));
+            // 100 gold (thing 0, number 100, index 0); the heading ends in the check, 2 x 100 written backwards.
+            Spring.Comms.PixPackage pack = new Spring.Comms.PixPackage() { SID = dee.TaggedID, PPID = System.Guid.NewGuid().ToString(),
+                PT = Spring.Comms.GenericPixBoxBaseMessageType.GiftPack_GameSpecific.ToString(), PLOH = "GIFT PACK#002", PLO = "GIFT PACK##0t100n0i" };
+            lock (game.Server.State) { game.Server.State.Find(pix).Inbox.Add(pack); }
+
+            TakeGiftPackMessage();
+            Assert.Equal(gold + 100, game.OnGameThread(() => P().inventory.GetCoins(false)));
+            game.WaitFor(() => { lock (game.Server.State) { return dee.Inbox.Any(m => m.PLOH == pack.PPID && m.PLO.Contains("100 GOLD RECIEVED")); } }, 1200);
+            CheckPixBoxUntilTaken(pix, m => m.PPID == pack.PPID);
+        }
+
         [Fact]
         public void Friends_DisplayName_PickANameAndConfirm_TheServerHasIt()
         {

@@ -26,6 +26,11 @@ namespace DesertIslandFishing.PlayerDir
 
                     string MessageType = Spring.Comms.MessageTypeStrings.GetStringToGenericPixBoxBaseMessageType(User.pixmessages.retrievedmessages[i].PixMessageType);
 
+                    if (MessageType == Spring.Comms.MessageTypeStrings.GetStringToGenericPixBoxBaseMessageType(Spring.Comms.GenericPixBoxBaseMessageType.GiftPack_GameSpecific))
+                    {
+                        DoGP(User.pixmessages.retrievedmessages[i].MessagePayLoad, User.pixmessages.retrievedmessages[i].MessageHeading, player, User.pixmessages.retrievedmessages[i]);
+                    }
+
                     User.pixmessages.retrievedmessages.RemoveAt(i);
    
                     User.pixmessages.SetMessageToConsume(str, ref User.ThisUserWantsToSave);

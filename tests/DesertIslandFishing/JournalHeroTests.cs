@@ -242,6 +242,83 @@ namespace Tests.DesertIslandFishing
             return map;
         }
 
+        /// <summary>A key of the keyboard held for a few frames, then let go (Enter is read as the pad's A, confirm).</summary>
+        void PressKey(Microsoft.Xna.Framework.Input.Keys key)
+        {
+            var keys = (System.Collections.Generic.List<Microsoft.Xna.Framework.Input.Keys>)typeof(Microsoft.Xna.Framework.Input.Keyboard)
+                .GetField("_keys", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            game.OnGameThread(() => keys.Add(key));
+            game.Frames(3);
+            game.OnGameThread(() => keys.Remove(key));
+            game.Frames(3);
+        }
+
+        // A pad plugged in through SDL, the library MonoGame reads pads from (its own copy, beside the tests).
+        const string Sdl = "runtimes/linux-x64/native/libSDL2-2.0.so.0";
+        [System.Runtime.InteropServices.DllImport(Sdl)] static extern int SDL_JoystickAttachVirtual(int type, int naxes, int nbuttons, int nhats);
+        [System.Runtime.InteropServices.DllImport(Sdl)] static extern int SDL_JoystickDetachVirtual(int deviceIndex);
+        [System.Runtime.InteropServices.DllImport(Sdl)] static extern System.IntPtr SDL_JoystickOpen(int deviceIndex);
+        [System.Runtime.InteropServices.DllImport(Sdl)] static extern void SDL_JoystickClose(System.IntPtr joystick);
+        [System.Runtime.InteropServices.DllImport(Sdl)] static extern int SDL_JoystickSetVirtualButton(System.IntPtr joystick, int button, byte value);
+
+        /// <summary>A pad plugged in, its B button (SDL's game controller button 1) pressed for a few frames and let go, and the pad unplugged.</summary>
+        void PressPadB()
+        {
+            int device = game.OnGameThread(() => SDL_JoystickAttachVirtual(1, 6, 15, 0));
+            try
+            {
+                System.IntPtr pad = game.OnGameThread(() => SDL_JoystickOpen(device));
+                game.WaitFor(() => Microsoft.Xna.Framework.Input.GamePad.GetState(PlayerIndex.One).IsConnected, 60);
+                game.OnGameThread(() => SDL_JoystickSetVirtualButton(pad, 1, 1));
+                game.Frames(3);
+                game.OnGameThread(() => SDL_JoystickSetVirtualButton(pad, 1, 0));
+                game.Frames(3);
+                game.OnGameThread(() => SDL_JoystickClose(pad));
+            }
+            finally
+            {
+                // Unplugged again: the game holds on its controller-lost message until its button is tapped.
+                game.OnGameThread(() => SDL_JoystickDetachVirtual(device));
+                game.WaitFor(() => TRC_Helper.TRC_Main.CurrentMessage != null, 60);
+                game.Tap(game.OnGameThread(() => TRC_Helper.TRC_Main.CurrentMessage.ButtonRect.Center.ToVector2()));
+                game.WaitFor(() => TRC_Helper.TRC_Main.CurrentMessage == null, 60);
+            }
+        }
+
+        static bool PostOpen(object post) { return (bool)post.GetType().GetMethod("GetIsOpenOrOpening").Invoke(post, null); }
+
+        [Fact]
+        public void CancelClosesAnOpenWallPostAndKeepsTheHeroScreen()
+        {
+            ReachMenuHolding(0);
+            IslandName island = game.OnGameThread(() => GameFlags.GetIslandName());
+            object map = OpenMapAndSelect(island);
+            object breakout = game.OnGameThread(() => F(map, "selectedislandBreakOut"));
+            game.WaitFor(() => ((LerpHandler_Float)F(breakout, "lerper")).Value == ((LerpHandler_Float)F(breakout, "lerper")).TargetValue);
+            // The island's read-mail button opens its hero's wall posts, the first post selected for the pad.
+            Vector2 mail = game.OnGameThread(() => (Vector2)F(breakout, "locbutton", "buttons", "1", "vLocation")
+                + new Vector2(0f, ((LerpHandler_Float)F(breakout, "lerper")).Value * (float)F(breakout, "TopGap") + (float)F(breakout, "BFrameTop")));
+            game.Tap(mail);
+            object hero = Screen("heroselectionmanager");
+            game.WaitFor(() => !(bool)F(hero, "ViewingMapScreen"), 30);
+            game.Frames(5);
+            object posts = game.OnGameThread(() => F(hero, "gfxcontainer", "wallpostsmanager"));
+            object post = game.OnGameThread(() => F(posts, "posts", F(posts, "currentselectedentry").ToString()));
+            Assert.True(game.OnGameThread(() => (bool)F(post, "ControllerSelected")));
+
+            PressKey(Microsoft.Xna.Framework.Input.Keys.Enter);
+            Assert.True(game.OnGameThread(() => PostOpen(post)));
+
+            // Cancel with no direction held closes the post instead of leaving the screen.
+            PressPadB();
+            game.Frames(30);
+
+            Assert.False(game.OnGameThread(() => PostOpen(post)));
+            Assert.False(game.OnGameThread(() => (bool)F(hero, "Exiting")));
+            Assert.Equal(GAMESTATE.HeroSelection, game.OnGameThread(() => Game1.gamestate));
+            game.GoTo(GAMESTATE.MenuSetUp, GAMESTATE.Menu);
+        }
+
         [Fact]
         public void MapVisitToAnotherIslandSwapsToItsHero()
         {

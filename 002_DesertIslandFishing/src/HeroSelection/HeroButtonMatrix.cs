@@ -77,16 +77,15 @@ namespace DesertIslandFishing.HeroSelection
                         aboutmanager.skillspanel.SelectViewStatsButtonWithController(false);
                     }
                 }
-                // Cancel is checked only on repeat frames. When it closes an open post it is
-                // cleared so later handlers do not act on it too.
-                if (player.inputmap.CancelPressed == true && currentstate == CurrentHeroScreenSelected.Messages)
+            }
+            // Cancel is checked every frame the hero screen shows, held direction or not. When it
+            // closes an open post it is cleared so later handlers do not act on it too.
+            if (player.inputmap.CancelPressed == true && currentstate == CurrentHeroScreenSelected.Messages && IsViewingMapScreen == false)
+            {
+                if (wallpostsmanager.TryCloseSelectedHeadingWithController() == true)
                 {
-                    if (wallpostsmanager.TryCloseSelectedHeadingWithController() == true)
-                    {
-                        player.inputmap.CancelPressed = false;
-                    }
+                    player.inputmap.CancelPressed = false;
                 }
-               
             }
            
             

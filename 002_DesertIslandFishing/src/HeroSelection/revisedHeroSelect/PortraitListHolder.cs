@@ -250,11 +250,6 @@ namespace DesertIslandFishing.HeroSelection.revisedHeroSelect
 
 
             arrowpair.SetPositionsOnRotate();
-            // The arrows are set up with MaxDrag already zeroed in landscape.
-            if (Orientation.IsLandscape)
-            {
-                MaxDrag = 0;
-            }
             arrowpair.SetUp(MaxDrag);
 
             // Only the overflow beyond a 1024-wide view is draggable. With ExtraOnXBasedOnFrame 40

@@ -89,8 +89,6 @@ namespace DesertIslandFishing.TackleBox.ProductPage.RodInfo
                 this.TopOffset.Y += Offset.Y * Sengine.ScreenRatioUpwardsMultiplier.Y;
                 TopOffset.X += ExtraXOffset;
 
-                // The pointers follow the scaled top offset so they line up with the title row.
-                this.minMaxOffset.Y = this.TopOffset.Y;
                 this.minMaxOffset.X += locIconVLocation;
 
             }

@@ -48,7 +48,7 @@ namespace DesertIslandFishing.GeneralUI
         }
         /// <summary>
         /// In portrait the width comes from the rotation scale and the height is derived from that
-        /// width, so the box keeps its proportions instead of keeping BaseSize.Y.
+        /// width in BaseSize's proportion, so the box keeps its proportions.
         /// </summary>
         public void SetPositionsOnRotate()
         {
@@ -61,7 +61,7 @@ namespace DesertIslandFishing.GeneralUI
             {
                 float xscale = OrientationMath.GetScaleToMatchRotation(BaseSize.X, false);
 
-                WhiteBoxScale = new Vector2(xscale, xscale * Sengine.ScreenRationReductionMultiplier.Y);
+                WhiteBoxScale = new Vector2(xscale, xscale * BaseSize.Y / BaseSize.X * Sengine.ScreenRationReductionMultiplier.Y);
             }
             // The grey box is the white box grown by 4 on each side; drawing it first leaves that
             // band visible as the border.

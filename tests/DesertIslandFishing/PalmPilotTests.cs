@@ -335,30 +335,6 @@ namespace Tests.DesertIslandFishing
             game.GoTo(GAMESTATE.MenuSetUp, GAMESTATE.Menu);
         }
 
-        /// <summary>Lets the PixBox checks run now, as their timer does, until the server's inbox for pix holds no such message.</summary>
-        void CheckPixBoxUntilTaken(string pix, System.Func<Spring.Comms.PixPackage, bool> message)
-        {
-            game.WaitFor(() =>
-            {
-                lock (game.Server.State) { if (!game.Server.State.Find(pix).Inbox.Any(message)) return true; }
-                global::BrasaVel.ServerQuery.ServerQueryManager.CheckPixBox();
-                return false;
-            }, 1200);
-        }
-
-        /// <summary>Lets the PixBox checks run now until the gift pack's message is on screen, then taps its button as the player does.</summary>
-        void TakeGiftPackMessage()
-        {
-            game.WaitFor(() =>
-            {
-                if (TRC_Helper.TRC_Main.CurrentMessage != null) return true;
-                global::BrasaVel.ServerQuery.ServerQueryManager.CheckPixBox();
-                return false;
-            }, 1200);
-            game.Tap(game.OnGameThread(() => TRC_Helper.TRC_Main.CurrentMessage.ButtonRect.Center.ToVector2()));
-            game.WaitFor(() => TRC_Helper.TRC_Main.CurrentMessage == null);
-        }
-
         [Fact]
         public void GiftPack_FromAnotherPlayer_IsGivenAndAnswered()
         {
@@ -372,10 +348,24 @@ namespace Tests.DesertIslandFishing
                 PT = Spring.Comms.GenericPixBoxBaseMessageType.GiftPack_GameSpecific.ToString(), PLOH = "GIFT PACK#002", PLO = "GIFT PACK##0t100n0i" };
             lock (game.Server.State) { game.Server.State.Find(pix).Inbox.Add(pack); }
 
-            TakeGiftPackMessage();
+            // The PixBox checks run now, as their timer does, until the pack's message is on screen; the player taps it away.
+            game.WaitFor(() =>
+            {
+                if (TRC_Helper.TRC_Main.CurrentMessage != null) return true;
+                global::BrasaVel.ServerQuery.ServerQueryManager.CheckPixBox();
+                return false;
+            }, 1200);
+            game.Tap(game.OnGameThread(() => TRC_Helper.TRC_Main.CurrentMessage.ButtonRect.Center.ToVector2()));
+            game.WaitFor(() => TRC_Helper.TRC_Main.CurrentMessage == null);
             Assert.Equal(gold + 100, game.OnGameThread(() => P().inventory.GetCoins(false)));
             game.WaitFor(() => { lock (game.Server.State) { return dee.Inbox.Any(m => m.PLOH == pack.PPID && m.PLO.Contains("100 GOLD RECIEVED")); } }, 1200);
-            CheckPixBoxUntilTaken(pix, m => m.PPID == pack.PPID);
+            // The pack is taken off the server once read.
+            game.WaitFor(() =>
+            {
+                lock (game.Server.State) { if (!game.Server.State.Find(pix).Inbox.Any(m => m.PPID == pack.PPID)) return true; }
+                global::BrasaVel.ServerQuery.ServerQueryManager.CheckPixBox();
+                return false;
+            }, 1200);
         }
 
         [Fact]

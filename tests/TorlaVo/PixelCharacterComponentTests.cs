@@ -28,16 +28,28 @@ namespace Tests.TorlaVo
             return reader;
         }
 
+        /// <summary>
+        /// A controller over body whose pieces (comma-separated names, each a 4x4 rect at depth 0) hang as the
+        /// skeleton's "piece,root" lines say, with one animation, "wave", moving arm 10 along X in one second.
+        /// </summary>
+        static PieceBasedAnimationController WaveController(PixonaPiece body, string pieces, string skeleton)
+        {
+            string pieceRows = "";
+            foreach (string piece in pieces.Split(',')) pieceRows += piece + ",\"0,0,4,4\",0,\"0,0\",0,\"0,0\"\n";
+            PieceBasedAnimationController controller = new PieceBasedAnimationController();
+            controller.Initialize(
+                Csv("PieceName,DrawRect,Depth,OriginX10,Texture,DefaultPositionX10\n" + pieceRows),
+                Csv("AnimationName,PieceName,Speed,PositionData,Loops,MovementData,EventData\nwave,arm,100,\"0,0,0,C/100,10,0,C/\",F,N,N\n"),
+                Csv("Piece,Root\n" + skeleton + "\n"),
+                ref body, new List<Texture2D> { null }, 1f);
+            return controller;
+        }
+
         [Fact]
         public void PiecesFollowTheirAnimationKeyframes()
         {
             PixonaPiece body = new PixonaPiece(1f, null);
-            PieceBasedAnimationController controller = new PieceBasedAnimationController();
-            controller.Initialize(
-                Csv("PieceName,DrawRect,Depth,OriginX10,Texture,DefaultPositionX10\narm,\"0,0,4,4\",0,\"0,0\",0,\"0,0\"\n"),
-                Csv("AnimationName,PieceName,Speed,PositionData,Loops,MovementData,EventData\nwave,arm,100,\"0,0,0,C/100,10,0,C/\",F,N,N\n"),
-                Csv("Piece,Root\narm,\n"),
-                ref body, new List<Texture2D> { null }, 1f);
+            PieceBasedAnimationController controller = WaveController(body, "arm", "arm,");
             PixonaPiece arm = controller.GetPieceByName("arm", body);
 
             controller.StartAnimation("wave");
@@ -51,12 +63,7 @@ namespace Tests.TorlaVo
         public void AChainListedChildFirstCarriesEachParentsOffsetDownToTheTip()
         {
             PixonaPiece body = new PixonaPiece(1f, null);
-            PieceBasedAnimationController controller = new PieceBasedAnimationController();
-            controller.Initialize(
-                Csv("PieceName,DrawRect,Depth,OriginX10,Texture,DefaultPositionX10\narm,\"0,0,4,4\",0,\"0,0\",0,\"0,0\"\nhand,\"0,0,4,4\",0,\"0,0\",0,\"0,0\"\nfinger,\"0,0,4,4\",0,\"0,0\",0,\"0,0\"\n"),
-                Csv("AnimationName,PieceName,Speed,PositionData,Loops,MovementData,EventData\nwave,arm,100,\"0,0,0,C/100,10,0,C/\",F,N,N\n"),
-                Csv("Piece,Root\nfinger,hand\nhand,arm\narm,\n"),
-                ref body, new List<Texture2D> { null }, 1f);
+            PieceBasedAnimationController controller = WaveController(body, "arm,hand,finger", "finger,hand\nhand,arm\narm,");
             PixonaPiece finger = controller.GetPieceByName("finger", body);
 
             controller.StartAnimation("wave");
@@ -69,12 +76,7 @@ namespace Tests.TorlaVo
         public void APieceHangingStraightFromTheRootIsFoundByName()
         {
             PixonaPiece body = new PixonaPiece(1f, null);
-            PieceBasedAnimationController controller = new PieceBasedAnimationController();
-            controller.Initialize(
-                Csv("PieceName,DrawRect,Depth,OriginX10,Texture,DefaultPositionX10\narm,\"0,0,4,4\",0,\"0,0\",0,\"0,0\"\n"),
-                Csv("AnimationName,PieceName,Speed,PositionData,Loops,MovementData,EventData\nwave,arm,100,\"0,0,0,C/100,10,0,C/\",F,N,N\n"),
-                Csv("Piece,Root\narm,Root\n"),
-                ref body, new List<Texture2D> { null }, 1f);
+            PieceBasedAnimationController controller = WaveController(body, "arm", "arm,Root");
 
             Assert.Same(body.pixonachildpieces[0], controller.GetPieceByName("arm", body));
         }

@@ -384,7 +384,7 @@ namespace BrasaVel.User.LStats
             if (IsClanLeaderboard)
             {
                 bool gotitValid = false;
-                MyPIXID = user.Partylists.GetThisParty(PartyType.DIF_Clan, out gotitValid).GetClanDescriptor().ClanID;
+                MyPIXID = user.Partylists.GetThisParty(PartyType.DIF_Clan, out gotitValid)?.GetClanDescriptor().ClanID;
 
                 if (!gotitValid)
                 {

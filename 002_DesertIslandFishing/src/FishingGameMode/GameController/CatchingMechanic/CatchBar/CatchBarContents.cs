@@ -44,9 +44,9 @@ namespace DesertIslandFishing.FishingGameMode.GameController.CatchingMechanic.Ca
 
             SetTooStrong = false;
             // Flags the fish as too strong when the player's speed is below the fish force. In the
-            // non-Alsara mode Speed is then ratio × 100, so this test compares against that
-            // scaled value.
-            if ((playerstrength.Speed / fishforce.Force) < 1)
+            // non-Alsara mode Speed has become ratio × 100 by now, so the ratio taken before that
+            // is tested instead.
+            if ((FlagSettings.UseAlsaraBalancing ? playerstrength.Speed / fishforce.Force : fishforce.ForceWhenActivePercentModifier) < 1)
                 SetTooStrong = true;
 
 

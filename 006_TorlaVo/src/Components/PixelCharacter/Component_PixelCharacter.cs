@@ -851,15 +851,21 @@ namespace TorlaVo.Components.PixelCharacter
 
                     if (IterateToReturnAnyPositive == false)
                     {
-                        IsVallidSocket = animationContainer[i].Ref_pixelcharacteranimator.SpecialAdditionalSockets[0].IsValidSocket;
-                        SocketPositionInWorldSpace = animationContainer[i].Ref_pixelcharacteranimator.SpecialAdditionalSockets[0].SocketPositionInWorldSpace;
-                        return animationContainer[i].Ref_pixelcharacteranimator.SpecialAdditionalSockets[0].SocketPosRelativeToOrigin;
+                        for (int SocketCount = 0; SocketCount < animationContainer[i].Ref_pixelcharacteranimator.SpecialAdditionalSockets.Count; SocketCount++)
+                        {
+                            if (animationContainer[i].Ref_pixelcharacteranimator.SpecialAdditionalSockets[SocketCount].SocketSetName == SpecialSocketSetName)
+                            {
+                                IsVallidSocket = animationContainer[i].Ref_pixelcharacteranimator.SpecialAdditionalSockets[SocketCount].IsValidSocket;
+                                SocketPositionInWorldSpace = animationContainer[i].Ref_pixelcharacteranimator.SpecialAdditionalSockets[SocketCount].SocketPositionInWorldSpace;
+                                return animationContainer[i].Ref_pixelcharacteranimator.SpecialAdditionalSockets[SocketCount].SocketPosRelativeToOrigin;
+                            }
+                        }
                     }
                     else
                     {
                         for (int SocketCount = 0; SocketCount < animationContainer[i].Ref_pixelcharacteranimator.SpecialAdditionalSockets.Count; SocketCount++)
                         {
-                            if (animationContainer[i].Ref_pixelcharacteranimator.SpecialAdditionalSockets[SocketCount].SocketPosRelativeToOrigin.X > -1)
+                            if (animationContainer[i].Ref_pixelcharacteranimator.SpecialAdditionalSockets[SocketCount].SocketSetName == SpecialSocketSetName && animationContainer[i].Ref_pixelcharacteranimator.SpecialAdditionalSockets[SocketCount].SocketPosRelativeToOrigin.X > -1)
                             {
                                 IsVallidSocket = animationContainer[i].Ref_pixelcharacteranimator.SpecialAdditionalSockets[SocketCount].IsValidSocket;
                                 SocketPositionInWorldSpace = animationContainer[i].Ref_pixelcharacteranimator.SpecialAdditionalSockets[SocketCount].SocketPositionInWorldSpace;

@@ -229,7 +229,9 @@ namespace TorlaVo
         }
         public void SetDrawOriginToPoint_ConsiderAllPieces(SEngine.DrawOriginPosition origin)
         {
-            DrawOrigin = GetSizeAtScaleOne();
+            // The points run three to a row from the top left, so the column and row give the
+            // fraction of the whole size: BottomRight is the whole size, Centre half of it.
+            DrawOrigin = GetSizeAtScaleOne() * new Vector2((int)origin % 3, (int)origin / 3) * 0.5f;
         }
 
         /// <summary>

@@ -317,6 +317,26 @@ namespace Tests.BrasaVel
         }
 
         [Fact]
+        public void AnEventsFetchWhoseConnectionDropsBeforeTheEventDetailsEndsAsFailed()
+        {
+            // A first fetch: the server offers event ids, and the connection drops once they are in.
+            global::BrasaVel.ServerQuery.Events.GetEventsManager.DoTryToGetEvents(-1);
+            Stopwatch watch = Stopwatch.StartNew();
+            while (SpringCommManager.Singleton.RequestPump.RecievedProcessors.Count == 0 && watch.ElapsedMilliseconds < 5000)
+            {
+                Thread.Sleep(5);
+            }
+            SpringCommManager.Singleton.Disconnect();
+
+            // The details cannot be asked for, so the fetch ends instead of waiting for good.
+            f.Pump(() => global::BrasaVel.ServerQuery.Events.GetEventsManager.UpdategetEventsManager(user));
+
+            AdminCommManager.Singleton.LoginFinished = false;
+            AdminCommManager.Singleton.Init(f.Social, Servers.LIVE);
+            f.Pump(() => AdminCommManager.Singleton.LoginFinished);
+        }
+
+        [Fact]
         public void PixBoxMessagesAreSentAndReceived()
         {
             Account dora = f.OtherAccount("Dora");

@@ -18,7 +18,7 @@ namespace BrasaVel.ServerQuery.Events
 
         /// <summary>
         /// Asks for the ids of the events newer than LastGotVersionNumber, then the meta of each;
-        /// outdelegate runs once, when every meta has come back (or the id request failed).
+        /// outdelegate runs once, when every meta has come back (or a request could not be sent).
         /// </summary>
         public DoGetEventsRequest(GetEventsManager.Del_DidGetEventsResponse outdelegate, int LastGotVersionNumber)
         {
@@ -85,7 +85,7 @@ namespace BrasaVel.ServerQuery.Events
                 {
                     request.ID = inEventID;
                 }
-                SpringCommManager.Singleton.DoRequest<Get_GameEventGetEventMetaFromEventID_Response>(request, delegate(object inResponse)
+                if (!SpringCommManager.Singleton.DoRequest<Get_GameEventGetEventMetaFromEventID_Response>(request, delegate(object inResponse)
                 {
                     // An error packet resends the same request with the same id and callback, so
                     // the callback runs only after a non-error reply arrives.
@@ -126,7 +126,16 @@ namespace BrasaVel.ServerQuery.Events
                     }
 
                     System.Console.WriteLine("GameEvents_GetGameEventMeta::" + inResponse);
-                }, true);
+                }, true))
+                {
+                    // Not sent, so no reply will come: the fetch ends here as failed, once, keeping
+                    // the version it asked from.
+                    if (MetaStillToCome > 0)
+                    {
+                        MetaStillToCome = 0;
+                        outdelegate(eventsresponse, ServerRequestErrorType.NoInternet);
+                    }
+                }
 
             }//protobuffers            
         }

@@ -101,7 +101,7 @@ namespace Spring.UI.Panel.SubPanel.CloudSave.ComparisonPanel
 
             this.button.DrawButtonBase(offset + this.vLocation + lerpOffset, springfont, spritebatch);
 
-            this.header.DrawComparisonPanelHeader(offset, springfont, spritebatch);
+            this.header.DrawComparisonPanelHeader(offset + this.vLocation + lerpOffset, springfont, spritebatch);
         }
 
         public void SetPositionsOnRotate()

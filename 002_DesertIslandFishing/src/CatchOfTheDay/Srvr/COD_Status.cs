@@ -228,6 +228,12 @@ namespace DesertIslandFishing.CatchOfTheDay.Srvr
             {
                 codHistory[i].SaveCODPack(writer);
             }
+            // Today's catches and check go last, so an older save, which ends before them, loads
+            // with none.
+            writer.WriteInt("t", TTLCaught);
+            Catchobf.SaveObfiscator(writer);
+            writer.WriteString("t", CSX);
+            writer.WriteString("t", ThisEventUID);
 
         }
 
@@ -247,6 +253,10 @@ namespace DesertIslandFishing.CatchOfTheDay.Srvr
             {
                 codHistory.Add(new(reader));
             }
+            reader.ReadInt("t", ref TTLCaught);
+            Catchobf.LoadObfiscatorValuesFromFile(Game1.Rnd, reader);
+            reader.ReadString("t", ref CSX);
+            reader.ReadString("t", ref ThisEventUID);
         }
     }
 }

@@ -199,6 +199,12 @@ namespace DesertIslandFishing.CatchOfTheDay.Srvr
             {
                 this.codHistory[i].SaveCODPack(writer);
             }
+            // Today's catches and check go last, so an older save, which ends before them, loads
+            // with none.
+            writer.WriteInt("t", this.TTLCaught);
+            this.Catchobf.SaveObfiscator(writer);
+            writer.WriteString("t", this.CSX);
+            writer.WriteString("t", this.ThisEventUID);
         }
         public void LoadCOD_Status(Reader reader)
         {
@@ -215,6 +221,10 @@ namespace DesertIslandFishing.CatchOfTheDay.Srvr
             {
                 this.codHistory.Add(new PlayerDir.CODPack(reader));
             }
+            reader.ReadInt("t", ref this.TTLCaught);
+            this.Catchobf.LoadObfiscatorValuesFromFile(Game1.Rnd, reader);
+            reader.ReadString("t", ref this.CSX);
+            reader.ReadString("t", ref this.ThisEventUID);
         }
     }
 }
